@@ -1,0 +1,478 @@
+using GeneXus;
+using System;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using GeneXus.Application;
+using GeneXus.Cryptography;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
+using GeneXus.Http;
+using GeneXus.Http.Client;
+using GeneXus.Mail;
+using GeneXus.Metadata;
+using GeneXus.Procedure;
+using GeneXus.Search;
+using GeneXus.Security;
+using GeneXus.Utils;
+using GeneXus.Web.Security;
+namespace GeneXus.Programs.servicios {
+	public partial class aewizardlistadopercepcionesdeducciones : GXProcedure {
+		private void executePrivate( )
+		{
+			if ( ! context.isAjaxRequest( ) )
+			{
+				// Browsers on any origin may call the service. The header is added only outside
+				// ajax requests.
+				AV17HttpResponse.AppendHeader(context.GetMessage( "Access-Control-Allow-Origin", ""), "*");
+			}
+			// Status, message and session flag are reset first. The receipts are read only if the
+			// token subroutine sets the flag to true.
+			AV30Estatus = 0;
+			AV16Mensajes = "";
+			AV18IsSesionOK = false;
+			// The year, month and day variables are filled from today and then overwritten from
+			// the first day of the year. Each formatted string must be built before the next
+			// overwrite.
+			AV20Hoy = DateTimeUtil.ServerDate( context, pr_default);
+			AV24AAAA = (short)(DateTimeUtil.Year( AV20Hoy));
+			AV25MM = (short)(DateTimeUtil.Month( AV20Hoy));
+			AV26DD = (short)(DateTimeUtil.Day( AV20Hoy));
+			// The masks zero-pad, so month 3 becomes "03" and the result is always four digits,
+			// then two, then two, joined by hyphens.
+			AV21cHoy = context.localUtil.Format( (decimal)(AV24AAAA), "9999") + "-" + context.localUtil.Format( (decimal)(AV25MM), "99") + "-" + context.localUtil.Format( (decimal)(AV26DD), "99");
+			// Always January 1 of the server's current year, so cPrimerDia always ends in
+			// "-01-01".
+			AV22PrimerDia = context.localUtil.YMDToD( DateTimeUtil.Year( AV20Hoy), 1, 1);
+			AV24AAAA = (short)(DateTimeUtil.Year( AV22PrimerDia));
+			AV25MM = (short)(DateTimeUtil.Month( AV22PrimerDia));
+			AV26DD = (short)(DateTimeUtil.Day( AV22PrimerDia));
+			AV23cPrimerDia = context.localUtil.Format( (decimal)(AV24AAAA), "9999") + "-" + context.localUtil.Format( (decimal)(AV25MM), "99") + "-" + context.localUtil.Format( (decimal)(AV26DD), "99");
+			// Demo mode returns before the token subroutine runs, so no session is checked. The
+			// result is whatever the demo procedure fills in, with status 0 and the valid-session
+			// message. The totals loops at the end are skipped, so the demo data must carry its
+			// own totals.
+			if ( StringUtil.StrCmp(new GeneXus.Programs.pgetvariablesistema(context).executeUdp( context.GetMessage( "DATOS_DEMO", "")), context.GetMessage( "SI", "")) == 0 )
+			{
+				// The out parameter goes through a temporary that is then copied back, the pattern
+				// used for every out call here.
+				GXt_SdtSDTWizardPerDeducc1 = AV8SDTWizardListadoPercepcionesDeducciones;
+				new GeneXus.Programs.servicios.ewizardlistadopercepcionesdeduccionesdemo(context ).execute( out  GXt_SdtSDTWizardPerDeducc1) ;
+				AV8SDTWizardListadoPercepcionesDeducciones = GXt_SdtSDTWizardPerDeducc1;
+				AV30Estatus = 0;
+				AV16Mensajes = context.GetMessage( "Sesión Válida", "");
+				cleanup();
+				return  ;
+			}
+			/* Execute user subroutine: 'TOKEN' */
+			S131 ();
+			// The subroutine can request an exit. The procedure then ends before any data is read
+			// or totalled.
+			if ( returnInSub )
+			{
+				cleanup();
+				return  ;
+			}
+			// When the token subroutine does not set the flag, no receipts are read. Execution
+			// still falls through to the totals loops and cleanup rather than returning here.
+			if ( AV18IsSesionOK )
+			{
+				/* Using cursor P00452 */
+				pr_spmodelo.execute(0, new Object[] {AV12RazonSocialRFC});
+				// Status 101 marks the end of the cursor. With no matching receipts the loop body
+				// never runs, and the lists and count stay as they were.
+				while ( (pr_spmodelo.getStatus(0) != 101) )
+				{
+					// Each P00452_ array holds the current row in element 0. The copy order has no
+					// effect.
+					A540DEDUCCION_011 = P00452_A540DEDUCCION_011[0];
+					A541DEDUCCION_012 = P00452_A541DEDUCCION_012[0];
+					A542DEDUCCION_013 = P00452_A542DEDUCCION_013[0];
+					A543DEDUCCION_014 = P00452_A543DEDUCCION_014[0];
+					A544DEDUCCION_015 = P00452_A544DEDUCCION_015[0];
+					A545DEDUCCION_016 = P00452_A545DEDUCCION_016[0];
+					A546DEDUCCION_017 = P00452_A546DEDUCCION_017[0];
+					A547DEDUCCION_018 = P00452_A547DEDUCCION_018[0];
+					A548DEDUCCION_019 = P00452_A548DEDUCCION_019[0];
+					A549DEDUCCION_020 = P00452_A549DEDUCCION_020[0];
+					A550DEDUCCION_021 = P00452_A550DEDUCCION_021[0];
+					A551DEDUCCION_022 = P00452_A551DEDUCCION_022[0];
+					A552DEDUCCION_023 = P00452_A552DEDUCCION_023[0];
+					A553DEDUCCION_024 = P00452_A553DEDUCCION_024[0];
+					A554DEDUCCION_025 = P00452_A554DEDUCCION_025[0];
+					A555DEDUCCION_026 = P00452_A555DEDUCCION_026[0];
+					A556DEDUCCION_027 = P00452_A556DEDUCCION_027[0];
+					A557DEDUCCION_028 = P00452_A557DEDUCCION_028[0];
+					A558DEDUCCION_029 = P00452_A558DEDUCCION_029[0];
+					A559DEDUCCION_030 = P00452_A559DEDUCCION_030[0];
+					A560DEDUCCION_031 = P00452_A560DEDUCCION_031[0];
+					A561DEDUCCION_032 = P00452_A561DEDUCCION_032[0];
+					A562DEDUCCION_033 = P00452_A562DEDUCCION_033[0];
+					A563DEDUCCION_034 = P00452_A563DEDUCCION_034[0];
+					A564DEDUCCION_035 = P00452_A564DEDUCCION_035[0];
+					A565DEDUCCION_036 = P00452_A565DEDUCCION_036[0];
+					A566DEDUCCION_037 = P00452_A566DEDUCCION_037[0];
+					A567DEDUCCION_038 = P00452_A567DEDUCCION_038[0];
+					A568DEDUCCION_039 = P00452_A568DEDUCCION_039[0];
+					A569DEDUCCION_040 = P00452_A569DEDUCCION_040[0];
+					A570DEDUCCION_041 = P00452_A570DEDUCCION_041[0];
+					A571DEDUCCION_042 = P00452_A571DEDUCCION_042[0];
+					A572DEDUCCION_043 = P00452_A572DEDUCCION_043[0];
+					A573DEDUCCION_044 = P00452_A573DEDUCCION_044[0];
+					A574DEDUCCION_045 = P00452_A574DEDUCCION_045[0];
+					A575DEDUCCION_046 = P00452_A575DEDUCCION_046[0];
+					A576DEDUCCION_047 = P00452_A576DEDUCCION_047[0];
+					A577DEDUCCION_048 = P00452_A577DEDUCCION_048[0];
+					A578DEDUCCION_049 = P00452_A578DEDUCCION_049[0];
+					A579DEDUCCION_050 = P00452_A579DEDUCCION_050[0];
+					A580DEDUCCION_051 = P00452_A580DEDUCCION_051[0];
+					A581DEDUCCION_052 = P00452_A581DEDUCCION_052[0];
+					A582DEDUCCION_053 = P00452_A582DEDUCCION_053[0];
+					A583DEDUCCION_054 = P00452_A583DEDUCCION_054[0];
+					A584DEDUCCION_055 = P00452_A584DEDUCCION_055[0];
+					A585DEDUCCION_056 = P00452_A585DEDUCCION_056[0];
+					A586DEDUCCION_057 = P00452_A586DEDUCCION_057[0];
+					A587DEDUCCION_058 = P00452_A587DEDUCCION_058[0];
+					A588DEDUCCION_059 = P00452_A588DEDUCCION_059[0];
+					A589DEDUCCION_060 = P00452_A589DEDUCCION_060[0];
+					A590DEDUCCION_061 = P00452_A590DEDUCCION_061[0];
+					A591DEDUCCION_062 = P00452_A591DEDUCCION_062[0];
+					A592DEDUCCION_063 = P00452_A592DEDUCCION_063[0];
+					A593DEDUCCION_064 = P00452_A593DEDUCCION_064[0];
+					A594DEDUCCION_065 = P00452_A594DEDUCCION_065[0];
+					A595DEDUCCION_066 = P00452_A595DEDUCCION_066[0];
+					A596DEDUCCION_067 = P00452_A596DEDUCCION_067[0];
+					A597DEDUCCION_068 = P00452_A597DEDUCCION_068[0];
+					A598DEDUCCION_069 = P00452_A598DEDUCCION_069[0];
+					A599DEDUCCION_070 = P00452_A599DEDUCCION_070[0];
+					A600DEDUCCION_071 = P00452_A600DEDUCCION_071[0];
+					A601DEDUCCION_072 = P00452_A601DEDUCCION_072[0];
+					A602DEDUCCION_073 = P00452_A602DEDUCCION_073[0];
+					A603DEDUCCION_074 = P00452_A603DEDUCCION_074[0];
+					A604DEDUCCION_075 = P00452_A604DEDUCCION_075[0];
+					A605DEDUCCION_076 = P00452_A605DEDUCCION_076[0];
+					A606DEDUCCION_077 = P00452_A606DEDUCCION_077[0];
+					A607DEDUCCION_078 = P00452_A607DEDUCCION_078[0];
+					A608DEDUCCION_079 = P00452_A608DEDUCCION_079[0];
+					A609DEDUCCION_080 = P00452_A609DEDUCCION_080[0];
+					A610DEDUCCION_081 = P00452_A610DEDUCCION_081[0];
+					A611DEDUCCION_082 = P00452_A611DEDUCCION_082[0];
+					A612DEDUCCION_083 = P00452_A612DEDUCCION_083[0];
+					A613DEDUCCION_084 = P00452_A613DEDUCCION_084[0];
+					A614DEDUCCION_085 = P00452_A614DEDUCCION_085[0];
+					A615DEDUCCION_086 = P00452_A615DEDUCCION_086[0];
+					A616DEDUCCION_087 = P00452_A616DEDUCCION_087[0];
+					A617DEDUCCION_088 = P00452_A617DEDUCCION_088[0];
+					A618DEDUCCION_089 = P00452_A618DEDUCCION_089[0];
+					A619DEDUCCION_090 = P00452_A619DEDUCCION_090[0];
+					A620DEDUCCION_091 = P00452_A620DEDUCCION_091[0];
+					A621DEDUCCION_092 = P00452_A621DEDUCCION_092[0];
+					A622DEDUCCION_093 = P00452_A622DEDUCCION_093[0];
+					A623DEDUCCION_094 = P00452_A623DEDUCCION_094[0];
+					A624DEDUCCION_095 = P00452_A624DEDUCCION_095[0];
+					A625DEDUCCION_096 = P00452_A625DEDUCCION_096[0];
+					A626DEDUCCION_097 = P00452_A626DEDUCCION_097[0];
+					A627DEDUCCION_098 = P00452_A627DEDUCCION_098[0];
+					A628DEDUCCION_099 = P00452_A628DEDUCCION_099[0];
+					A629DEDUCCION_100 = P00452_A629DEDUCCION_100[0];
+					A630DEDUCCION_101 = P00452_A630DEDUCCION_101[0];
+					A631DEDUCCION_102 = P00452_A631DEDUCCION_102[0];
+					A632DEDUCCION_103 = P00452_A632DEDUCCION_103[0];
+					A633DEDUCCION_104 = P00452_A633DEDUCCION_104[0];
+					A634DEDUCCION_105 = P00452_A634DEDUCCION_105[0];
+					A635DEDUCCION_106 = P00452_A635DEDUCCION_106[0];
+					A636DEDUCCION_107 = P00452_A636DEDUCCION_107[0];
+					A371TIPO_COMPROBANTE = P00452_A371TIPO_COMPROBANTE[0];
+					A374RFC_EMISOR = P00452_A374RFC_EMISOR[0];
+					A441PERCEPCION_001_EXENTO = P00452_A441PERCEPCION_001_EXENTO[0];
+					A440PERCEPCION_001_GRAVADO = P00452_A440PERCEPCION_001_GRAVADO[0];
+					A443PERCEPCION_002_EXENTO = P00452_A443PERCEPCION_002_EXENTO[0];
+					A442PERCEPCION_002_GRAVADO = P00452_A442PERCEPCION_002_GRAVADO[0];
+					A445PERCEPCION_003_EXENTO = P00452_A445PERCEPCION_003_EXENTO[0];
+					A444PERCEPCION_003_GRAVADO = P00452_A444PERCEPCION_003_GRAVADO[0];
+					A447PERCEPCION_004_EXENTO = P00452_A447PERCEPCION_004_EXENTO[0];
+					A446PERCEPCION_004_GRAVADO = P00452_A446PERCEPCION_004_GRAVADO[0];
+					A449PERCEPCION_005_EXENTO = P00452_A449PERCEPCION_005_EXENTO[0];
+					A448PERCEPCION_005_GRAVADO = P00452_A448PERCEPCION_005_GRAVADO[0];
+					A451PERCEPCION_006_EXENTO = P00452_A451PERCEPCION_006_EXENTO[0];
+					A450PERCEPCION_006_GRAVADO = P00452_A450PERCEPCION_006_GRAVADO[0];
+					A453PERCEPCION_009_EXENTO = P00452_A453PERCEPCION_009_EXENTO[0];
+					A452PERCEPCION_009_GRAVADO = P00452_A452PERCEPCION_009_GRAVADO[0];
+					A455PERCEPCION_010_EXENTO = P00452_A455PERCEPCION_010_EXENTO[0];
+					A454PERCEPCION_010_GRAVADO = P00452_A454PERCEPCION_010_GRAVADO[0];
+					A457PERCEPCION_011_EXENTO = P00452_A457PERCEPCION_011_EXENTO[0];
+					A456PERCEPCION_011_GRAVADO = P00452_A456PERCEPCION_011_GRAVADO[0];
+					A459PERCEPCION_012_EXENTO = P00452_A459PERCEPCION_012_EXENTO[0];
+					A458PERCEPCION_012_GRAVADO = P00452_A458PERCEPCION_012_GRAVADO[0];
+					A461PERCEPCION_013_EXENTO = P00452_A461PERCEPCION_013_EXENTO[0];
+					A460PERCEPCION_013_GRAVADO = P00452_A460PERCEPCION_013_GRAVADO[0];
+					A463PERCEPCION_014_EXENTO = P00452_A463PERCEPCION_014_EXENTO[0];
+					A462PERCEPCION_014_GRAVADO = P00452_A462PERCEPCION_014_GRAVADO[0];
+					A465PERCEPCION_015_EXENTO = P00452_A465PERCEPCION_015_EXENTO[0];
+					A464PERCEPCION_015_GRAVADO = P00452_A464PERCEPCION_015_GRAVADO[0];
+					A467PERCEPCION_019_EXENTO = P00452_A467PERCEPCION_019_EXENTO[0];
+					A466PERCEPCION_019_GRAVADO = P00452_A466PERCEPCION_019_GRAVADO[0];
+					A469PERCEPCION_020_EXENTO = P00452_A469PERCEPCION_020_EXENTO[0];
+					A468PERCEPCION_020_GRAVADO = P00452_A468PERCEPCION_020_GRAVADO[0];
+					A471PERCEPCION_021_EXENTO = P00452_A471PERCEPCION_021_EXENTO[0];
+					A470PERCEPCION_021_GRAVADO = P00452_A470PERCEPCION_021_GRAVADO[0];
+					A473PERCEPCION_022_EXENTO = P00452_A473PERCEPCION_022_EXENTO[0];
+					A472PERCEPCION_022_GRAVADO = P00452_A472PERCEPCION_022_GRAVADO[0];
+					A475PERCEPCION_023_EXENTO = P00452_A475PERCEPCION_023_EXENTO[0];
+					A474PERCEPCION_023_GRAVADO = P00452_A474PERCEPCION_023_GRAVADO[0];
+					A477PERCEPCION_024_EXENTO = P00452_A477PERCEPCION_024_EXENTO[0];
+					A476PERCEPCION_024_GRAVADO = P00452_A476PERCEPCION_024_GRAVADO[0];
+					A479PERCEPCION_025_EXENTO = P00452_A479PERCEPCION_025_EXENTO[0];
+					A478PERCEPCION_025_GRAVADO = P00452_A478PERCEPCION_025_GRAVADO[0];
+					A481PERCEPCION_026_EXENTO = P00452_A481PERCEPCION_026_EXENTO[0];
+					A480PERCEPCION_026_GRAVADO = P00452_A480PERCEPCION_026_GRAVADO[0];
+					A483PERCEPCION_027_EXENTO = P00452_A483PERCEPCION_027_EXENTO[0];
+					A482PERCEPCION_027_GRAVADO = P00452_A482PERCEPCION_027_GRAVADO[0];
+					A485PERCEPCION_028_EXENTO = P00452_A485PERCEPCION_028_EXENTO[0];
+					A484PERCEPCION_028_GRAVADO = P00452_A484PERCEPCION_028_GRAVADO[0];
+					A487PERCEPCION_029_EXENTO = P00452_A487PERCEPCION_029_EXENTO[0];
+					A486PERCEPCION_029_GRAVADO = P00452_A486PERCEPCION_029_GRAVADO[0];
+					A489PERCEPCION_030_EXENTO = P00452_A489PERCEPCION_030_EXENTO[0];
+					A488PERCEPCION_030_GRAVADO = P00452_A488PERCEPCION_030_GRAVADO[0];
+					A491PERCEPCION_031_EXENTO = P00452_A491PERCEPCION_031_EXENTO[0];
+					A490PERCEPCION_031_GRAVADO = P00452_A490PERCEPCION_031_GRAVADO[0];
+					A493PERCEPCION_032_EXENTO = P00452_A493PERCEPCION_032_EXENTO[0];
+					A492PERCEPCION_032_GRAVADO = P00452_A492PERCEPCION_032_GRAVADO[0];
+					A495PERCEPCION_033_EXENTO = P00452_A495PERCEPCION_033_EXENTO[0];
+					A494PERCEPCION_033_GRAVADO = P00452_A494PERCEPCION_033_GRAVADO[0];
+					A497PERCEPCION_034_EXENTO = P00452_A497PERCEPCION_034_EXENTO[0];
+					A496PERCEPCION_034_GRAVADO = P00452_A496PERCEPCION_034_GRAVADO[0];
+					A499PERCEPCION_035_EXENTO = P00452_A499PERCEPCION_035_EXENTO[0];
+					A498PERCEPCION_035_GRAVADO = P00452_A498PERCEPCION_035_GRAVADO[0];
+					A501PERCEPCION_036_EXENTO = P00452_A501PERCEPCION_036_EXENTO[0];
+					A500PERCEPCION_036_GRAVADO = P00452_A500PERCEPCION_036_GRAVADO[0];
+					A503PERCEPCION_037_EXENTO = P00452_A503PERCEPCION_037_EXENTO[0];
+					A502PERCEPCION_037_GRAVADO = P00452_A502PERCEPCION_037_GRAVADO[0];
+					A505PERCEPCION_038_EXENTO = P00452_A505PERCEPCION_038_EXENTO[0];
+					A504PERCEPCION_038_GRAVADO = P00452_A504PERCEPCION_038_GRAVADO[0];
+					A507PERCEPCION_039_EXENTO = P00452_A507PERCEPCION_039_EXENTO[0];
+					A506PERCEPCION_039_GRAVADO = P00452_A506PERCEPCION_039_GRAVADO[0];
+					A509PERCEPCION_044_EXENTO = P00452_A509PERCEPCION_044_EXENTO[0];
+					A508PERCEPCION_044_GRAVADO = P00452_A508PERCEPCION_044_GRAVADO[0];
+					A511PERCEPCION_045_EXENTO = P00452_A511PERCEPCION_045_EXENTO[0];
+					A510PERCEPCION_045_GRAVADO = P00452_A510PERCEPCION_045_GRAVADO[0];
+					A513PERCEPCION_046_EXENTO = P00452_A513PERCEPCION_046_EXENTO[0];
+					A512PERCEPCION_046_GRAVADO = P00452_A512PERCEPCION_046_GRAVADO[0];
+					A515PERCEPCION_047_EXENTO = P00452_A515PERCEPCION_047_EXENTO[0];
+					A514PERCEPCION_047_GRAVADO = P00452_A514PERCEPCION_047_GRAVADO[0];
+					A517PERCEPCION_048_EXENTO = P00452_A517PERCEPCION_048_EXENTO[0];
+					A516PERCEPCION_048_GRAVADO = P00452_A516PERCEPCION_048_GRAVADO[0];
+					A519PERCEPCION_049_EXENTO = P00452_A519PERCEPCION_049_EXENTO[0];
+					A518PERCEPCION_049_GRAVADO = P00452_A518PERCEPCION_049_GRAVADO[0];
+					A521PERCEPCION_050_EXENTO = P00452_A521PERCEPCION_050_EXENTO[0];
+					A520PERCEPCION_050_GRAVADO = P00452_A520PERCEPCION_050_GRAVADO[0];
+					A523PERCEPCION_051_EXENTO = P00452_A523PERCEPCION_051_EXENTO[0];
+					A522PERCEPCION_051_GRAVADO = P00452_A522PERCEPCION_051_GRAVADO[0];
+					A525PERCEPCION_052_EXENTO = P00452_A525PERCEPCION_052_EXENTO[0];
+					A524PERCEPCION_052_GRAVADO = P00452_A524PERCEPCION_052_GRAVADO[0];
+					A527PERCEPCION_053_EXENTO = P00452_A527PERCEPCION_053_EXENTO[0];
+					A526PERCEPCION_053_GRAVADO = P00452_A526PERCEPCION_053_GRAVADO[0];
+					A530DEDUCCION_001 = P00452_A530DEDUCCION_001[0];
+					A531DEDUCCION_002 = P00452_A531DEDUCCION_002[0];
+					A532DEDUCCION_003 = P00452_A532DEDUCCION_003[0];
+					A533DEDUCCION_004 = P00452_A533DEDUCCION_004[0];
+					A534DEDUCCION_005 = P00452_A534DEDUCCION_005[0];
+					A535DEDUCCION_006 = P00452_A535DEDUCCION_006[0];
+					A536DEDUCCION_007 = P00452_A536DEDUCCION_007[0];
+					A537DEDUCCION_008 = P00452_A537DEDUCCION_008[0];
+					A538DEDUCCION_009 = P00452_A538DEDUCCION_009[0];
+					A539DEDUCCION_010 = P00452_A539DEDUCCION_010[0];
+					A413NUM_EMPLEADO_RECEPTOR = P00452_A413NUM_EMPLEADO_RECEPTOR[0];
+					// Only receipts of type "N" contribute to the count or the lists. Other rows
+					// are still read and skipped. The literal goes through GetMessage, so the
+					// comparison uses whatever text the message lookup returns for it.
+					if ( StringUtil.StrCmp(A371TIPO_COMPROBANTE, context.GetMessage( "N", "")) == 0 )
+					{
+						// One is added per receipt of type "N", not per distinct employee. The
+						// employee number is read from the row but not used here, so an employee
+						// with two receipts in the year counts twice.
+						AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Totalempleadosactivos = AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Totalempleadosactivos + 1;
+						// Each key must sit at the same position as its amount in
+						// importesPercepcion below; the two arrays are read in step by index. The
+						// keys are not contiguous (7, 8, 16 to 18 and 40 to 43 are absent), so
+						// both arrays hold 44 entries. Inserting a key without its amount at the
+						// same position attaches every later amount to the wrong key.
+						long[] clavesPercepcion = new long[] {
+							1, 2, 3, 4, 5, 6, 9, 10, 11, 12, 13, 14, 15,
+							19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30,
+							31, 32, 33, 34, 35, 36, 37, 38, 39,
+							44, 45, 46, 47, 48, 49, 50, 51, 52, 53};
+						// Each income amount is the taxed plus the exempt part of the same key.
+						// For example, 1500.00 taxed and 250.50 exempt give 1750.50. Gravado comes
+						// first here although the row copy above reads exento first; the order of
+						// that copy does not matter.
+						decimal[] importesPercepcion = new decimal[] {
+							A440PERCEPCION_001_GRAVADO+A441PERCEPCION_001_EXENTO,
+							A442PERCEPCION_002_GRAVADO+A443PERCEPCION_002_EXENTO,
+							A444PERCEPCION_003_GRAVADO+A445PERCEPCION_003_EXENTO,
+							A446PERCEPCION_004_GRAVADO+A447PERCEPCION_004_EXENTO,
+							A448PERCEPCION_005_GRAVADO+A449PERCEPCION_005_EXENTO,
+							A450PERCEPCION_006_GRAVADO+A451PERCEPCION_006_EXENTO,
+							A452PERCEPCION_009_GRAVADO+A453PERCEPCION_009_EXENTO,
+							A454PERCEPCION_010_GRAVADO+A455PERCEPCION_010_EXENTO,
+							A456PERCEPCION_011_GRAVADO+A457PERCEPCION_011_EXENTO,
+							A458PERCEPCION_012_GRAVADO+A459PERCEPCION_012_EXENTO,
+							A460PERCEPCION_013_GRAVADO+A461PERCEPCION_013_EXENTO,
+							A462PERCEPCION_014_GRAVADO+A463PERCEPCION_014_EXENTO,
+							A464PERCEPCION_015_GRAVADO+A465PERCEPCION_015_EXENTO,
+							A466PERCEPCION_019_GRAVADO+A467PERCEPCION_019_EXENTO,
+							A468PERCEPCION_020_GRAVADO+A469PERCEPCION_020_EXENTO,
+							A470PERCEPCION_021_GRAVADO+A471PERCEPCION_021_EXENTO,
+							A472PERCEPCION_022_GRAVADO+A473PERCEPCION_022_EXENTO,
+							A474PERCEPCION_023_GRAVADO+A475PERCEPCION_023_EXENTO,
+							A476PERCEPCION_024_GRAVADO+A477PERCEPCION_024_EXENTO,
+							A478PERCEPCION_025_GRAVADO+A479PERCEPCION_025_EXENTO,
+							A480PERCEPCION_026_GRAVADO+A481PERCEPCION_026_EXENTO,
+							A482PERCEPCION_027_GRAVADO+A483PERCEPCION_027_EXENTO,
+							A484PERCEPCION_028_GRAVADO+A485PERCEPCION_028_EXENTO,
+							A486PERCEPCION_029_GRAVADO+A487PERCEPCION_029_EXENTO,
+							A488PERCEPCION_030_GRAVADO+A489PERCEPCION_030_EXENTO,
+							A490PERCEPCION_031_GRAVADO+A491PERCEPCION_031_EXENTO,
+							A492PERCEPCION_032_GRAVADO+A493PERCEPCION_032_EXENTO,
+							A494PERCEPCION_033_GRAVADO+A495PERCEPCION_033_EXENTO,
+							A496PERCEPCION_034_GRAVADO+A497PERCEPCION_034_EXENTO,
+							A498PERCEPCION_035_GRAVADO+A499PERCEPCION_035_EXENTO,
+							A500PERCEPCION_036_GRAVADO+A501PERCEPCION_036_EXENTO,
+							A502PERCEPCION_037_GRAVADO+A503PERCEPCION_037_EXENTO,
+							A504PERCEPCION_038_GRAVADO+A505PERCEPCION_038_EXENTO,
+							A506PERCEPCION_039_GRAVADO+A507PERCEPCION_039_EXENTO,
+							A508PERCEPCION_044_GRAVADO+A509PERCEPCION_044_EXENTO,
+							A510PERCEPCION_045_GRAVADO+A511PERCEPCION_045_EXENTO,
+							A512PERCEPCION_046_GRAVADO+A513PERCEPCION_046_EXENTO,
+							A514PERCEPCION_047_GRAVADO+A515PERCEPCION_047_EXENTO,
+							A516PERCEPCION_048_GRAVADO+A517PERCEPCION_048_EXENTO,
+							A518PERCEPCION_049_GRAVADO+A519PERCEPCION_049_EXENTO,
+							A520PERCEPCION_050_GRAVADO+A521PERCEPCION_050_EXENTO,
+							A522PERCEPCION_051_GRAVADO+A523PERCEPCION_051_EXENTO,
+							A524PERCEPCION_052_GRAVADO+A525PERCEPCION_052_EXENTO,
+							A526PERCEPCION_053_GRAVADO+A527PERCEPCION_053_EXENTO};
+						for ( int i = 0 ; i < clavesPercepcion.Length ; i++ )
+						{
+							// Zero and negative amounts are skipped, so a key appears only when
+							// this receipt has a positive amount for it.
+							if ( importesPercepcion[i] > Convert.ToDecimal( 0) )
+							{
+								// A fresh object for each candidate, so entries already in the
+								// list never share an instance with the next one.
+								AV9UnaPercepcion = new SdtSDTWizardPerDeducc_Percepcion(context);
+								AV9UnaPercepcion.gxTpr_Percepcionimporte = importesPercepcion[i];
+								AV9UnaPercepcion.gxTpr_Percepcionclave = clavesPercepcion[i];
+								// Reset before every lookup so a result from an earlier key cannot
+								// suppress this one. When S111 leaves it true, the new entry is
+								// dropped. The totals below are summed from the list only, so an
+								// entry not added here adds nothing to them by itself.
+								AV28isExiste = false;
+								/* Execute user subroutine: 'MI.FUNCION.VIEJA.OBTIENE.EXISTE.PERCEPCION' */
+								S111 ();
+								if ( returnInSub )
+								{
+									// The cursor is closed before cleanup on every early exit, as
+									// it is after the loop.
+									pr_spmodelo.close(0);
+									cleanup();
+									return  ;
+								}
+								if ( ! AV28isExiste )
+								{
+									GXt_char2 = "";
+									// The description is looked up only for entries actually
+									// added, keeping one procedure call per new key.
+									new GeneXus.Programs.pdevuelvetipopercepcion(context ).execute(  clavesPercepcion[i], out  GXt_char2) ;
+									AV9UnaPercepcion.gxTpr_Percepciondesc = GXt_char2;
+									AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Percepciones.Add(AV9UnaPercepcion, 0);
+								}
+							}
+						}
+						// Unlike income, the deduction key is never stored. It is the array
+						// position plus one: index 0 gives key 1 and index 106 gives key 107. The
+						// list must therefore stay contiguous and in column order. Dropping or
+						// reordering an entry renumbers every deduction after it.
+						decimal[] importesDeduccion = new decimal[] {
+							A530DEDUCCION_001, A531DEDUCCION_002, A532DEDUCCION_003, A533DEDUCCION_004, A534DEDUCCION_005,
+							A535DEDUCCION_006, A536DEDUCCION_007, A537DEDUCCION_008, A538DEDUCCION_009, A539DEDUCCION_010,
+							A540DEDUCCION_011, A541DEDUCCION_012, A542DEDUCCION_013, A543DEDUCCION_014, A544DEDUCCION_015,
+							A545DEDUCCION_016, A546DEDUCCION_017, A547DEDUCCION_018, A548DEDUCCION_019, A549DEDUCCION_020,
+							A550DEDUCCION_021, A551DEDUCCION_022, A552DEDUCCION_023, A553DEDUCCION_024, A554DEDUCCION_025,
+							A555DEDUCCION_026, A556DEDUCCION_027, A557DEDUCCION_028, A558DEDUCCION_029, A559DEDUCCION_030,
+							A560DEDUCCION_031, A561DEDUCCION_032, A562DEDUCCION_033, A563DEDUCCION_034, A564DEDUCCION_035,
+							A565DEDUCCION_036, A566DEDUCCION_037, A567DEDUCCION_038, A568DEDUCCION_039, A569DEDUCCION_040,
+							A570DEDUCCION_041, A571DEDUCCION_042, A572DEDUCCION_043, A573DEDUCCION_044, A574DEDUCCION_045,
+							A575DEDUCCION_046, A576DEDUCCION_047, A577DEDUCCION_048, A578DEDUCCION_049, A579DEDUCCION_050,
+							A580DEDUCCION_051, A581DEDUCCION_052, A582DEDUCCION_053, A583DEDUCCION_054, A584DEDUCCION_055,
+							A585DEDUCCION_056, A586DEDUCCION_057, A587DEDUCCION_058, A588DEDUCCION_059, A589DEDUCCION_060,
+							A590DEDUCCION_061, A591DEDUCCION_062, A592DEDUCCION_063, A593DEDUCCION_064, A594DEDUCCION_065,
+							A595DEDUCCION_066, A596DEDUCCION_067, A597DEDUCCION_068, A598DEDUCCION_069, A599DEDUCCION_070,
+							A600DEDUCCION_071, A601DEDUCCION_072, A602DEDUCCION_073, A603DEDUCCION_074, A604DEDUCCION_075,
+							A605DEDUCCION_076, A606DEDUCCION_077, A607DEDUCCION_078, A608DEDUCCION_079, A609DEDUCCION_080,
+							A610DEDUCCION_081, A611DEDUCCION_082, A612DEDUCCION_083, A613DEDUCCION_084, A614DEDUCCION_085,
+							A615DEDUCCION_086, A616DEDUCCION_087, A617DEDUCCION_088, A618DEDUCCION_089, A619DEDUCCION_090,
+							A620DEDUCCION_091, A621DEDUCCION_092, A622DEDUCCION_093, A623DEDUCCION_094, A624DEDUCCION_095,
+							A625DEDUCCION_096, A626DEDUCCION_097, A627DEDUCCION_098, A628DEDUCCION_099, A629DEDUCCION_100,
+							A630DEDUCCION_101, A631DEDUCCION_102, A632DEDUCCION_103, A633DEDUCCION_104, A634DEDUCCION_105,
+							A635DEDUCCION_106, A636DEDUCCION_107};
+						for ( int i = 0 ; i < importesDeduccion.Length ; i++ )
+						{
+							// Same rule as for income: only positive amounts produce an entry.
+							if ( importesDeduccion[i] > Convert.ToDecimal( 0) )
+							{
+								AV10unaDeduccion = new SdtSDTWizardPerDeducc_Deduccion(context);
+								AV10unaDeduccion.gxTpr_Deduccionimporte = importesDeduccion[i];
+								AV10unaDeduccion.gxTpr_Deduccionclave = (long)(i+1);
+								// Same reset as for income, so a true left by the previous
+								// deduction does not hide this one.
+								AV28isExiste = false;
+								/* Execute user subroutine: 'MI.FUNCION.VIEJA.OBTIENE.EXISTE.DEDUCCION' */
+								S121 ();
+								if ( returnInSub )
+								{
+									// Same early exit as for income: close the cursor first, then
+									// clean up.
+									pr_spmodelo.close(0);
+									cleanup();
+									return  ;
+								}
+								if ( ! AV28isExiste )
+								{
+									GXt_char2 = "";
+									new GeneXus.Programs.pdevuelvetipodeduccion(context ).execute(  (long)(i+1), out  GXt_char2) ;
+									AV10unaDeduccion.gxTpr_Deducciondesc = GXt_char2;
+									AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Deducciones.Add(AV10unaDeduccion, 0);
+								}
+							}
+						}
+					}
+					// Must stay outside the type check, or a non-"N" row would never advance the
+					// cursor and the loop would not end.
+					pr_spmodelo.readNext(0);
+				}
+				pr_spmodelo.close(0);
+			}
+			// GeneXus collections are indexed from 1 to Count, hence the start at 1 and the <=
+			// test. The sum builds on the value already in Totalpercepciones. These loops also run
+			// when the session check failed, over whatever the lists hold at that point.
+			AV34GXV1 = 1;
+			while ( AV34GXV1 <= AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Percepciones.Count )
+			{
+				AV9UnaPercepcion = ((SdtSDTWizardPerDeducc_Percepcion)AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Percepciones.Item(AV34GXV1));
+				// Decimal addition, so the total keeps the cents of each amount.
+				AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Totalpercepciones = AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Totalpercepciones + AV9UnaPercepcion.gxTpr_Percepcionimporte;
+				AV34GXV1 = (int)(AV34GXV1+1);
+			}
+			AV35GXV2 = 1;
+			while ( AV35GXV2 <= AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Deducciones.Count )
+			{
+				AV10unaDeduccion = ((SdtSDTWizardPerDeducc_Deduccion)AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Deducciones.Item(AV35GXV2));
+				AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Totaldeducciones = AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Totaldeducciones + AV10unaDeduccion.gxTpr_Deduccionimporte;
+				AV35GXV2 = (int)(AV35GXV2+1);
+			}
+			cleanup();
+		}
+
+	}
+}

@@ -1,3 +1,4 @@
+using GeneXus.Procedure;
 using System;
 using System.Drawing.Imaging;
 using System.Web.Security;

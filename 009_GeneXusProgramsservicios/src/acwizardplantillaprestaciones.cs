@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier.ADO;
 using System;
 using System.Threading;
 using GeneXus.Data.NTier;

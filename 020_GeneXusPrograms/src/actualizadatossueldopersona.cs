@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier.ADO;
 using System;
 using GeneXus.Utils;
 using GeneXus.Reorg;

@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Application;
 using GeneXus.Cache;
 using GeneXus.Data;

@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier.ADO;
 using System;
 using GeneXus.Application;
 using GeneXus.Utils;

@@ -304,43 +304,5 @@ namespace GeneXus.Programs.servicios {
       private SdtSDTSesion AV14SDTSesion ;
    }
 
-   public class cwizarddatosgenerales__default : DataStoreHelperBase, IDataStoreHelper
-   {
-      public ICursor[] getCursors( )
-      {
-         cursorDefinitions();
-         return new Cursor[] {
-          new ForEachCursor(def[0])
-         ,new ForEachCursor(def[1])
-         ,new ForEachCursor(def[2])
-       };
-    }
-
-    private static CursorDef[] def;
-    private void cursorDefinitions( )
-    {
-      if ( def == null )
-      {
-         Object[] prmP000Z2;
-         prmP000Z2 = new Object[] {
-         new ParDef("Mb_Epr_cod",GXType.NChar,20,0)
-         };
-         Object[] prmP000Z3;
-         prmP000Z3 = new Object[] {
-         new ParDef("Mb_Epr_cod",GXType.NChar,20,0)
-         };
-         Object[] prmP000Z4;
-         prmP000Z4 = new Object[] {
-         new ParDef("Mb_Epr_cod",GXType.NChar,20,0)
-         };
-         def= new CursorDef[] {
-             new CursorDef("P000Z2", "SELECT [Mb_Epr_cod], [GrupoEmpresarialNombre], [GrupoEmpresarialEmpleados], [GrupoEmpresarialContacto], [GrupoEmpresarialCorreoContacto] FROM [GRUPOEMPRESARIAL] WITH (NOLOCK) WHERE [Mb_Epr_cod] = @Mb_Epr_cod ORDER BY [Mb_Epr_cod] ",true, GxErrorMask.GX_NOMASK, false, this,prmP000Z2,100, GxCacheFrequency.OFF ,true,false )
-            ,new CursorDef("P000Z3", "SELECT [Mb_Epr_cod], [Clave], [CodigoAltaId] FROM [AFILIACIONCODIGOS] WITH (NOLOCK) WHERE [Mb_Epr_cod] = @Mb_Epr_cod ORDER BY [Mb_Epr_cod] ",true, GxErrorMask.GX_NOMASK, false, this,prmP000Z3,100, GxCacheFrequency.OFF ,true,false )
-            ,new CursorDef("P000Z4", "SELECT [Mb_Epr_cod], [WizardId] FROM [AFILIACIONWIZARD] WITH (NOLOCK) WHERE [Mb_Epr_cod] = @Mb_Epr_cod ORDER BY [Mb_Epr_cod] ",true, GxErrorMask.GX_NOMASK, false, this,prmP000Z4,100, GxCacheFrequency.OFF ,true,false )
-         };
-      }
-    }
-
-   }
 
 }

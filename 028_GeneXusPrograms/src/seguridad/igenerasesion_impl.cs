@@ -586,4 +586,60 @@ namespace GeneXus.Programs.seguridad {
 
 	}
 
+	public class igenerasesion__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+				,new UpdateCursor(def[1])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP000N2;
+				prmP000N2 = new Object[] {
+					new ParDef("@AV18UsuarioId",GXType.Int16,4,0) ,
+					new ParDef("@AV20SesionC",GXType.VarChar,200,0) ,
+					new ParDef("@AV17Mb_Epr_cod",GXType.NChar,20,0)
+				};
+				Object[] prmP000N3;
+				prmP000N3 = new Object[] {
+					new ParDef("@SesionEstatus",GXType.Int16,4,0) ,
+					new ParDef("@SesionFin",GXType.DateTime,8,5){Nullable=true} ,
+					new ParDef("@SesionToken",GXType.VarChar,200,0)
+				};
+				def = new CursorDef[] {
+					new CursorDef("P000N2", "SELECT T2.[RolId], T1.[SesionEstatus], T1.[SesionToken], T1.[UsuarioId], T2.[Mb_epr_cod], T1.[SesionFin] FROM ([Sesion] T1 WITH (UPDLOCK) INNER JOIN [Usuario] T2 ON T2.[UsuarioId] = T1.[UsuarioId]) WHERE (T1.[UsuarioId] = @AV18UsuarioId) AND (T1.[SesionToken] <> @AV20SesionC) AND (T2.[Mb_epr_cod] = @AV17Mb_Epr_cod) AND (T1.[SesionEstatus] = 1) ORDER BY T1.[SesionToken] ",true, GxErrorMask.GX_NOMASK, false, this,prmP000N2,1, GxCacheFrequency.OFF ,true,false )
+					,new CursorDef("P000N3", "UPDATE [Sesion] SET [SesionEstatus]=@SesionEstatus, [SesionFin]=@SesionFin  WHERE [SesionToken] = @SesionToken", GxErrorMask.GX_NOMASK,prmP000N3)
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((short[]) buf[2])[0] = rslt.getShort(2);
+					((String[]) buf[3])[0] = rslt.getVarchar(3);
+					((short[]) buf[4])[0] = rslt.getShort(4);
+					((String[]) buf[5])[0] = rslt.getString(5, 20);
+					((DateTime[]) buf[6])[0] = rslt.getGXDateTime(6);
+					((bool[]) buf[7])[0] = rslt.wasNull(6);
+					return;
+			}
+		}
+
+	}
+
 }

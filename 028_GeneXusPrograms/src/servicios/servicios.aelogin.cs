@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier.ADO;
 using System;
 using GeneXus.Application;
 using GeneXus.Data;
@@ -262,7 +263,7 @@ public class aelogin : GXProcedure
 						}
 					}
 					/* Using cursor P000M8 */
-					pr_default.execute(6, new Object[] {AV23UsuarioFallidos, AV16UsuarioId});
+					pr_default.execute(6, new Object[] {(short)(AV23UsuarioFallidos+1), AV16UsuarioId});
 					pr_default.close(6);
 					dsDefault.SmartCacheProvider.SetUpdated("Usuario") ;
 				}

@@ -1,3 +1,4 @@
+using GeneXus.Data;
 using System;using System.Collections;
 using System.Data;
 using GeneXus.Data.ADO;

@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier;
 using System;
 using GeneXus.Application;
 using GeneXus.Cache;

@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier;
 using System;
 using System.Data;
 using GeneXus.Application;

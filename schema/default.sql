@@ -1,0 +1,664 @@
+-- Data store Default (also used by TEST, BovedaFiscal, DataStore2, DataStore3, AzureBovedaF): tables of a new SQLite file.
+
+CREATE TABLE IF NOT EXISTS AFILIACIONCODIGOS (
+  CodigoAltaId INTEGER NOT NULL,
+  Mb_Epr_cod TEXT,
+  Clave TEXT,
+  PRIMARY KEY (CodigoAltaId)
+);
+
+CREATE TABLE IF NOT EXISTS AFILIACIONWIZARD (
+  WizardId INTEGER NOT NULL,
+  Mb_Epr_cod TEXT,
+  PRIMARY KEY (WizardId)
+);
+
+CREATE TABLE IF NOT EXISTS aspnet_Membership (
+  UserId TEXT NOT NULL,
+  Mb_Epr_cod TEXT,
+  PRIMARY KEY (UserId)
+);
+
+CREATE TABLE IF NOT EXISTS Auditoria (
+  AuditoriaId INTEGER PRIMARY KEY AUTOINCREMENT,
+  ModuloId INTEGER,
+  Username TEXT,
+  Mb_Epr_cod TEXT,
+  Accion TEXT,
+  AuditoriaFechaHora TEXT,
+  ObjetoComponente TEXT,
+  IpOrigen TEXT
+);
+
+-- CONFLICT: BFDescargaRFC is 15 or 20 long in different helpers, TEXT takes both.
+CREATE TABLE IF NOT EXISTS BFDescarga (
+  BFDescargaId INTEGER NOT NULL,
+  BFDescargaMessageIssuerRequest TEXT,
+  BFDescargaCodeIssuerRequest TEXT,
+  BFDescargaEstatusReceivedReque INTEGER,
+  BFDescargaEsDescargaInicial INTEGER,
+  BFDescargaRFC TEXT,
+  PRIMARY KEY (BFDescargaId)
+);
+
+-- UNIQUE: 013 ainicializartablasbase inserts without the id and expects a rerun to fail as a duplicate (status 1).
+CREATE TABLE IF NOT EXISTS Catalogo (
+  CatalogoId INTEGER PRIMARY KEY AUTOINCREMENT,
+  CatalogoPasoWizard INTEGER,
+  CatalogoNombre TEXT,
+  CatalogoCodGenerico TEXT,
+  CatalogoCodEmpleado TEXT,
+  UNIQUE (CatalogoCodGenerico)
+);
+
+CREATE TABLE IF NOT EXISTS CodigoAlta (
+  CodigoAltaId INTEGER NOT NULL,
+  Mb_Epr_cod TEXT,
+  Clave TEXT,
+  PRIMARY KEY (CodigoAltaId)
+);
+
+CREATE TABLE IF NOT EXISTS Empresa (
+  Mb_Epr_cod TEXT NOT NULL,
+  PRIMARY KEY (Mb_Epr_cod)
+);
+
+-- UNIQUE: same rerun-duplicate expectation as Catalogo (013, P000R3).
+CREATE TABLE IF NOT EXISTS EstatusUsuario (
+  EstatusUsuarioId INTEGER PRIMARY KEY AUTOINCREMENT,
+  EstatusUsuarioNombre TEXT,
+  UNIQUE (EstatusUsuarioNombre)
+);
+
+-- CONFLICT: 018 CRazonesSociales keys it (MB_EPR_COD, RazonSocialID), the other helpers and the BC Load(Mb_epr_cod) by Mb_Epr_cod alone, kept here.
+-- GrupoEmpresarialFecha and GrupoEmpresarialEstatus are set through the business component GrupoEmpresarial (007 icliente, 050 aadcliente).
+CREATE TABLE IF NOT EXISTS GrupoEmpresarial (
+  Mb_Epr_cod TEXT NOT NULL,
+  GrupoEmpresarialNombre TEXT,
+  GrupoEmpresarialEmpleados INTEGER,
+  GrupoEmpresarialContacto TEXT,
+  GrupoEmpresarialCorreoContacto TEXT,
+  RazonSocialID INTEGER,
+  RazonSocialStatus TEXT,
+  RazonSocialRFC TEXT,
+  GrupoEmpresarialFecha TEXT,
+  GrupoEmpresarialEstatus INTEGER,
+  PRIMARY KEY (Mb_Epr_cod)
+);
+
+CREATE TABLE IF NOT EXISTS MB_Empresas (
+  Mb_Epr_cod TEXT NOT NULL,
+  PRIMARY KEY (Mb_Epr_cod)
+);
+
+-- UNIQUE: same rerun-duplicate expectation as Catalogo (013, P000R4).
+CREATE TABLE IF NOT EXISTS Modulo (
+  ModuloId INTEGER PRIMARY KEY AUTOINCREMENT,
+  ModuloNombre TEXT,
+  ModuloFecha TEXT,
+  UNIQUE (ModuloNombre)
+);
+
+-- UNIQUE: same rerun-duplicate expectation as Catalogo (013, P000R2).
+CREATE TABLE IF NOT EXISTS Pais (
+  PaisId INTEGER PRIMARY KEY AUTOINCREMENT,
+  PaisNombre TEXT,
+  UNIQUE (PaisNombre)
+);
+
+CREATE TABLE IF NOT EXISTS PeriodicidadPago (
+  PeriodicidadPagoId INTEGER NOT NULL,
+  PeriodicidadPagoLiteral TEXT,
+  PeriodicidadPagoDesc TEXT,
+  PRIMARY KEY (PeriodicidadPagoId)
+);
+
+-- CONFLICT: Mb_Epr_cod is spelled Mb_epr_cod and sized 3 to 254 in different helpers, one TEXT column. No UNIQUE: 036 looks up an active row before it inserts.
+CREATE TABLE IF NOT EXISTS RazonSocial (
+  RazonSocialID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Mb_Epr_cod TEXT,
+  RazonSocialRFC TEXT,
+  RazonSocialStatus TEXT,
+  RazonSocialNombre TEXT
+);
+
+CREATE TABLE IF NOT EXISTS SDT_Lider (
+  WizardDatoGralId INTEGER NOT NULL,
+  WizardLiderNombre TEXT,
+  PRIMARY KEY (WizardDatoGralId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTATSEmpleado (
+  AtsEmpleadoId INTEGER NOT NULL,
+  WizardPersonaNominaAntId INTEGER,
+  WizardId INTEGER,
+  WizardPersonaNominaId INTEGER,
+  PRIMARY KEY (AtsEmpleadoId)
+);
+
+-- No key evidence (counted with DISTINCT).
+CREATE TABLE IF NOT EXISTS SDTAtsPersona (
+  WizardId INTEGER,
+  WizardDepId INTEGER,
+  WizardPersonaAtsClaveEmple TEXT,
+  WizardPuestoId INTEGER,
+  WizardCentroCostoId INTEGER,
+  WizardLugarId INTEGER,
+  WizardNominaId INTEGER,
+  WizardSindicatoId INTEGER,
+  WizardGrupoPagoId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SDTFinalWizard (
+  WizardId INTEGER NOT NULL,
+  Mb_epr_cod TEXT,
+  PRIMARY KEY (WizardId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardICcosto (
+  WizardId INTEGER NOT NULL,
+  WizardCentroCostoId INTEGER NOT NULL,
+  WizardCentroCostoNombre TEXT,
+  WizardCentroCostoCodigo TEXT,
+  PRIMARY KEY (WizardId, WizardCentroCostoId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardICCostos (
+  WizardNivelId INTEGER,
+  WizardId INTEGER,
+  WizardNivelCod INTEGER,
+  WizardNivelDesc TEXT,
+  WizardCentroCostoId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIDato (
+  WizardId INTEGER NOT NULL,
+  WizardDepId INTEGER NOT NULL,
+  WizardDepNombre TEXT,
+  WizardDepCod TEXT,
+  PRIMARY KEY (WizardId, WizardDepId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIDepto (
+  WizardNivelId INTEGER,
+  WizardId INTEGER,
+  WizardNivelCod INTEGER,
+  WizardNivelDesc TEXT,
+  WizardDepId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIGrupoPago (
+  WizardId INTEGER NOT NULL,
+  WizardGrupoPagoId INTEGER NOT NULL,
+  WizardGrupoPagoDesc TEXT,
+  WizardGrupoPagoPorcentajePV INTEGER,
+  WizardVacacionId INTEGER,
+  PRIMARY KEY (WizardId, WizardGrupoPagoId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardILugar (
+  WizardId INTEGER NOT NULL,
+  WizardLugarId INTEGER NOT NULL,
+  WizardLugarNombre TEXT,
+  WizardLugarCodigo TEXT,
+  PRIMARY KEY (WizardId, WizardLugarId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardILugares (
+  WizardNivelId INTEGER,
+  WizardId INTEGER,
+  WizardNivelCod INTEGER,
+  WizardNivelDesc TEXT,
+  WizardLugarId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardINivel (
+  WizardId INTEGER NOT NULL,
+  WizardNivelId INTEGER NOT NULL,
+  PRIMARY KEY (WizardId, WizardNivelId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardINomina (
+  WizardId INTEGER NOT NULL,
+  WizardNominaId INTEGER NOT NULL,
+  RazonSocialID INTEGER,
+  PeriodicidadPagoId INTEGER,
+  PRIMARY KEY (WizardId, WizardNominaId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardInstancia (
+  WizardId INTEGER NOT NULL,
+  Mb_Epr_cod TEXT,
+  PRIMARY KEY (WizardId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIPersona (
+  WizardId INTEGER NOT NULL,
+  WizardPersonaId INTEGER NOT NULL,
+  WizardPersonaRFC TEXT,
+  RazonSocialID INTEGER,
+  PRIMARY KEY (WizardId, WizardPersonaId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIPersonaNomWiz (
+  WizardPersonaNominaWizId INTEGER,
+  WizardPersonaNominaId INTEGER,
+  WizardId INTEGER,
+  WizardPersonaId INTEGER,
+  AtsEmpleadoId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIPuesto (
+  WizardId INTEGER NOT NULL,
+  WizardPuestoId INTEGER NOT NULL,
+  WizardPuestoNombre TEXT,
+  WizardPuestoCodigo TEXT,
+  PRIMARY KEY (WizardId, WizardPuestoId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIPuestos (
+  WizardNivelId INTEGER,
+  WizardId INTEGER,
+  WizardNivelCod INTEGER,
+  WizardNivelDesc TEXT,
+  WizardPuestoId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardIRazonSocial (
+  WizardId INTEGER NOT NULL,
+  RazonSocialID INTEGER NOT NULL,
+  RazonSocialNombre TEXT,
+  PRIMARY KEY (WizardId, RazonSocialID)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardISindicato (
+  WizardId INTEGER NOT NULL,
+  WizardSindicatoId INTEGER NOT NULL,
+  WizardSindicatoDesc TEXT,
+  WizardSindicatoCod INTEGER,
+  PRIMARY KEY (WizardId, WizardSindicatoId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardNomina (
+  WizardId INTEGER NOT NULL,
+  WizardNominaId INTEGER NOT NULL,
+  WizardNominaDesc TEXT,
+  WizardNominaCod TEXT,
+  PRIMARY KEY (WizardId, WizardNominaId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardPeriodicidadPago (
+  PeriodicidadPagoId INTEGER NOT NULL,
+  PeriodicidadPagoDesc TEXT,
+  PRIMARY KEY (PeriodicidadPagoId)
+);
+
+CREATE TABLE IF NOT EXISTS SDTWizardPersonaNomina (
+  WizardId INTEGER NOT NULL,
+  WizardPersonaNominaId INTEGER NOT NULL,
+  WizardPersonaNominaAntCod TEXT,
+  WizardNominaCod TEXT,
+  PRIMARY KEY (WizardId, WizardPersonaNominaId)
+);
+
+-- SesionKey is set by the business component Sesion (028 igenerasesion). RolId and Mb_Epr_cod are read like joined Usuario attributes, kept as schema.md lists them.
+CREATE TABLE IF NOT EXISTS Sesion (
+  SesionToken TEXT NOT NULL,
+  SesionEstatus INTEGER,
+  SesionFin TEXT,
+  RolId INTEGER,
+  UsuarioId INTEGER,
+  Mb_Epr_cod TEXT,
+  SesionInicio TEXT,
+  SesionKey TEXT,
+  PRIMARY KEY (SesionToken)
+);
+
+CREATE TABLE IF NOT EXISTS TipoJornada (
+  TipoJornadaId INTEGER NOT NULL,
+  TipoJornadaDesc TEXT,
+  PRIMARY KEY (TipoJornadaId)
+);
+
+-- CONFLICT: UsuarioUsername is 40, 50 or 100 long in different helpers, TEXT takes all. USUARIO (018) is this table.
+CREATE TABLE IF NOT EXISTS Usuario (
+  UsuarioId INTEGER NOT NULL,
+  UsuarioUsername TEXT,
+  UsuarioPassword TEXT,
+  UsuarioNombre TEXT,
+  UsuarioApellidoPat TEXT,
+  UsuarioApellidoMat TEXT,
+  UsuarioKey TEXT,
+  EstatusUsuarioId INTEGER,
+  UsuarioFallidos INTEGER,
+  UltimoIntento TEXT,
+  RolId INTEGER,
+  Mb_epr_cod TEXT,
+  UsuarioEstatus INTEGER,
+  PRIMARY KEY (UsuarioId)
+);
+
+CREATE TABLE IF NOT EXISTS USUARIOROL (
+  Usuarioid INTEGER NOT NULL,
+  Rolid INTEGER NOT NULL,
+  PRIMARY KEY (Usuarioid, Rolid)
+);
+
+-- CONFLICT: 027 spells the columns variablesSistema*, the same columns since names are case-insensitive.
+CREATE TABLE IF NOT EXISTS VariablesSistema (
+  VariablesSistemaId INTEGER PRIMARY KEY AUTOINCREMENT,
+  VariablesSistemaClave TEXT,
+  VariablesSistemaValor TEXT,
+  VariablesSistemaDesc TEXT,
+  VariablesSistemaTipo TEXT
+);
+
+-- CONFLICT: Mb_Epr_cod and WizardEstado lengths differ (3/14/25), TEXT takes all. WizardUsuarioId joins aspnet_Membership.UserId (a GUID), so TEXT.
+CREATE TABLE IF NOT EXISTS Wizard (
+  WizardId INTEGER PRIMARY KEY AUTOINCREMENT,
+  Mb_Epr_cod TEXT,
+  MB_Epr_Codigo TEXT,
+  WizardEstado TEXT,
+  WizardUsuarioId TEXT,
+  WizardPersonaId INTEGER,
+  WizardFecha TEXT,
+  WizardUsuario TEXT
+);
+
+CREATE TABLE IF NOT EXISTS Wizard_Lugar (
+  WizardId INTEGER NOT NULL,
+  WizardLugarId INTEGER NOT NULL,
+  WizardLugarNombre TEXT,
+  WizardLugarCodigo TEXT,
+  WizardNivelId INTEGER,
+  WizardLugarRegPatronal TEXT,
+  WizardLugarRFCEmisor TEXT,
+  PRIMARY KEY (WizardId, WizardLugarId)
+);
+
+CREATE TABLE IF NOT EXISTS Wizard_Nivel (
+  WizardNivelId INTEGER NOT NULL,
+  WizardNivelDesc TEXT,
+  PRIMARY KEY (WizardNivelId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardAcciones1 (
+  WizardId INTEGER NOT NULL,
+  PRIMARY KEY (WizardId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardCentroCostos (
+  WizardId INTEGER NOT NULL,
+  WizardCentroCostoId INTEGER NOT NULL,
+  WizardCentroCostoNombre TEXT,
+  WizardCentroCostoCodigo TEXT,
+  WizardNivelId INTEGER,
+  PRIMARY KEY (WizardId, WizardCentroCostoId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardCompletarDatos (
+  WizardCompletarDatosId INTEGER PRIMARY KEY AUTOINCREMENT,
+  SaldoVacaciones INTEGER,
+  GrupoEmpresarial TEXT,
+  NumEmpleado INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS WizardDatoGral (
+  WizardId INTEGER NOT NULL,
+  WizardDatoGralId INTEGER NOT NULL,
+  PRIMARY KEY (WizardId, WizardDatoGralId)
+);
+
+-- No key: only counted per WizardId (P000Y10), so several rows per wizard are possible.
+CREATE TABLE IF NOT EXISTS wizarddatosfiel (
+  WizardId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS WizardDatosGenerales (
+  WizardId INTEGER NOT NULL,
+  WizardDatoGralId INTEGER NOT NULL,
+  WizardLiderNombre TEXT,
+  WizardLiderEmail TEXT,
+  WizardSuites TEXT,
+  WizardCodigoAlta TEXT,
+  WizardCantidadEmpleados INTEGER,
+  WizardCliente TEXT,
+  PRIMARY KEY (WizardId, WizardDatoGralId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardDepartamento (
+  WizardId INTEGER NOT NULL,
+  WizardDepId INTEGER NOT NULL,
+  WizardDepNombre TEXT,
+  WizardDepCod TEXT,
+  WizardNivelId INTEGER,
+  PRIMARY KEY (WizardId, WizardDepId)
+);
+
+-- CONFLICT: WizardGrupoPagoDesc is 120 or 150 long in different helpers, TEXT takes both.
+CREATE TABLE IF NOT EXISTS WizardGrupoPago (
+  WizardId INTEGER NOT NULL,
+  WizardGrupoPagoId INTEGER NOT NULL,
+  WizardGrupoPagoDesc TEXT,
+  WizardGrupoPagoDiasAguinaldo INTEGER,
+  WizardGrupoPagoPorcentajePV INTEGER,
+  WizardVacacionId INTEGER,
+  PRIMARY KEY (WizardId, WizardGrupoPagoId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardLugar (
+  WizardId INTEGER NOT NULL,
+  WizardLugarId INTEGER NOT NULL,
+  WizardLugarNombre TEXT,
+  WizardLugarCodigo TEXT,
+  WizardNivelId INTEGER,
+  WizardLugarRegPatronal TEXT,
+  WizardLugarRFCEmisor TEXT,
+  PRIMARY KEY (WizardId, WizardLugarId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardNivelOrg (
+  WizardId INTEGER NOT NULL,
+  WizardNivelId INTEGER NOT NULL,
+  WizardNivelDesc TEXT,
+  WizardNivelTipo TEXT,
+  WizardNivelCod INTEGER,
+  PRIMARY KEY (WizardId, WizardNivelId)
+);
+
+-- CONFLICT: WizardNominaDesc/Cod lengths differ and some helpers read them without a null flag, nullable TEXT as most helpers use.
+CREATE TABLE IF NOT EXISTS WizardNomina (
+  WizardId INTEGER NOT NULL,
+  WizardNominaId INTEGER NOT NULL,
+  WizardNominaDesc TEXT,
+  WizardNominaCod TEXT,
+  RazonSocialID INTEGER,
+  PeriodicidadPagoId INTEGER,
+  WizardNominaSindicalizado INTEGER,
+  TipoJornadaId INTEGER,
+  WizardNominaPeriodicidad TEXT,
+  PRIMARY KEY (WizardId, WizardNominaId)
+);
+
+-- CONFLICT: RFC, CURP, name and RFCEmisor lengths differ between helpers, TEXT takes all.
+CREATE TABLE IF NOT EXISTS WizardPersona (
+  WizardId INTEGER NOT NULL,
+  WizardPersonaId INTEGER NOT NULL,
+  WizardPersonaCCostoWizId INTEGER,
+  WizardPersonaDepWizId INTEGER,
+  WizardPersonaLugWizId INTEGER,
+  WizardPersonaNominaWizId INTEGER,
+  WizardPersonaPuestoWizId INTEGER,
+  WizardPersonaSindicatoWizId INTEGER,
+  WizardPersonaRFC TEXT,
+  WizardPersonaNombre TEXT,
+  WizardPersonaDepId INTEGER,
+  WizardPersonaPuestoId INTEGER,
+  WizardPersonaCCostoId INTEGER,
+  WizardPersonaLugarId INTEGER,
+  WizardPersonaNominaId INTEGER,
+  WizardPersonaSindicatoId INTEGER,
+  WizardPersonaDatoNombres TEXT,
+  WizardPersonaDatoApMaterno TEXT,
+  WizardPersonaDatoApPaterno TEXT,
+  WizardPersonaNumEmpleado INTEGER,
+  WizardPersonaNSS INTEGER,
+  WizardPersonaDatoNumEmpPers INTEGER,
+  WizardPersonaSueldoImporteDiar NUMERIC,
+  WizardPersonaDatoFactorInt NUMERIC,
+  WizardPersonaDatoSBCFijo NUMERIC,
+  WizardPersonaDatoSBCVariable NUMERIC,
+  WizardPersonaDatoSBCNeto NUMERIC,
+  WizardPersonaSueldoInicioRelLa TEXT,
+  WizardPersonaGruPagoId INTEGER,
+  WizardPersonaSueldoFechaFinPag TEXT,
+  WizardPersonaSueldoExento NUMERIC,
+  WizardPersonaSueldoGravado NUMERIC,
+  WizardPersonaSueldoNumDiasPaga NUMERIC,
+  WizardPersonaSueldoAntiguedad NUMERIC,
+  WizardPersonaDatoSueldoDiario NUMERIC,
+  WizardPersonaDatoSueldoMensual NUMERIC,
+  WizardPersonaNominaAntCod TEXT,
+  WizardPersonaNominaAntDsc TEXT,
+  WizardPersonaNominaAntFch TEXT,
+  WizardPersonaNominaAntId INTEGER,
+  WizardPersonaCURP TEXT,
+  WizardPersonaSindicalizado INTEGER,
+  WizardPersonaGruPagoWizId INTEGER,
+  WizardPersonaRFCEmisor TEXT,
+  PRIMARY KEY (WizardId, WizardPersonaId)
+);
+
+CREATE TABLE IF NOT EXISTS wizardpersonadep (
+  WizardId INTEGER NOT NULL,
+  WizardPersonaId INTEGER NOT NULL,
+  WizardPersonaDepWizId INTEGER,
+  WizardPersonaNombre TEXT,
+  WizardDepCod TEXT,
+  WizardPersonaDepId INTEGER,
+  PRIMARY KEY (WizardId, WizardPersonaId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardPuesto (
+  WizardId INTEGER NOT NULL,
+  WizardPuestoId INTEGER NOT NULL,
+  WizardPuestoNombre TEXT,
+  WizardPuestoCodigo TEXT,
+  WizardNivelId INTEGER,
+  PRIMARY KEY (WizardId, WizardPuestoId)
+);
+
+-- CONFLICT: text lengths differ between helpers and Mb_Epr_cod is spelled MB_EPR_COD/Mb_epr_cod, one TEXT column each.
+CREATE TABLE IF NOT EXISTS WizardRazonSocial (
+  WizardId INTEGER NOT NULL,
+  WizardRazonSocialId INTEGER NOT NULL,
+  WizardRazonSocialObs TEXT,
+  RazonSocialID INTEGER,
+  RazonSocialRFC TEXT,
+  Mb_Epr_cod TEXT,
+  WizardRazonSocialPASS TEXT,
+  WizardRazonSocialStatus TEXT,
+  WizardRazonSocialFIEL INTEGER,
+  WizardRazonSocialDireccion TEXT,
+  WizardRazonSocialPais TEXT,
+  WizardRazonSocialRegimenSat TEXT,
+  WizardRazonSocialTipoPersona TEXT,
+  PRIMARY KEY (WizardId, WizardRazonSocialId)
+);
+
+-- CONFLICT: text lengths differ between helpers, TEXT takes all.
+CREATE TABLE IF NOT EXISTS WizardRazonSocialArchivo (
+  WizardId INTEGER NOT NULL,
+  WizardRazonSocialId INTEGER NOT NULL,
+  WizardRazonSocialArchivoId INTEGER NOT NULL,
+  WizardRazonSocialArchivoTipo TEXT,
+  WizardRazonSocialArchivoBlob BLOB,
+  WizardRazonSocialArchivoExt TEXT,
+  WizardRazonSocialArchivoNom TEXT,
+  WizardRazonSocialArchivoRuta TEXT,
+  PRIMARY KEY (WizardId, WizardRazonSocialId, WizardRazonSocialArchivoId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardRegistroPatronal (
+  WizardRegPatronalId INTEGER NOT NULL,
+  WizardRegPatronalCod TEXT,
+  PRIMARY KEY (WizardRegPatronalId)
+);
+
+-- CONFLICT: WizardRegPatronalCod is 10 or 20 long in different helpers, TEXT takes both.
+CREATE TABLE IF NOT EXISTS WizardRegPatronal (
+  WizardId INTEGER NOT NULL,
+  WizardRegPatronalId INTEGER NOT NULL,
+  WizardRegPatronalCod TEXT,
+  RazonSocialID INTEGER,
+  PRIMARY KEY (WizardId, WizardRegPatronalId)
+);
+
+-- CONFLICT: WizardRegPatronalArchivoTipo is 2 or 50 long in different helpers, TEXT takes both.
+CREATE TABLE IF NOT EXISTS WizardRegPatronalArchivo (
+  WizardId INTEGER NOT NULL,
+  WizardRegPatronalId INTEGER NOT NULL,
+  WizardRegPatronalArchivoId INTEGER NOT NULL,
+  WizardRegPatronalArchivoTipo TEXT,
+  WizardRegPatronalArchivoBlob BLOB,
+  WizardRegPatronalArchivoExt TEXT,
+  WizardRegPatronalArchivoNom TEXT,
+  WizardRegPatronalArchivoRuta TEXT,
+  PRIMARY KEY (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId)
+);
+
+-- CONFLICT: WizardSindicatoDesc is 25 or 150 long in different helpers, TEXT takes all.
+CREATE TABLE IF NOT EXISTS WizardSindicato (
+  WizardId INTEGER NOT NULL,
+  WizardSindicatoId INTEGER NOT NULL,
+  WizardSindicatoDesc TEXT,
+  WizardSindicatoCod INTEGER,
+  PRIMARY KEY (WizardId, WizardSindicatoId)
+);
+
+-- CONFLICT: P003N3 looks it up by WizardVacacionId alone, P003A3 joins on (WizardId, WizardVacacionId), kept as in the twin WizardVacaciones.
+CREATE TABLE IF NOT EXISTS WizardVacacion (
+  WizardId INTEGER NOT NULL,
+  WizardVacacionId INTEGER NOT NULL,
+  WizardVacacionDesc TEXT,
+  PRIMARY KEY (WizardId, WizardVacacionId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardVacacionAntiguedad (
+  WizardId INTEGER NOT NULL,
+  WizardVacacionId INTEGER NOT NULL,
+  WizardVacacionAntiguedadID INTEGER NOT NULL,
+  WizardVacacionAntiguedadDias INTEGER,
+  WizardVacacionAntiguedad NUMERIC,
+  PRIMARY KEY (WizardId, WizardVacacionId, WizardVacacionAntiguedadID)
+);
+
+CREATE TABLE IF NOT EXISTS WizardVacaciones (
+  WizardId INTEGER NOT NULL,
+  WizardVacacionId INTEGER NOT NULL,
+  WizardVacacionDesc TEXT,
+  PRIMARY KEY (WizardId, WizardVacacionId)
+);
+
+CREATE TABLE IF NOT EXISTS WizardVacacionesAntiguedad (
+  WizardId INTEGER NOT NULL,
+  WizardVacacionId INTEGER NOT NULL,
+  WizardVacacionAntiguedadID INTEGER NOT NULL,
+  WizardVacacionAntiguedadDias INTEGER,
+  PRIMARY KEY (WizardId, WizardVacacionId, WizardVacacionAntiguedadID)
+);
+
+-- Not in schema.md: profile read with UsuarioPerfil by the missing helpers of 023 acwizardcompletardatos (P00282) and 050 aadcliente (P00532).
+CREATE TABLE IF NOT EXISTS Perfil (
+  PerfilId INTEGER NOT NULL,
+  PerfilNombre TEXT,
+  PRIMARY KEY (PerfilId)
+);
+
+-- Not in schema.md: user-profile link read by UsuarioId in 023 (P00282) and 050 (P00532), all three ids are short.
+CREATE TABLE IF NOT EXISTS UsuarioPerfil (
+  UsuarioPerfilId INTEGER NOT NULL,
+  UsuarioId INTEGER,
+  PerfilId INTEGER,
+  PRIMARY KEY (UsuarioPerfilId)
+);

@@ -135,7 +135,7 @@ namespace GeneXus.Programs.servicios {
          AV40i = 0;
          AV39NombreArchivo = context.GetMessage( "Prestaciones_", "");
          GXt_char1 = AV24RutaArchivo;
-         new GeneXus.Programs.servicios.pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
+         new GeneXus.Programs.pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
          AV24RutaArchivo = GXt_char1;
          // Column positions are 1-based and fixed. Row 1 and each data row use the same numbers,
          // so headers and values line up.

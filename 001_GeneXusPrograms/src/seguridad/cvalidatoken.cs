@@ -1,6 +1,7 @@
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;
@@ -151,7 +152,7 @@ namespace GeneXus.Programs.seguridad {
 				// compared with the configured lifetime. For example, a lifetime of 30 and a
 				// session started 1,860 seconds ago gives 31 > 30, so it counts as expired. An age
 				// exactly equal to the lifetime is still valid.
-				if ( AV14tsesion < DateTimeUtil.TDiff( AV15SesionInicio, DateTimeUtil.ServerNow(context, pr_default)) / (double)(60) )
+				if ( AV14tsesion < DateTimeUtil.TDiff( DateTimeUtil.ServerNow(context, pr_default), AV15SesionInicio) / (double)(60) )
 				{
 					AV10estatus = 1;
 					AV11mensaje = context.GetMessage( "Token Caducado. ", "");
@@ -318,6 +319,80 @@ namespace GeneXus.Programs.seguridad {
 		private bool[] P000V4_n147SesionFin ;
 		private short aP3_estatus ;
 		private string aP4_mensaje ;
+	}
+
+	public class cvalidatoken__default : DataStoreHelperBase, IDataStoreHelper {
+		public ICursor[] getCursors() {
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+				,new ForEachCursor(def[1])
+				,new ForEachCursor(def[2])
+				,new UpdateCursor(def[3])
+			};
+		}
+		private static CursorDef[] def;
+		private void cursorDefinitions() {
+			if ( def == null )
+			{
+				Object[] prmP000V2;
+				prmP000V2 = new Object[] {
+				};
+				Object[] prmP000V3;
+				prmP000V3 = new Object[] {
+					new ParDef("@AV9UsuarioId",GXType.Int16,4,0) ,
+					new ParDef("@AV12Token",GXType.VarChar,200,0) ,
+					new ParDef("@AV8Mb_Epr_cod",GXType.NChar,20,0)
+				};
+				Object[] prmP000V4;
+				prmP000V4 = new Object[] {
+					new ParDef("@AV9UsuarioId",GXType.Int16,4,0) ,
+					new ParDef("@AV12Token",GXType.VarChar,200,0) ,
+					new ParDef("@AV8Mb_Epr_cod",GXType.NChar,20,0)
+				};
+				Object[] prmP000V5;
+				prmP000V5 = new Object[] {
+					new ParDef("@SesionEstatus",GXType.Int16,4,0) ,
+					new ParDef("@SesionFin",GXType.DateTime,8,5){Nullable=true} ,
+					new ParDef("@SesionToken",GXType.VarChar,200,0)
+				};
+				def = new CursorDef[] {
+					new CursorDef("P000V2", "SELECT [VariablesSistemaClave], [VariablesSistemaValor], [VariablesSistemaId] FROM [VariablesSistema] ORDER BY [VariablesSistemaId] ",false, GxErrorMask.GX_NOMASK, false, this,prmP000V2,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000V3", "SELECT T2.[RolId], T1.[SesionToken], T1.[UsuarioId], T2.[Mb_epr_cod], T1.[SesionEstatus], T1.[SesionInicio] FROM ([Sesion] T1 INNER JOIN [Usuario] T2 ON T2.[UsuarioId] = T1.[UsuarioId]) WHERE (T1.[UsuarioId] = @AV9UsuarioId) AND (T1.[SesionToken] = @AV12Token) AND (T2.[Mb_epr_cod] = @AV8Mb_Epr_cod) ORDER BY T1.[SesionToken] ",false, GxErrorMask.GX_NOMASK, false, this,prmP000V3,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000V4", "SELECT T2.[RolId], T1.[SesionToken], T1.[UsuarioId], T2.[Mb_epr_cod], T1.[SesionEstatus], T1.[SesionFin] FROM ([Sesion] T1 WITH (UPDLOCK) INNER JOIN [Usuario] T2 ON T2.[UsuarioId] = T1.[UsuarioId]) WHERE (T1.[UsuarioId] = @AV9UsuarioId) AND (T1.[SesionToken] = @AV12Token) AND (T2.[Mb_epr_cod] = @AV8Mb_Epr_cod) ORDER BY T1.[SesionToken] ",true, GxErrorMask.GX_NOMASK, false, this,prmP000V4,1, GxCacheFrequency.OFF ,true,false )
+					,new CursorDef("P000V5", "UPDATE [Sesion] SET [SesionEstatus]=@SesionEstatus, [SesionFin]=@SesionFin  WHERE [SesionToken] = @SesionToken", GxErrorMask.GX_NOMASK,prmP000V5)
+				};
+			}
+		}
+		public void getResults(int cursor, IFieldGetter rslt, Object[] buf) {
+			switch ( cursor )
+			{
+				case 0 :
+					((string[]) buf[0])[0] = rslt.getVarchar(1);
+					((string[]) buf[1])[0] = rslt.getVarchar(2);
+					((short[]) buf[2])[0] = rslt.getShort(3);
+					return;
+				case 1 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((string[]) buf[2])[0] = rslt.getVarchar(2);
+					((short[]) buf[3])[0] = rslt.getShort(3);
+					((string[]) buf[4])[0] = rslt.getString(4, 20);
+					((short[]) buf[5])[0] = rslt.getShort(5);
+					((DateTime[]) buf[6])[0] = rslt.getGXDateTime(6);
+					return;
+				case 2 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((string[]) buf[2])[0] = rslt.getVarchar(2);
+					((short[]) buf[3])[0] = rslt.getShort(3);
+					((string[]) buf[4])[0] = rslt.getString(4, 20);
+					((short[]) buf[5])[0] = rslt.getShort(5);
+					((DateTime[]) buf[6])[0] = rslt.getGXDateTime(6);
+					((bool[]) buf[7])[0] = rslt.wasNull(6);
+					return;
+			}
+		}
 	}
 
 }

@@ -352,6 +352,14 @@ CREATE TABLE IF NOT EXISTS VariablesSistema (
   VariablesSistemaDesc TEXT,
   VariablesSistemaTipo TEXT
 );
+-- The template folder, inside the host's physical path (setting PhysicalPath): generators write into DIRECTORIO_PLANTILLAS
+-- (a relative path resolves under PhysicalPath), and the download link is <site>/CARPETA_PLANTILLAS/<file>.
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'DIRECTORIO_PLANTILLAS', 'PrivateTempStorage/', 'Directorio donde se guardan las plantillas de personalizacion', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'DIRECTORIO_PLANTILLAS');
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'CARPETA_PLANTILLAS', 'PrivateTempStorage', 'Carpeta web de las plantillas', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'CARPETA_PLANTILLAS');
 
 -- CONFLICT: Mb_Epr_cod and WizardEstado lengths differ (3/14/25), TEXT takes all. WizardUsuarioId joins aspnet_Membership.UserId (a GUID), so TEXT.
 CREATE TABLE IF NOT EXISTS Wizard (

@@ -209,7 +209,7 @@ namespace GeneXus.Programs.servicios {
          }
          if ( StringUtil.StrCmp(AV48SubcatalogoId, "SINEMP") == 0 )
          {
-            new GeneXus.Programs.servicios.cwizardplantillasindicatoempleado(context ).execute(  AV25SDTSesion,  AV30WizardId, out  AV47Estatus, out  AV22Mensajes, out  AV24RutaArchivo) ;
+            new GeneXus.Programs.servicios.acwizardplantillasindicatoempleado(context ).execute(  AV25SDTSesion,  AV30WizardId, out  AV47Estatus, out  AV22Mensajes, out  AV24RutaArchivo) ;
          }
          if ( StringUtil.StrCmp(AV48SubcatalogoId, "SUEEMP") == 0 )
          {

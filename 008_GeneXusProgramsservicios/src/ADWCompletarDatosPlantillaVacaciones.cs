@@ -422,6 +422,61 @@ namespace GeneXus.Programs.servicios {
       private SdtSDTSesion AV10SDTSesion ;
    }
 
+   public class adwcompletardatosplantillavacaciones__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new UpdateCursor(def[1])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00272;
+            prmP00272 = new Object[] {
+            new ParDef("@AV10SDTSesion__Usuarioid",GXType.Int16,4,0)
+            };
+            Object[] prmP00273;
+            prmP00273 = new Object[] {
+            new ParDef("@ModuloId",GXType.Int16,4,0) ,
+            new ParDef("@Username",GXType.VarChar,40,0){Nullable=true} ,
+            new ParDef("@Mb_Epr_cod",GXType.Char,20,0) ,
+            new ParDef("@Accion",GXType.VarChar,250,0) ,
+            new ParDef("@AuditoriaFechaHora",GXType.DateTime,8,5) ,
+            new ParDef("@ObjetoComponente",GXType.VarChar,100,0){Nullable=true} ,
+            new ParDef("@IpOrigen",GXType.VarChar,40,0){Nullable=true}
+            };
+            def= new CursorDef[] {
+                new CursorDef("P00272", "SELECT TOP 1 [UsuarioId], [UsuarioUsername] FROM [Usuario] WHERE [UsuarioId] = @AV10SDTSesion__Usuarioid ORDER BY [UsuarioId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00272,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00273", "INSERT INTO [Auditoria]([ModuloId], [Username], [Mb_Epr_cod], [Accion], [AuditoriaFechaHora], [ObjetoComponente], [IpOrigen]) VALUES(@ModuloId, @Username, @Mb_Epr_cod, @Accion, @AuditoriaFechaHora, @ObjetoComponente, @IpOrigen); SELECT SCOPE_IDENTITY()", GxErrorMask.GX_NOMASK,prmP00273)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((short[]) buf[0])[0] = rslt.getShort(1);
+                  ((String[]) buf[1])[0] = rslt.getVarchar(2);
+                  return;
+               case 1 :
+                  ((short[]) buf[0])[0] = rslt.getShort(1);
+                  return;
+         }
+      }
+
+   }
+
    public class adwcompletardatosplantillavacaciones__spmodelo : DataStoreHelperBase, IDataStoreHelper
    {
       public ICursor[] getCursors( )

@@ -7,6 +7,7 @@ using GeneXus.Resources;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Office;
 using System.Runtime.CompilerServices;
 using GeneXus.Http.Server;
@@ -364,6 +365,59 @@ namespace GeneXus.Programs.servicios
 		private GxHttpResponse AV20HttpResponse ;
 		private ExcelDocumentI AV36ExcelDocument ;
 		private SdtSDTSesion AV25SDTSesion ;
+	}
+
+	public class acwizardplantillavacaciones__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			,new ForEachCursor(def[1])
+		 };
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP004W2;
+				prmP004W2 = new Object[] {
+				new ParDef("@AV30WizardId",GXType.Int64,10,0)
+				};
+				Object[] prmP004W3;
+				prmP004W3 = new Object[] {
+				new ParDef("@WizardId",GXType.Int64,10,0)
+				};
+				def= new CursorDef[] {
+					 new CursorDef("P004W2", "SELECT TOP 1 [WizardId], [Mb_Epr_cod] FROM [Wizard] WHERE [WizardId] = @AV30WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004W2,1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P004W3", "SELECT T1.[WizardId], T1.[WizardVacacionId], T2.[WizardVacacionDesc], T1.[WizardVacacionAntiguedadID], T1.[WizardVacacionAntiguedadDias] FROM ([WizardVacacionAntiguedad] T1 INNER JOIN [WizardVacacion] T2 ON T2.[WizardId] = T1.[WizardId] AND T2.[WizardVacacionId] = T1.[WizardVacacionId]) WHERE T1.[WizardId] = @WizardId ORDER BY T1.[WizardId], T1.[WizardVacacionId], T1.[WizardVacacionAntiguedadID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004W3,100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((string[]) buf[1])[0] = rslt.getVarchar(2);
+					return;
+				case 1 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((string[]) buf[2])[0] = rslt.getVarchar(3);
+					((long[]) buf[3])[0] = rslt.getLong(4);
+					((short[]) buf[4])[0] = rslt.getShort(5);
+					return;
+			}
+		}
+
 	}
 
 }

@@ -428,4 +428,71 @@ namespace GeneXus.Programs.servicios {
       private GeneXus.Programs.seguridad.SdtSDTSesion AV25SDTSesion ;
    }
 
+   public class acwizardplantillasindicatoempleado__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00362;
+            prmP00362 = new Object[] {
+            new ParDef("@AV30WizardId",GXType.Int64,10,0)
+            };
+            Object[] prmP00363;
+            prmP00363 = new Object[] {
+            new ParDef("@WizardId",GXType.Int64,10,0)
+            };
+            Object[] prmP00364;
+            prmP00364 = new Object[] {
+            new ParDef("@AV30WizardId",GXType.Int64,10,0) ,
+            new ParDef("@AV49Entidad_ID",GXType.Int64,10,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P00362", "SELECT TOP 1 [WizardId], [Mb_Epr_cod] FROM [Wizard] WHERE [WizardId] = @AV30WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00362,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00363", "SELECT [WizardId], [WizardPersonaRFC], [WizardPersonaNombre], [WizardPersonaSindicatoId], [WizardPersonaId] FROM [WizardPersona] WHERE [WizardId] = @WizardId ORDER BY [WizardId], [WizardPersonaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00363,100, GxCacheFrequency.OFF ,false,false )
+               ,new CursorDef("P00364", "SELECT TOP 1 [WizardSindicatoId], [WizardId], [WizardSindicatoCod], [WizardSindicatoDesc] FROM [WizardSindicato] WHERE [WizardId] = @AV30WizardId and [WizardSindicatoId] = @AV49Entidad_ID ORDER BY [WizardId], [WizardSindicatoId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00364,1, GxCacheFrequency.OFF ,false,true )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((long[]) buf[3])[0] = rslt.getLong(4);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  ((long[]) buf[5])[0] = rslt.getLong(5);
+                  return;
+               case 2 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((short[]) buf[2])[0] = rslt.getShort(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  return;
+         }
+      }
+
+   }
+
 }

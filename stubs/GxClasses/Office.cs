@@ -20,14 +20,15 @@ namespace GeneXus.Office
          ErrDescription = e.Message;
       }
 
-      /// <summary>Opens the workbook at path; a path with no file yet starts a new workbook there.</summary>
+      /// <summary>Opens the workbook at path (a relative one under the application's physical path, as GxFile has it);
+      /// a path with no file yet starts a new workbook there.</summary>
       public short Open( string fileName )
       {
          ErrCode = 0;
          ErrDescription = "";
          try
          {
-            path = Path.GetFullPath(fileName);
+            path = GeneXus.Utils.GxFile.Resolve(new GeneXus.Application.GxContext().GetPhysicalPath(), fileName);
             package = File.Exists(path) ? new ExcelPackage(new FileInfo(path)) : new ExcelPackage();
          }
          catch (Exception e)
@@ -115,7 +116,12 @@ namespace GeneXus.Office
 
       public double Number
       {
-         get { return range == null || range.Value == null ? 0 : Convert.ToDouble(range.Value, System.Globalization.CultureInfo.InvariantCulture); }
+         get
+         {
+            double d;
+            return range != null && range.Value != null && double.TryParse(Convert.ToString(range.Value, System.Globalization.CultureInfo.InvariantCulture),
+               System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) ? d : 0;
+         }
          set { if (range != null) range.Value = value; }
       }
 

@@ -1,0 +1,133 @@
+using System;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Programs.Tests
+{
+   /// <summary>The Excel templates a company downloads (CWizardPlantillaGenerico and the single-template services).</summary>
+   public class PlantillaTests
+   {
+      static JObject Start( TestHost h )
+      {
+         h.AddUser(7, "ana", "s3creta", "ABC");
+         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
+         h.Sql("Default", "INSERT INTO MB_Empresas (Mb_Epr_cod) VALUES ('ABC')");
+         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, MB_Epr_Codigo, WizardEstado) VALUES (42, 'ABC', 'ABC', 'PEN')");
+         return h.Login("ana", "s3creta");
+      }
+
+      /// <summary>Calls CWizardPlantillaGenerico and answers the file its link points to (under the host's PhysicalPath).</summary>
+      static string Generico( TestHost h, JObject sesion, string code, long wizardId = 42 )
+      {
+         JObject r = h.Call("CWizardPlantillaGenerico", new { SDTSesion = sesion, WizardId = wizardId.ToString(), CatalogoId = "0", SubcatalogoId = code });
+         Assert.True(0 == (int)r["Estatus"], (string)r["Mensajes"]);
+         string link = (string)r["LinkDescarga"];
+         Assert.StartsWith("http://127.0.0.1:8080/PrivateTempStorage/", link);
+         Assert.EndsWith(".xlsx", link);
+         string file = Path.Combine(h.Folder, "web", new Uri(link).AbsolutePath.TrimStart('/'));
+         Assert.Equal(Path.GetFullPath(Path.Combine(h.Folder, "web", (string)r["RutaArchivo"])), file);
+         Assert.True(File.Exists(file), file);
+         return file;
+      }
+
+      public static string[] Row( string file, int row, int columns )
+      {
+         var doc = new GeneXus.Office.ExcelDocumentI();
+         Assert.Equal(0, doc.Open(file));
+         string[] cells = Enumerable.Range(1, columns).Select(c => doc.get_Cells(row, c, 1, 1).Text).ToArray();
+         doc.Close();
+         return cells;
+      }
+
+      [Fact]
+      public void CWizardPlantillaGenerico_VAC_writes_the_vacation_tables_and_links_the_file( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Start(h);
+            h.Sql("Default", "INSERT INTO WizardVacacion (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'Ley')");
+            h.Sql("Default", "INSERT INTO WizardVacacionAntiguedad (WizardId, WizardVacacionId, WizardVacacionAntiguedadID, WizardVacacionAntiguedadDias) VALUES (42, 3, 2, 14), (42, 3, 1, 12)");
+            string file = Generico(h, sesion, "VAC");
+            Assert.Equal(new[] { "Grupo Empresarial", "Id Tabla", "Descripcion Tabla", "Años de Antiguedad", "Días Derecho" }, Row(file, 1, 5));
+            Assert.Equal(new[] { "ABC", "3", "Ley", "1", "12" }, Row(file, 2, 5));
+            Assert.Equal(new[] { "ABC", "3", "Ley", "2", "14" }, Row(file, 3, 5));
+         }
+      }
+
+      [Fact]
+      public void CWizardPlantillaGenerico_PRES_SUEEMP_and_SINEMP_write_the_wizards_rows( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Start(h);
+            h.Sql("Default", "INSERT INTO WizardVacacion (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'Ley')");
+            h.Sql("Default", "INSERT INTO WizardGrupoPago (WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc, WizardGrupoPagoDiasAguinaldo, WizardGrupoPagoPorcentajePV, WizardVacacionId) VALUES (42, 5, 'Confianza', 15, 25, 3)");
+            h.Sql("Default", "INSERT INTO WizardSindicato (WizardId, WizardSindicatoId, WizardSindicatoDesc, WizardSindicatoCod) VALUES (42, 9, 'Ctm', 12)");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaNumEmpleado, WizardPersonaSindicatoId, WizardPersonaSueldoImporteDiar) VALUES (42, 1, 'LORA800101AB1', 'Ana Lopez', 100, 9, 350.5)");
+            string file = Generico(h, sesion, "PRES");
+            Assert.Equal(new[] { "Grupo Empresarial", "Código Grupo Pago", "Descripción Grupo Pago" }, Row(file, 1, 3));
+            Assert.Equal(new[] { "ABC", "5", "CONFIANZA", "  15", "25", "3", "LEY" }, Row(file, 2, 7));
+            file = Generico(h, sesion, "SUEEMP");
+            Assert.Equal(new[] { "Grupo Empresarial", "RFC Empleado", "Nro Empleado" }, Row(file, 1, 3));
+            Assert.Equal(new[] { "ABC", "LORA800101AB1", "100" }, Row(file, 2, 3));
+            Assert.Equal("350.5", Row(file, 2, 10)[9]);
+            file = Generico(h, sesion, "SINEMP");
+            Assert.Equal(new[] { "Grupo Empresarial", "RFC Empleado", "Nombre Empleado", "Código Sindicato", "Descripción Sindicato", "Sindicalizado" }, Row(file, 1, 6));
+            Assert.Equal(new[] { "ABC", "LORA800101AB1", "ANA LOPEZ", "12", "CTM", "SI" }, Row(file, 2, 6));
+         }
+      }
+
+      [Fact]
+      public void CWizardPlantillaSindicatoEmpleado_answers_the_file_and_reports_a_wizard_without_employees( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Start(h);
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre) VALUES (42, 1, 'LORA800101AB1', 'Ana')");
+            JObject r = h.Call("CWizardPlantillaSindicatoEmpleado", new { SDTSesion = sesion, WizardId = "42" });
+            Assert.Equal(0, (int)r["Status"]);
+            string file = Path.Combine(h.Folder, "web", (string)r["FileName"]);
+            Assert.Equal(new[] { "ABC", "LORA800101AB1", "ANA", "", "", "" }, Row(file, 2, 6));
+            h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (43, 'ABC', 'PEN')");
+            r = h.Call("CWizardPlantillaSindicatoEmpleado", new { SDTSesion = sesion, WizardId = "43" });
+            Assert.Equal(1, (int)r["Status"]);
+            Assert.Equal("No se encontraron Empleados asociados al Wizard 43", (string)r["Mensajes"]);
+         }
+      }
+
+      [Fact]
+      public void CWizardPlantillaGenerico_generates_nothing_for_an_unknown_code_or_a_bad_session( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Start(h);
+            JObject r = h.Call("CWizardPlantillaGenerico", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "0", SubcatalogoId = "XYZ" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            Assert.Equal("", (string)r["RutaArchivo"]);
+            sesion["SesionToken"] = "inventado";
+            r = h.Call("CWizardPlantillaGenerico", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "0", SubcatalogoId = "VAC" });
+            Assert.Equal(1, (int)r["Estatus"]);
+            Assert.Equal("", (string)r["RutaArchivo"]);
+            Assert.False(Directory.Exists(Path.Combine(h.Folder, "web", "PrivateTempStorage")));
+         }
+      }
+
+      [Fact]
+      public void DWCompletarDatosPlantillaVacaciones_links_the_upload_template_and_audits_the_download( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Start(h);
+            JObject r = h.Call("DWCompletarDatosPlantillaVacaciones", new { SDTSesion = sesion, WizardId = "42", NombrePlantilla = "vacaciones_carga" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            Assert.Equal("http://127.0.0.1:8080/Plantillas/vacaciones_carga.xlsx", (string)r["linkPlantilla"]);
+            Assert.Equal("Descarga de plantilla - vacaciones_carga.xlsx ana", (string)h.Scalar("Default", "SELECT Accion FROM Auditoria"));
+            r = h.Call("DWCompletarDatosPlantillaVacaciones", new { SDTSesion = sesion, WizardId = "42", NombrePlantilla = " " });
+            Assert.Equal(1, (int)r["Estatus"]);
+            Assert.Equal("", (string)r["linkPlantilla"]);
+         }
+      }
+   }
+}

@@ -79,6 +79,51 @@ namespace Programs.Tests
          }
       }
 
+      [Theory]
+      [InlineData("LUG", "Grupo Empresarial|Código Lugar|Registro Patronal|Nombre Lugar|Código Nivel|Descripción Nivel", "ABC|L01|Y1234567|MATRIZ|1|REGION")]
+      [InlineData("LUGEMP", "Grupo Empresarial|RFC Empleado|Nombre Empleado|Código Lugar|Registro Patronal", "ABC|LORA800101AB1|ANA LOPEZ|L01|Y1234567")]
+      [InlineData("NOM", "Grupo Empresarial|Código Nómina|Descripción Nómina|RFC Emisor|Periodicidad|Jornada|Sindicalizado", "ABC|N01|SEMANAL ADMIN|AAA010101AAA|SEMANAL|DIURNA|SI")]
+      [InlineData("NOMEMP", "Grupo Empresarial|RFC Emisor|RFC Empleado|Nombre Empleado|Código Nómina|Descripción Nómina", "ABC|AAA010101AAA|LORA800101AB1|ANA LOPEZ|N01|SEMANAL ADMIN")]
+      [InlineData("PRESEMP", "Grupo Empresarial|RFC Empleado|Nombre Empleado|Código Grupo Pago|Descripción Grupo Pago", "ABC|LORA800101AB1|ANA LOPEZ|5|CONFIANZA")]
+      [InlineData("SIN", "Grupo Empresarial|Código Sindicato|Sindicalizado|Descripción Sindicato", "ABC|12|SI|CTM")]
+      public void CWizardPlantillaGenerico_writes_the_columns_the_matching_import_reads( string code, string header, string row )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Start(h);
+            h.Sql("Default", "INSERT INTO WizardNivelOrg (WizardId, WizardNivelId, WizardNivelDesc, WizardNivelTipo, WizardNivelCod) VALUES (42, 4, 'Region', 'LUG', 1)");
+            h.Sql("Default", "INSERT INTO WizardLugar (WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo, WizardNivelId, WizardLugarRegPatronal) VALUES (42, 1, 'Matriz', 'L01', 4, 'Y1234567')");
+            h.Sql("Default", "INSERT INTO RazonSocial (RazonSocialID, Mb_Epr_cod, RazonSocialRFC, RazonSocialNombre) VALUES (3, 'ABC', 'AAA010101AAA', 'Empresa')");
+            h.Sql("Default", "INSERT INTO PeriodicidadPago (PeriodicidadPagoId, PeriodicidadPagoLiteral, PeriodicidadPagoDesc) VALUES (2, '02', 'Semanal')");
+            h.Sql("Default", "INSERT INTO TipoJornada (TipoJornadaId, TipoJornadaDesc) VALUES (1, 'Diurna')");
+            h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc, WizardNominaCod, RazonSocialID, PeriodicidadPagoId, WizardNominaSindicalizado, TipoJornadaId) VALUES (42, 1, 'Semanal admin', 'N01', 3, 2, 1, 1)");
+            h.Sql("Default", "INSERT INTO WizardGrupoPago (WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc) VALUES (42, 5, 'Confianza')");
+            h.Sql("Default", "INSERT INTO WizardSindicato (WizardId, WizardSindicatoId, WizardSindicatoDesc, WizardSindicatoCod) VALUES (42, 9, 'Ctm', 12)");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaLugarId, WizardPersonaNominaId, WizardPersonaGruPagoId, WizardPersonaSindicatoId) VALUES (42, 1, 'LORA800101AB1', 'Ana Lopez', 1, 1, 5, 9)");
+            string[] columns = header.Split('|');
+            string file = Generico(h, sesion, code);
+            Assert.Equal(columns, Row(file, 1, columns.Length));
+            Assert.Equal(row.Split('|'), Row(file, 2, columns.Length));
+            Assert.Equal("", Row(file, 3, 1)[0]);
+         }
+      }
+
+      [Fact]
+      public void CWizardPlantillaPrestacionesEmpleado_answers_the_file_or_a_missing_wizard( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Start(h);
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre) VALUES (42, 1, 'LORA800101AB1', 'Ana')");
+            JObject r = h.Call("CWizardPlantillaPrestacionesEmpleado", new { SDTSesion = sesion, WizardId = "42" });
+            Assert.Equal(0, (int)r["Status"]);
+            Assert.Equal(new[] { "ABC", "LORA800101AB1", "ANA", "0", "" }, Row(Path.Combine(h.Folder, "web", (string)r["FileName"]), 2, 5));
+            r = h.Call("CWizardPlantillaPrestacionesEmpleado", new { SDTSesion = sesion, WizardId = "99" });
+            Assert.Equal(1, (int)r["Status"]);
+            Assert.Equal("No se encontró el Wizard 99", (string)r["Mensajes"]);
+         }
+      }
+
       [Fact]
       public void CWizardPlantillaSindicatoEmpleado_answers_the_file_and_reports_a_wizard_without_employees( )
       {

@@ -229,7 +229,6 @@ namespace GeneXus.Programs.servicios {
             }
          );
          AV60Pgmname = "Servicios.ACWizardPlantillaLugar";
-         /* GeneXus formulas. */
          AV60Pgmname = "Servicios.ACWizardPlantillaLugar";
          context.Gx_err = 0;
       }

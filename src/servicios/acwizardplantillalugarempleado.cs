@@ -224,7 +224,6 @@ namespace GeneXus.Programs.servicios {
             }
          );
          AV60Pgmname = "Servicios.ACWizardPlantillaLugarEmpleado";
-         /* GeneXus formulas. */
          AV60Pgmname = "Servicios.ACWizardPlantillaLugarEmpleado";
          context.Gx_err = 0;
       }

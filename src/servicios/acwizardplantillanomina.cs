@@ -231,7 +231,6 @@ namespace GeneXus.Programs.servicios {
             }
          );
          AV60Pgmname = "Servicios.ACWizardPlantillaNomina";
-         /* GeneXus formulas. */
          AV60Pgmname = "Servicios.ACWizardPlantillaNomina";
          context.Gx_err = 0;
       }

@@ -230,7 +230,6 @@ namespace GeneXus.Programs.servicios {
             }
          );
          AV60Pgmname = "Servicios.ACWizardPlantillaNominaEmpleado";
-         /* GeneXus formulas. */
          AV60Pgmname = "Servicios.ACWizardPlantillaNominaEmpleado";
          context.Gx_err = 0;
       }

@@ -221,7 +221,6 @@ namespace GeneXus.Programs.servicios {
             }
          );
          AV60Pgmname = "Servicios.ACWizardPlantillaPrestacionesEmpleado";
-         /* GeneXus formulas. */
          AV60Pgmname = "Servicios.ACWizardPlantillaPrestacionesEmpleado";
          context.Gx_err = 0;
       }

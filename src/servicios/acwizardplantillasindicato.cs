@@ -210,7 +210,6 @@ namespace GeneXus.Programs.servicios {
             }
          );
          AV60Pgmname = "Servicios.ACWizardPlantillaSindicato";
-         /* GeneXus formulas. */
          AV60Pgmname = "Servicios.ACWizardPlantillaSindicato";
          context.Gx_err = 0;
       }

@@ -5,6 +5,7 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using System.Data.Common;
 using GeneXus.Search;
 using GeneXus.Programs.seguridad;
@@ -386,5 +387,106 @@ namespace GeneXus.Programs.servicios {
       private SdtSDTSesion AV9SDTSesion ;
       private SdtSDTWizardExtraccionDatos AV11SDTWizardExtraccionDatos ;
    }
+
+   public class extracciondatos__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new ForEachCursor(def[3])
+         ,new ForEachCursor(def[4])
+         ,new ForEachCursor(def[5])
+       };
+    }
+
+    private static CursorDef[] def;
+    private void cursorDefinitions( )
+    {
+       if ( def == null )
+       {
+          Object[] prmP004M2;
+          prmP004M2 = new Object[] {
+          new ParDef("@AV10WizardId",GXType.Int64,10,0)
+          };
+          Object[] prmP004M3;
+          prmP004M3 = new Object[] {
+          new ParDef("@WizardId",GXType.Int64,10,0)
+          };
+          Object[] prmP004M4;
+          prmP004M4 = new Object[] {
+          new ParDef("@WizardId",GXType.Int64,10,0) ,
+          new ParDef("@WizardRazonSocialId",GXType.Int64,10,0)
+          };
+          Object[] prmP004M5;
+          prmP004M5 = new Object[] {
+          new ParDef("@WizardId",GXType.Int64,10,0)
+          };
+          Object[] prmP004M6;
+          prmP004M6 = new Object[] {
+          new ParDef("@WizardId",GXType.Int64,10,0) ,
+          new ParDef("@WizardRegPatronalId",GXType.Int64,10,0)
+          };
+          Object[] prmP004M7;
+          prmP004M7 = new Object[] {
+          new ParDef("@AV18RazonSocialRFC",GXType.VarChar,20,0)
+          };
+          def= new CursorDef[] {
+              new CursorDef("P004M2", "SELECT [WizardId] FROM [Wizard] WHERE [WizardId] = @AV10WizardId ORDER BY [WizardId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004M2,1, GxCacheFrequency.OFF ,false,true )
+             ,new CursorDef("P004M3", "SELECT T1.[RazonSocialID], T1.[WizardId], T1.[WizardRazonSocialId], T2.[RazonSocialRFC] FROM ([WizardRazonSocial] T1 LEFT JOIN [RazonSocial] T2 ON T2.[RazonSocialID] = T1.[RazonSocialID]) WHERE T1.[WizardId] = @WizardId ORDER BY T1.[WizardId], T1.[WizardRazonSocialId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004M3,100, GxCacheFrequency.OFF ,false,false )
+             ,new CursorDef("P004M4", "SELECT [WizardId], [WizardRazonSocialId], [WizardRazonSocialArchivoTipo], [WizardRazonSocialArchivoId] FROM [WizardRazonSocialArchivo] WHERE [WizardId] = @WizardId and [WizardRazonSocialId] = @WizardRazonSocialId ORDER BY [WizardId], [WizardRazonSocialId], [WizardRazonSocialArchivoId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004M4,100, GxCacheFrequency.OFF ,false,false )
+             ,new CursorDef("P004M5", "SELECT [WizardId], [WizardRegPatronalId] FROM [WizardRegPatronal] WHERE [WizardId] = @WizardId ORDER BY [WizardId], [WizardRegPatronalId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004M5,100, GxCacheFrequency.OFF ,false,false )
+             ,new CursorDef("P004M6", "SELECT [WizardId], [WizardRegPatronalId], [WizardRegPatronalArchivoTipo], [WizardRegPatronalArchivoId] FROM [WizardRegPatronalArchivo] WHERE [WizardId] = @WizardId and [WizardRegPatronalId] = @WizardRegPatronalId ORDER BY [WizardId], [WizardRegPatronalId], [WizardRegPatronalArchivoId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004M6,100, GxCacheFrequency.OFF ,false,false )
+             ,new CursorDef("P004M7", "SELECT [BFDescargaMessageIssuerRequest], [BFDescargaCodeIssuerRequest], [BFDescargaEstatusReceivedReque], [BFDescargaEsDescargaInicial], [BFDescargaRFC], [BFDescargaId] FROM [BFDescarga] WHERE [BFDescargaRFC] = @AV18RazonSocialRFC ORDER BY [BFDescargaRFC], [BFDescargaId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004M7,100, GxCacheFrequency.OFF ,false,false )
+          };
+       }
+    }
+
+    public void getResults( int cursor ,
+                            IFieldGetter rslt ,
+                            Object[] buf )
+    {
+       switch ( cursor )
+       {
+             case 0 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                return;
+             case 1 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                ((long[]) buf[2])[0] = rslt.getLong(3);
+                ((string[]) buf[3])[0] = rslt.getString(4, 15);
+                return;
+             case 2 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                ((short[]) buf[3])[0] = rslt.getShort(4);
+                return;
+             case 3 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                return;
+             case 4 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                ((short[]) buf[3])[0] = rslt.getShort(4);
+                return;
+             case 5 :
+                ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                ((short[]) buf[2])[0] = rslt.getShort(3);
+                ((short[]) buf[3])[0] = rslt.getShort(4);
+                ((string[]) buf[4])[0] = rslt.getString(5, 20);
+                ((long[]) buf[5])[0] = rslt.getLong(6);
+                return;
+       }
+    }
+
+ }
 
 }

@@ -8,6 +8,7 @@ using GeneXus.Http.Server;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 
 namespace GeneXus.Programs.servicios {
 	/// <summary>
@@ -993,6 +994,357 @@ namespace GeneXus.Programs.servicios {
 		private long[] P000R36_A770CatalogoId ;
 		private long[] P000R37_A770CatalogoId ;
 		private GxHttpResponse AV9HttpResponse ;
+	}
+
+	public class ainicializartablasbase__default : DataStoreHelperBase, IDataStoreHelper {
+		public ICursor[] getCursors() {
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+				,new ForEachCursor(def[1])
+				,new ForEachCursor(def[2])
+				,new ForEachCursor(def[3])
+				,new ForEachCursor(def[4])
+				,new ForEachCursor(def[5])
+				,new ForEachCursor(def[6])
+				,new ForEachCursor(def[7])
+				,new UpdateCursor(def[8])
+				,new UpdateCursor(def[9])
+				,new UpdateCursor(def[10])
+				,new UpdateCursor(def[11])
+				,new UpdateCursor(def[12])
+				,new UpdateCursor(def[13])
+				,new UpdateCursor(def[14])
+				,new UpdateCursor(def[15])
+				,new UpdateCursor(def[16])
+				,new UpdateCursor(def[17])
+				,new UpdateCursor(def[18])
+				,new UpdateCursor(def[19])
+				,new UpdateCursor(def[20])
+				,new UpdateCursor(def[21])
+				,new UpdateCursor(def[22])
+				,new UpdateCursor(def[23])
+				,new UpdateCursor(def[24])
+				,new UpdateCursor(def[25])
+				,new UpdateCursor(def[26])
+				,new UpdateCursor(def[27])
+				,new ForEachCursor(def[28])
+				,new ForEachCursor(def[29])
+				,new ForEachCursor(def[30])
+				,new ForEachCursor(def[31])
+				,new ForEachCursor(def[32])
+				,new ForEachCursor(def[33])
+				,new ForEachCursor(def[34])
+				,new ForEachCursor(def[35])
+			};
+		}
+		private static CursorDef[] def;
+		private void cursorDefinitions() {
+			if ( def == null )
+			{
+				Object[] prmP000R2;
+				prmP000R2 = new Object[] {
+				new ParDef("@PaisNombre",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R3;
+				prmP000R3 = new Object[] {
+				new ParDef("@EstatusUsuarioNombre",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R4;
+				prmP000R4 = new Object[] {
+				new ParDef("@ModuloNombre",GXType.VarChar,40,0) ,
+				new ParDef("@ModuloFecha",GXType.Date,8,0)
+				};
+				Object[] prmP000R5;
+				prmP000R5 = new Object[] {
+				};
+				Object[] prmP000R6;
+				prmP000R6 = new Object[] {
+				};
+				Object[] prmP000R7;
+				prmP000R7 = new Object[] {
+				new ParDef("@VariablesSistemaClave",GXType.VarChar,40,0) ,
+				new ParDef("@VariablesSistemaDesc",GXType.VarChar,100,0) ,
+				new ParDef("@VariablesSistemaValor",GXType.VarChar,1024,0) ,
+				new ParDef("@VariablesSistemaTipo",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R8;
+				prmP000R8 = new Object[] {
+				};
+				Object[] prmP000R9;
+				prmP000R9 = new Object[] {
+				new ParDef("@VariablesSistemaClave",GXType.VarChar,40,0) ,
+				new ParDef("@VariablesSistemaDesc",GXType.VarChar,100,0) ,
+				new ParDef("@VariablesSistemaValor",GXType.VarChar,1024,0) ,
+				new ParDef("@VariablesSistemaTipo",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R10;
+				prmP000R10 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R11;
+				prmP000R11 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R12;
+				prmP000R12 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R13;
+				prmP000R13 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R14;
+				prmP000R14 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R15;
+				prmP000R15 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R16;
+				prmP000R16 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R17;
+				prmP000R17 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R18;
+				prmP000R18 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R19;
+				prmP000R19 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R20;
+				prmP000R20 = new Object[] {
+				new ParDef("@PeriodicidadPagoId",GXType.Int64,10,0) ,
+				new ParDef("@PeriodicidadPagoDesc",GXType.VarChar,40,0) ,
+				new ParDef("@PeriodicidadPagoLiteral",GXType.Char,1,0)
+				};
+				Object[] prmP000R21;
+				prmP000R21 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R22;
+				prmP000R22 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R23;
+				prmP000R23 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R24;
+				prmP000R24 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R25;
+				prmP000R25 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R26;
+				prmP000R26 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R27;
+				prmP000R27 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R28;
+				prmP000R28 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R29;
+				prmP000R29 = new Object[] {
+				new ParDef("@TipoJornadaId",GXType.Int64,10,0) ,
+				new ParDef("@TipoJornadaDesc",GXType.VarChar,40,0)
+				};
+				Object[] prmP000R30;
+				prmP000R30 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				Object[] prmP000R31;
+				prmP000R31 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				Object[] prmP000R32;
+				prmP000R32 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				Object[] prmP000R33;
+				prmP000R33 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				Object[] prmP000R34;
+				prmP000R34 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				Object[] prmP000R35;
+				prmP000R35 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				Object[] prmP000R36;
+				prmP000R36 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				Object[] prmP000R37;
+				prmP000R37 = new Object[] {
+				new ParDef("@CatalogoNombre",GXType.VarChar,40,0) ,
+				new ParDef("@CatalogoCodGenerico",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoCodEmpleado",GXType.VarChar,20,0) ,
+				new ParDef("@CatalogoPasoWizard",GXType.Int16,4,0)
+				};
+				def= new CursorDef[] {
+					new CursorDef("P000R2", "INSERT INTO [Pais]([PaisNombre]) VALUES(@PaisNombre); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R2,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R3", "INSERT INTO [EstatusUsuario]([EstatusUsuarioNombre]) VALUES(@EstatusUsuarioNombre); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R3,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R4", "INSERT INTO [Modulo]([ModuloNombre], [ModuloFecha]) VALUES(@ModuloNombre, @ModuloFecha); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R4,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R5", "SELECT TOP 1 [VariablesSistemaId] FROM [VariablesSistema] ORDER BY [VariablesSistemaId] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R5,1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P000R6", "SELECT [VariablesSistemaClave], [VariablesSistemaId] FROM [VariablesSistema] ORDER BY [VariablesSistemaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R6,1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P000R7", "INSERT INTO [VariablesSistema]([VariablesSistemaClave], [VariablesSistemaDesc], [VariablesSistemaValor], [VariablesSistemaTipo]) VALUES(@VariablesSistemaClave, @VariablesSistemaDesc, @VariablesSistemaValor, @VariablesSistemaTipo); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R7,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R8", "SELECT [VariablesSistemaClave], [VariablesSistemaId] FROM [VariablesSistema] ORDER BY [VariablesSistemaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R8,1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P000R9", "INSERT INTO [VariablesSistema]([VariablesSistemaClave], [VariablesSistemaDesc], [VariablesSistemaValor], [VariablesSistemaTipo]) VALUES(@VariablesSistemaClave, @VariablesSistemaDesc, @VariablesSistemaValor, @VariablesSistemaTipo); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R9,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R10", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R10)
+					,new CursorDef("P000R11", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R11)
+					,new CursorDef("P000R12", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R12)
+					,new CursorDef("P000R13", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R13)
+					,new CursorDef("P000R14", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R14)
+					,new CursorDef("P000R15", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R15)
+					,new CursorDef("P000R16", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R16)
+					,new CursorDef("P000R17", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R17)
+					,new CursorDef("P000R18", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R18)
+					,new CursorDef("P000R19", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R19)
+					,new CursorDef("P000R20", "INSERT INTO [PeriodicidadPago]([PeriodicidadPagoId], [PeriodicidadPagoDesc], [PeriodicidadPagoLiteral]) VALUES(@PeriodicidadPagoId, @PeriodicidadPagoDesc, @PeriodicidadPagoLiteral)", GxErrorMask.GX_NOMASK,prmP000R20)
+					,new CursorDef("P000R21", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R21)
+					,new CursorDef("P000R22", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R22)
+					,new CursorDef("P000R23", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R23)
+					,new CursorDef("P000R24", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R24)
+					,new CursorDef("P000R25", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R25)
+					,new CursorDef("P000R26", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R26)
+					,new CursorDef("P000R27", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R27)
+					,new CursorDef("P000R28", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R28)
+					,new CursorDef("P000R29", "INSERT INTO [TipoJornada]([TipoJornadaId], [TipoJornadaDesc]) VALUES(@TipoJornadaId, @TipoJornadaDesc)", GxErrorMask.GX_NOMASK,prmP000R29)
+					,new CursorDef("P000R30", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R30,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R31", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R31,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R32", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R32,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R33", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R33,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R34", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R34,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R35", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R35,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R36", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R36,1, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000R37", "INSERT INTO [Catalogo]([CatalogoNombre], [CatalogoCodGenerico], [CatalogoCodEmpleado], [CatalogoPasoWizard]) VALUES(@CatalogoNombre, @CatalogoCodGenerico, @CatalogoCodEmpleado, @CatalogoPasoWizard); SELECT SCOPE_IDENTITY()",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R37,1, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 1 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					return;
+				case 2 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					return;
+				case 3 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					return;
+				case 4 :
+					((String[]) buf[0])[0] = rslt.getVarchar(1);
+					((short[]) buf[1])[0] = rslt.getShort(2);
+					return;
+				case 5 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					return;
+				case 6 :
+					((String[]) buf[0])[0] = rslt.getVarchar(1);
+					((short[]) buf[1])[0] = rslt.getShort(2);
+					return;
+				case 7 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					return;
+				case 28 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 29 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 30 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 31 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 32 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 33 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 34 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 35 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+			}
+		}
+
 	}
 
 }

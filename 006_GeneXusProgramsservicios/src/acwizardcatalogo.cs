@@ -1092,8 +1092,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q4;
           prmP003Q4 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q5;
           prmP003Q5 = new Object[] {
@@ -1102,8 +1101,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q6;
           prmP003Q6 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q7;
           prmP003Q7 = new Object[] {
@@ -1112,8 +1110,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q8;
           prmP003Q8 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q9;
           prmP003Q9 = new Object[] {
@@ -1122,8 +1119,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q10;
           prmP003Q10 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q11;
           prmP003Q11 = new Object[] {
@@ -1284,9 +1280,8 @@ namespace GeneXus.Programs.servicios {
                 ((long[]) buf[5])[0] = rslt.getLong(4);
                 ((string[]) buf[6])[0] = rslt.getString(5, 80);
                 ((string[]) buf[7])[0] = rslt.getString(6, 10);
-                ((bool[]) buf[8])[0] = rslt.wasNull(6);
-                ((string[]) buf[9])[0] = rslt.getString(7, 100);
-                ((string[]) buf[10])[0] = rslt.getString(8, 50);
+                ((string[]) buf[8])[0] = rslt.getString(7, 100);
+                ((string[]) buf[9])[0] = rslt.getString(8, 50);
                 return;
              case 10 :
                 ((long[]) buf[0])[0] = rslt.getLong(1);

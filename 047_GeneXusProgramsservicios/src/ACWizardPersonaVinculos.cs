@@ -848,4 +848,204 @@ namespace GeneXus.Programs.servicios {
 		private SdtSDTSesion AV25SDTSesion ;
 		private SdtSDTPersonaDato AV33unDato ;
 	}
+
+	public partial class acwizardpersonavinculos__default
+	{
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 1 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 2 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 4 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 6 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 8 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 10 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 11 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 3 :
+					stmt.SetParameter(1, (long)parms[0]);
+					if ( (bool)parms[1] )
+					{
+						stmt.setNull( 2 , System.Data.SqlDbType.Decimal );
+					}
+					else
+					{
+						stmt.SetParameter(2, (long)parms[2]);
+					}
+					return;
+				case 5 :
+					stmt.SetParameter(1, (long)parms[0]);
+					if ( (bool)parms[1] )
+					{
+						stmt.setNull( 2 , System.Data.SqlDbType.Decimal );
+					}
+					else
+					{
+						stmt.SetParameter(2, (long)parms[2]);
+					}
+					return;
+				case 7 :
+					stmt.SetParameter(1, (long)parms[0]);
+					if ( (bool)parms[1] )
+					{
+						stmt.setNull( 2 , System.Data.SqlDbType.Decimal );
+					}
+					else
+					{
+						stmt.SetParameter(2, (long)parms[2]);
+					}
+					return;
+				case 9 :
+					stmt.SetParameter(1, (long)parms[0]);
+					if ( (bool)parms[1] )
+					{
+						stmt.setNull( 2 , System.Data.SqlDbType.Decimal );
+					}
+					else
+					{
+						stmt.SetParameter(2, (long)parms[2]);
+					}
+					return;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((string[]) buf[1])[0] = rslt.getString(2, 14) ;
+					return;
+				case 1 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((long[]) buf[2])[0] = rslt.getLong(2) ;
+					((bool[]) buf[3])[0] = rslt.wasNull(2);
+					((long[]) buf[4])[0] = rslt.getLong(3) ;
+					((bool[]) buf[5])[0] = rslt.wasNull(3);
+					((long[]) buf[6])[0] = rslt.getLong(4) ;
+					((bool[]) buf[7])[0] = rslt.wasNull(4);
+					((long[]) buf[8])[0] = rslt.getLong(5) ;
+					((bool[]) buf[9])[0] = rslt.wasNull(5);
+					((long[]) buf[10])[0] = rslt.getLong(6) ;
+					((bool[]) buf[11])[0] = rslt.wasNull(6);
+					((long[]) buf[12])[0] = rslt.getLong(7) ;
+					((string[]) buf[13])[0] = rslt.getVarchar(8) ;
+					((bool[]) buf[14])[0] = rslt.wasNull(8);
+					((short[]) buf[15])[0] = rslt.getShort(9) ;
+					((bool[]) buf[16])[0] = rslt.wasNull(9);
+					((string[]) buf[17])[0] = rslt.getVarchar(10) ;
+					((bool[]) buf[18])[0] = rslt.wasNull(10);
+					((string[]) buf[19])[0] = rslt.getVarchar(11) ;
+					((bool[]) buf[20])[0] = rslt.wasNull(11);
+					((string[]) buf[21])[0] = rslt.getVarchar(12) ;
+					((bool[]) buf[22])[0] = rslt.wasNull(12);
+					((string[]) buf[23])[0] = rslt.getVarchar(13) ;
+					((bool[]) buf[24])[0] = rslt.wasNull(13);
+					((string[]) buf[25])[0] = rslt.getVarchar(14) ;
+					((bool[]) buf[26])[0] = rslt.wasNull(14);
+					((string[]) buf[27])[0] = rslt.getVarchar(15) ;
+					((bool[]) buf[28])[0] = rslt.wasNull(15);
+					((string[]) buf[29])[0] = rslt.getVarchar(16) ;
+					((bool[]) buf[30])[0] = rslt.wasNull(16);
+					((string[]) buf[31])[0] = rslt.getVarchar(17) ;
+					((bool[]) buf[32])[0] = rslt.wasNull(17);
+					((string[]) buf[33])[0] = rslt.getVarchar(18) ;
+					((bool[]) buf[34])[0] = rslt.wasNull(18);
+					((string[]) buf[35])[0] = rslt.getVarchar(19) ;
+					((bool[]) buf[36])[0] = rslt.wasNull(19);
+					((string[]) buf[37])[0] = rslt.getVarchar(20) ;
+					((string[]) buf[38])[0] = rslt.getVarchar(21) ;
+					((long[]) buf[39])[0] = rslt.getLong(22) ;
+					((bool[]) buf[40])[0] = rslt.wasNull(22);
+					((long[]) buf[41])[0] = rslt.getLong(23) ;
+					((bool[]) buf[42])[0] = rslt.wasNull(23);
+					((long[]) buf[43])[0] = rslt.getLong(24) ;
+					((bool[]) buf[44])[0] = rslt.wasNull(24);
+					((long[]) buf[45])[0] = rslt.getLong(25) ;
+					((bool[]) buf[46])[0] = rslt.wasNull(25);
+					((long[]) buf[47])[0] = rslt.getLong(26) ;
+					((bool[]) buf[48])[0] = rslt.wasNull(26);
+					((long[]) buf[49])[0] = rslt.getLong(27) ;
+					((bool[]) buf[50])[0] = rslt.wasNull(27);
+					((long[]) buf[51])[0] = rslt.getLong(28) ;
+					return;
+				case 2 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					((string[]) buf[3])[0] = rslt.getVarchar(3) ;
+					((long[]) buf[4])[0] = rslt.getLong(4) ;
+					return;
+				case 4 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					((string[]) buf[3])[0] = rslt.getVarchar(3) ;
+					((long[]) buf[4])[0] = rslt.getLong(4) ;
+					return;
+				case 6 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					((string[]) buf[3])[0] = rslt.getVarchar(3) ;
+					((long[]) buf[4])[0] = rslt.getLong(4) ;
+					return;
+				case 8 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					((string[]) buf[3])[0] = rslt.getVarchar(3) ;
+					((long[]) buf[4])[0] = rslt.getLong(4) ;
+					return;
+				case 3 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					return;
+				case 5 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					return;
+				case 7 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					return;
+				case 9 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					return;
+				case 10 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					return;
+				case 11 :
+					((long[]) buf[0])[0] = rslt.getLong(1) ;
+					((long[]) buf[1])[0] = rslt.getLong(2) ;
+					return;
+			}
+		}
+
+	}
 }

@@ -347,9 +347,9 @@ namespace GeneXus.Programs.servicios {
          // Module 1 and this program's name are the identifiers the session check is run against.
          AV20ModuloId = 1;
          new GeneXus.Programs.seguridad.esesionservicios(context ).execute(  AV9SDTSesion,  AV20ModuloId,  AV31Pgmname, out  AV12EStatus, out  AV13Mensajes) ;
-         // The session service signals success only with EStatus == 1. Any other value rejects the
+         // The session service signals success only with EStatus == 0. Any other value rejects the
          // session.
-         if ( AV12EStatus == 1 )
+         if ( AV12EStatus == 0 )
          {
             AV14IsSesionOK = true;
          }

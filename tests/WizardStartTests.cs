@@ -1,0 +1,68 @@
+using System;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Programs.Tests
+{
+   public class WizardStartTests
+   {
+      static readonly GxWebHost.Dispatcher web = new GxWebHost.Dispatcher();
+
+      static void Seed( )
+      {
+         int status;
+         string answer = web.RunMain("ainicializartablasbase", out status);
+         Assert.True(status == 200, answer);
+      }
+
+      [Fact]
+      public void The_seeder_fills_the_base_tables_once( )
+      {
+         using (var h = new TestHost())
+         {
+            Seed();
+            Seed();
+            Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM Pais"));
+            Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM EstatusUsuario"));
+            Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM Modulo"));
+            Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM VariablesSistema"));
+            Assert.Equal(11L, h.Scalar("Default", "SELECT COUNT(*) FROM PeriodicidadPago"));
+            Assert.Equal(9L, h.Scalar("Default", "SELECT COUNT(*) FROM TipoJornada"));
+            Assert.Equal(8L, h.Scalar("Default", "SELECT COUNT(*) FROM Catalogo"));
+            Assert.Equal("90", h.Scalar("Default", "SELECT VariablesSistemaValor FROM VariablesSistema WHERE VariablesSistemaClave = 'Tsesion'"));
+         }
+      }
+         [Fact]
+      public void CWizardValidaInicializar_allows_a_start_only_when_every_razon_social_is_finished_and_none_initialized( )
+      {
+         using (var h = new TestHost())
+         {
+            Seed();
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            var sesion = h.Login("ana", "s3creta");
+            var r = h.Call("CWizardValidaInicializar", new { SDTSesion = sesion });
+            Assert.True((bool)r["isPuedeInicializar"]);
+            h.Sql("Default", "UPDATE Usuario SET UsuarioEstatus = 1 WHERE UsuarioId = 7");
+            h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
+            h.Sql("Default", "INSERT INTO SDTFinalWizard (WizardId, Mb_epr_cod) VALUES (42, 'ABC')");
+            h.Sql("Default", "INSERT INTO GrupoEmpresarial (Mb_Epr_cod, RazonSocialID, RazonSocialStatus, RazonSocialRFC) VALUES ('ABC', 5, 'ACTIVO', 'AAA010101AAA')");
+            h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialID, Mb_Epr_cod) VALUES (42, 1, 5, 'ABC')");
+            h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaRFC, BFDescargaEstatusReceivedReque) VALUES (1, 'AAA010101AAA', 2)");
+            r = h.Call("CWizardValidaInicializar", new { SDTSesion = sesion });
+            Assert.False((bool)r["isPuedeInicializar"]);
+            Assert.Equal(1, (int)r["Estatus"]);
+            h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaRFC, BFDescargaEstatusReceivedReque) VALUES (2, 'AAA010101AAA', 3)");
+            r = h.Call("CWizardValidaInicializar", new { SDTSesion = sesion });
+            Assert.True((bool)r["isPuedeInicializar"], (string)r["Mensajes"]);
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFCEmisor) VALUES (42, 1, 'AAA010101AAA')");
+            r = h.Call("CWizardValidaInicializar", new { SDTSesion = sesion });
+            Assert.False((bool)r["isPuedeInicializar"]);
+            Assert.StartsWith("Ya existen Razones Sociales inicializadas", (string)r["Mensajes"]);
+            sesion["SesionToken"] = "inventado";
+            r = h.Call("CWizardValidaInicializar", new { SDTSesion = sesion });
+            Assert.False((bool)r["isPuedeInicializar"]);
+            Assert.Equal(1, (int)r["Estatus"]);
+         }
+      }
+   }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -62,6 +63,34 @@ namespace Programs.Tests
             r = h.Call("CWizardValidaInicializar", new { SDTSesion = sesion });
             Assert.False((bool)r["isPuedeInicializar"]);
             Assert.Equal(1, (int)r["Estatus"]);
+         }
+      }
+         [Fact]
+      public void CWizardProgreso_reports_each_step_from_the_wizards_rows( )
+      {
+         using (var h = new TestHost())
+         {
+            Seed();
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            var sesion = h.Login("ana", "s3creta");
+            h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
+            h.Sql("Default", "INSERT INTO WizardDatoGral (WizardId, WizardDatoGralId) VALUES (42, 1)");
+            h.Sql("Default", "INSERT INTO RazonSocial (RazonSocialID, RazonSocialRFC) VALUES (5, 'AAA010101AAA')");
+            h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialID) VALUES (42, 1, 5)");
+            h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaRFC, BFDescargaMessageIssuerRequest) VALUES (1, 'AAA010101AAA', 'Solicitud Aceptada')");
+            var r = h.Call("CWizardProgreso", new { SDTSesion = sesion, WizardId = "42" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            var pasos = (JArray)r["SDTWizardProgreso"]["Pasos"];
+            Assert.Equal(new[] { "Parcial", "Pendiente", "Pendiente", "Pendiente", "Pendiente" }, pasos.Select(p => (string)p["WizardPasoEstado"]));
+            h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (42, 1, 'Y123')");
+            h.Sql("Default", "INSERT INTO WizardRegPatronalArchivo (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId, WizardRegPatronalArchivoTipo) VALUES (42, 1, 1, 'SUA'), (42, 1, 2, 'EMA'), (42, 1, 3, 'EBA')");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId) VALUES (42, 1)");
+            r = h.Call("CWizardProgreso", new { SDTSesion = sesion, WizardId = "42" });
+            pasos = (JArray)r["SDTWizardProgreso"]["Pasos"];
+            Assert.Equal(new[] { "Completo", "Completo", "Parcial", "Pendiente", "Pendiente" }, pasos.Select(p => (string)p["WizardPasoEstado"]));
+            r = h.Call("CWizardProgreso", new { SDTSesion = sesion, WizardId = "43" });
+            Assert.Equal(1, (int)r["Estatus"]);
+            Assert.Equal("No se encontró el Wizard", (string)r["Mensajes"]);
          }
       }
    }

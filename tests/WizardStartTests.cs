@@ -93,5 +93,30 @@ namespace Programs.Tests
             Assert.Equal("No se encontró el Wizard", (string)r["Mensajes"]);
          }
       }
+         [Fact]
+      public void CCatalogo_lists_the_catalogues_of_one_wizard_step_and_CSubCatalogo_their_codes( )
+      {
+         using (var h = new TestHost())
+         {
+            Seed();
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            var sesion = h.Login("ana", "s3creta");
+            var r = h.Call("CCatalogo", new { SDTSesion = sesion, PasoWizard = 1 });
+            Assert.Equal(new[] { "Departamentos", "Puestos", "Lugares de trabajo", "Centros de costo" }, r["Col_Catalogos"].Select(c => (string)c["CatalogoNombre"]));
+            r = h.Call("CCatalogo", new { SDTSesion = sesion, PasoWizard = 3 });
+            var catalogos = (JArray)r["Col_Catalogos"];
+            Assert.Equal("Grupos de Prestaciones", (string)Assert.Single(catalogos)["CatalogoNombre"]);
+            r = h.Call("CSubCatalogo", new { SDTSesion = sesion, CatalogoId = (string)catalogos[0]["CatalogoId"] });
+            Assert.Equal(new[] { "PRES", "PRESEMP", "VAC" }, r["Col_SubCatalogos"].Select(c => (string)c["SubcatalogoId"]));
+            Assert.Equal("Grupos de Prestaciones por empleado", (string)r["Col_SubCatalogos"][1]["SubcatalogoNombre"]);
+            long datos = (long)h.Scalar("Default", "SELECT CatalogoId FROM Catalogo WHERE CatalogoCodGenerico = 'SUEEMP'");
+            r = h.Call("CSubCatalogo", new { SDTSesion = sesion, CatalogoId = datos.ToString() });
+            Assert.Equal("SUEEMP", (string)Assert.Single((JArray)r["Col_SubCatalogos"])["SubcatalogoId"]);
+            sesion["SesionToken"] = "inventado";
+            r = h.Call("CCatalogo", new { SDTSesion = sesion, PasoWizard = 1 });
+            Assert.Equal(1, (int)r["EStatus"]);
+            Assert.Empty((JArray)r["Col_Catalogos"]);
+         }
+      }
    }
 }

@@ -118,5 +118,74 @@ namespace Programs.Tests
             Assert.Empty((JArray)r["Col_Catalogos"]);
          }
       }
+         [Fact]
+      public void CWizardCatalogo_lists_a_catalogue_with_levels_and_employee_counts( )
+      {
+         using (var h = new TestHost())
+         {
+            Seed();
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            var sesion = h.Login("ana", "s3creta");
+            h.Sql("Default", "INSERT INTO SDTWizardInstancia (WizardId, Mb_Epr_cod) VALUES (42, 'ABC')");
+            h.Sql("Default", "INSERT INTO SDTWizardIDato (WizardId, WizardDepId, WizardDepNombre, WizardDepCod) VALUES (42, 10, 'Ventas', 'V01'), (42, 11, 'Compras', 'C01')");
+            h.Sql("Default", "INSERT INTO SDTWizardIDepto (WizardNivelId, WizardId, WizardNivelCod, WizardNivelDesc, WizardDepId) VALUES (3, 42, 1, 'Direccion', 10), (NULL, 42, 0, NULL, 11)");
+            h.Sql("Default", "INSERT INTO SDTWizardINivel (WizardId, WizardNivelId) VALUES (42, 3)");
+            h.Sql("Default", "INSERT INTO SDTAtsPersona (WizardId, WizardDepId, WizardPersonaAtsClaveEmple) VALUES (42, 10, 'E1'), (42, 10, 'E2'), (42, 10, 'E2'), (42, 11, 'E3')");
+            var r = h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "1", SubCatalogo = "DEPEMP" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            var datos = (JArray)r["Col_DatosCatalogo"];
+            Assert.Equal(new[] { "Compras", "Ventas" }, datos.Select(d => (string)d["CatalogoNombre"]));
+            Assert.Equal(new[] { 0L, 1L }, datos.Select(d => (long)d["NivelId"]));
+            Assert.Equal("Direccion", (string)datos[1]["NivelNombre"]);
+            Assert.Equal(new[] { 1L, 2L }, datos.Select(d => (long)d["CantidadEmpleados"]));
+            r = h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "1", SubCatalogo = "DEP" });
+            Assert.Equal(new[] { 0L, 0L }, r["Col_DatosCatalogo"].Select(d => (long)d["CantidadEmpleados"]));
+            h.Sql("Default", "INSERT INTO SDTWizardINomina (WizardId, WizardNominaId, RazonSocialID, PeriodicidadPagoId) VALUES (42, 2, 5, 4)");
+            h.Sql("Default", "INSERT INTO SDTWizardNomina (WizardId, WizardNominaId, WizardNominaDesc, WizardNominaCod) VALUES (42, 2, 'Quincenal confianza', 'QC')");
+            h.Sql("Default", "INSERT INTO SDTWizardIRazonSocial (WizardId, RazonSocialID, RazonSocialNombre) VALUES (42, 5, 'Acme SA')");
+            h.Sql("Default", "INSERT INTO SDTWizardPeriodicidadPago (PeriodicidadPagoId, PeriodicidadPagoDesc) VALUES (4, 'Quincenal')");
+            var nomina = Assert.Single((JArray)h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "5", SubCatalogo = "NOM" })["Col_DatosCatalogo"]);
+            Assert.Equal("QC", (string)nomina["CatalogoCod"]);
+            Assert.Equal("Acme SA", (string)nomina["RazonSocial"]);
+            Assert.Equal("Quincenal", (string)nomina["Periodicidad"]);
+            r = h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "1", SubCatalogo = "XYZ" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            Assert.Empty((JArray)r["Col_DatosCatalogo"]);
+            r = h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "43", CatalogoId = "1", SubCatalogo = "DEP" });
+            Assert.Equal(1, (int)r["Estatus"]);
+         }
+      }
+
+      [Fact]
+      public void CWizardPersonaVinculos_gives_each_employee_the_unit_of_the_asked_link( )
+      {
+         using (var h = new TestHost())
+         {
+            Seed();
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            var sesion = h.Login("ana", "s3creta");
+            h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
+            h.Sql("Default", "INSERT INTO WizardNivelOrg (WizardId, WizardNivelId, WizardNivelDesc) VALUES (42, 3, 'Direccion')");
+            h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod, WizardNivelId) VALUES (42, 10, 'Ventas', 'V01', 3)");
+            h.Sql("Default", "INSERT INTO WizardSindicato (WizardId, WizardSindicatoId, WizardSindicatoDesc, WizardSindicatoCod) VALUES (42, 4, 'Sindicato Norte', 7)");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaDepWizId, WizardPersonaDepId, WizardPersonaSindicatoWizId, WizardPersonaSindicatoId) VALUES (42, 1, 'LORA800101XXX', 'Ana Lopez', 42, 10, 42, 4)");
+            var r = h.Call("CWizardPersonaVinculos", new { SDTSesion = sesion, WizardId = "42", Vinculo = "DEPARTAMENTO" });
+            Assert.Equal(0, (int)r["Status"]);
+            var dato = Assert.Single((JArray)r["Col_DatosEmpleados"]);
+            Assert.Equal("LORA800101XXX", (string)dato["PersonaDatoRFC"]);
+            Assert.Equal(10L, (long)dato["PersonaVinculoId"]);
+            Assert.Equal("Ventas", (string)dato["PersonaVinculoNombre"]);
+            Assert.Equal("V01", (string)dato["PersonaVinculoCod"]);
+            Assert.Equal(3L, (long)dato["NivelId"]);
+            Assert.Equal("Direccion", (string)dato["NivelNombre"]);
+            r = h.Call("CWizardPersonaVinculos", new { SDTSesion = sesion, WizardId = "42", Vinculo = "SINDICATO" });
+            dato = Assert.Single((JArray)r["Col_DatosEmpleados"]);
+            Assert.Equal("Sindicato Norte", (string)dato["PersonaVinculoNombre"]);
+            Assert.Equal("   7", (string)dato["PersonaVinculoCod"]);
+            r = h.Call("CWizardPersonaVinculos", new { SDTSesion = sesion, WizardId = "43", Vinculo = "DEPARTAMENTO" });
+            Assert.Equal(1, (int)r["Status"]);
+            Assert.Empty((JArray)r["Col_DatosEmpleados"]);
+         }
+      }
    }
 }

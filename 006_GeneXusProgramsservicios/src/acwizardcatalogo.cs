@@ -815,7 +815,7 @@ namespace GeneXus.Programs.servicios {
                P003Q10_A18WizardId, P003Q10_A183WizardNivelId
                }
                , new Object[] {
-               P003Q11_A11RazonSocialID, P003Q11_n11RazonSocialID, P003Q11_A10PeriodicidadPagoId, P003Q11_n10PeriodicidadPagoId, P003Q11_A18WizardId, P003Q11_A22WizardNominaId, P003Q11_A138WizardNominaDesc, P003Q11_A137WizardNominaCod, P003Q11_A103RazonSocialNombre, P003Q11_A125PeriodicidadPagoDesc
+               P003Q11_A11RazonSocialID, P003Q11_n11RazonSocialID, P003Q11_A10PeriodicidadPagoId, P003Q11_n10PeriodicidadPagoId, P003Q11_A18WizardId, P003Q11_A22WizardNominaId, P003Q11_A138WizardNominaDesc, P003Q11_A137WizardNominaCod, P003Q11_n137WizardNominaCod, P003Q11_A103RazonSocialNombre, P003Q11_A125PeriodicidadPagoDesc
                }
                , new Object[] {
                P003Q12_A30WizardPersonaNominaWizId, P003Q12_n30WizardPersonaNominaWizId, P003Q12_A31WizardPersonaNominaId, P003Q12_n31WizardPersonaNominaId, P003Q12_A11RazonSocialID, P003Q12_n11RazonSocialID, P003Q12_A1449WizardPersonaNominaAntId, P003Q12_n1449WizardPersonaNominaAntId, P003Q12_A18WizardId, P003Q12_A115WizardPersonaRFC,
@@ -1280,8 +1280,9 @@ namespace GeneXus.Programs.servicios {
                 ((long[]) buf[5])[0] = rslt.getLong(4);
                 ((string[]) buf[6])[0] = rslt.getString(5, 80);
                 ((string[]) buf[7])[0] = rslt.getString(6, 10);
-                ((string[]) buf[8])[0] = rslt.getString(7, 100);
-                ((string[]) buf[9])[0] = rslt.getString(8, 50);
+                ((bool[]) buf[8])[0] = rslt.wasNull(6);
+                ((string[]) buf[9])[0] = rslt.getString(7, 100);
+                ((string[]) buf[10])[0] = rslt.getString(8, 50);
                 return;
              case 10 :
                 ((long[]) buf[0])[0] = rslt.getLong(1);

@@ -815,7 +815,7 @@ namespace GeneXus.Programs.servicios {
                P003Q10_A18WizardId, P003Q10_A183WizardNivelId
                }
                , new Object[] {
-               P003Q11_A11RazonSocialID, P003Q11_n11RazonSocialID, P003Q11_A10PeriodicidadPagoId, P003Q11_n10PeriodicidadPagoId, P003Q11_A18WizardId, P003Q11_A22WizardNominaId, P003Q11_A138WizardNominaDesc, P003Q11_A137WizardNominaCod, P003Q11_A103RazonSocialNombre, P003Q11_A125PeriodicidadPagoDesc
+               P003Q11_A11RazonSocialID, P003Q11_n11RazonSocialID, P003Q11_A10PeriodicidadPagoId, P003Q11_n10PeriodicidadPagoId, P003Q11_A18WizardId, P003Q11_A22WizardNominaId, P003Q11_A138WizardNominaDesc, P003Q11_A137WizardNominaCod, P003Q11_n137WizardNominaCod, P003Q11_A103RazonSocialNombre, P003Q11_A125PeriodicidadPagoDesc
                }
                , new Object[] {
                P003Q12_A30WizardPersonaNominaWizId, P003Q12_n30WizardPersonaNominaWizId, P003Q12_A31WizardPersonaNominaId, P003Q12_n31WizardPersonaNominaId, P003Q12_A11RazonSocialID, P003Q12_n11RazonSocialID, P003Q12_A1449WizardPersonaNominaAntId, P003Q12_n1449WizardPersonaNominaAntId, P003Q12_A18WizardId, P003Q12_A115WizardPersonaRFC,
@@ -1092,8 +1092,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q4;
           prmP003Q4 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q5;
           prmP003Q5 = new Object[] {
@@ -1102,8 +1101,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q6;
           prmP003Q6 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q7;
           prmP003Q7 = new Object[] {
@@ -1112,8 +1110,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q8;
           prmP003Q8 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q9;
           prmP003Q9 = new Object[] {
@@ -1122,8 +1119,7 @@ namespace GeneXus.Programs.servicios {
           Object[] prmP003Q10;
           prmP003Q10 = new Object[] {
           new ParDef("WizardId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0) ,
-          new ParDef("WizardNivelId",GXType.Int64,10,0)
+          new ParDef("WizardNivelId",GXType.Int64,10,0){Nullable=true}
           };
           Object[] prmP003Q11;
           prmP003Q11 = new Object[] {

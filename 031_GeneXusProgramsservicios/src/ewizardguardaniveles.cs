@@ -669,4 +669,77 @@ namespace GeneXus.Programs.servicios {
 
    }
 
+   public class ewizardguardaniveles__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new UpdateCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new UpdateCursor(def[3])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP002G2;
+            prmP002G2 = new Object[] {
+            new ParDef("@AV30WizardId",GXType.Int64,10,0) ,
+            new ParDef("@AV50WizardNivelCod",GXType.Int64,15,0) ,
+            new ParDef("@AV53WizardNivelTipo",GXType.NChar,3,0)
+            };
+            Object[] prmP002G3;
+            prmP002G3 = new Object[] {
+            new ParDef("@WizardNivelDesc",GXType.NVarChar,150,0) ,
+            new ParDef("@WizardId",GXType.Int64,10,0) ,
+            new ParDef("@WizardNivelId",GXType.Int64,15,0)
+            };
+            Object[] prmP002G4;
+            prmP002G4 = new Object[] {
+            new ParDef("@AV30WizardId",GXType.Int64,10,0)
+            };
+            Object[] prmP002G5;
+            prmP002G5 = new Object[] {
+            new ParDef("@WizardId",GXType.Int64,10,0) ,
+            new ParDef("@WizardNivelId",GXType.Int64,15,0) ,
+            new ParDef("@WizardNivelDesc",GXType.NVarChar,150,0) ,
+            new ParDef("@WizardNivelTipo",GXType.NChar,3,0) ,
+            new ParDef("@WizardNivelCod",GXType.Int64,15,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P002G2", "SELECT [WizardNivelTipo], [WizardNivelCod], [WizardId], [WizardNivelDesc], [WizardNivelId] FROM [WizardNivelOrg] WHERE [WizardId] = @AV30WizardId and [WizardNivelCod] = @AV50WizardNivelCod and [WizardNivelTipo] = @AV53WizardNivelTipo ORDER BY [WizardId], [WizardNivelId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002G2,100, GxCacheFrequency.OFF ,true,false )
+               ,new CursorDef("P002G3", "UPDATE [WizardNivelOrg] SET [WizardNivelDesc]=@WizardNivelDesc  WHERE [WizardId] = @WizardId AND [WizardNivelId] = @WizardNivelId", GxErrorMask.GX_NOMASK,prmP002G3)
+               ,new CursorDef("P002G4", "SELECT TOP 1 [WizardId], [WizardNivelId] FROM [WizardNivelOrg] WHERE [WizardId] = @AV30WizardId ORDER BY [WizardId] DESC, [WizardNivelId] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002G4,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P002G5", "INSERT INTO [WizardNivelOrg]([WizardId], [WizardNivelId], [WizardNivelDesc], [WizardNivelTipo], [WizardNivelCod]) VALUES(@WizardId, @WizardNivelId, @WizardNivelDesc, @WizardNivelTipo, @WizardNivelCod)", GxErrorMask.GX_NOMASK,prmP002G5)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 3);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((long[]) buf[4])[0] = rslt.getLong(5);
+                  return;
+               case 2 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  return;
+         }
+      }
+
+   }
+
 }

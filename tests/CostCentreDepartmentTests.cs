@@ -41,6 +41,11 @@ namespace Programs.Tests
          }
       }
 
+      public static GeneXus.Programs.seguridad.SdtSDTSesion Sdt( JObject sesion )
+      {
+         return new GeneXus.Programs.seguridad.SdtSDTSesion(new GeneXus.Application.GxContext()) { gxTpr_Mb_epr_cod = (string)sesion["Mb_Epr_cod"], gxTpr_Usuarioid = (short)sesion["UsuarioId"], gxTpr_Sesiontoken = (string)sesion["SesionToken"] };
+      }
+
       /// <summary>Runs an import operation and answers its per-row results, after checking its status.</summary>
       public static JArray Import( TestHost h, JObject sesion, string operation, string path, int status = 0 )
       {
@@ -73,6 +78,108 @@ namespace Programs.Tests
             Assert.All(res, x => Assert.True((bool)x["ResultadoIsOk"], (string)x["ResultadoMensajes"]));
             Assert.Equal(2L, h.Scalar("Default", "SELECT WizardCentroCostoId FROM WizardCentroCostos WHERE WizardId = 42 AND WizardCentroCostoNombre = 'VENTAS' AND WizardCentroCostoCodigo = 'CC02'"));
             Assert.Equal("COMERCIAL", h.Scalar("Default", "SELECT n.WizardNivelDesc FROM WizardCentroCostos c JOIN WizardNivelOrg n ON n.WizardId = c.WizardId AND n.WizardNivelId = c.WizardNivelId WHERE c.WizardCentroCostoId = 2 AND n.WizardNivelTipo = 'CCO' AND n.WizardNivelCod = 2"));
+         }
+      }
+   
+      [Fact]
+      public void An_employee_cost_centre_template_filled_in_assigns_the_employee( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Wizard.Start(h);
+            h.Sql("Default", "INSERT INTO WizardCentroCostos (WizardId, WizardCentroCostoId, WizardCentroCostoNombre, WizardCentroCostoCodigo) VALUES (42, 1, 'ADMINISTRACION', 'CC01'), (42, 2, 'VENTAS', 'CC02')");
+            h.Sql("Default", "UPDATE WizardPersona SET WizardPersonaCCostoWizId = 42, WizardPersonaCCostoId = 1 WHERE WizardPersonaId = 1");
+            short st; string msg, file;
+            new GeneXus.Programs.servicios.cwizardplantillaccostoempleado().execute(Wizard.Sdt(sesion), 42, out st, out msg, out file);
+            Assert.True(st == 0, msg);
+            var rows = Wizard.Read(file);
+            Assert.Equal(new[] { "Grupo Empresarial", "RFC Empleado", "Nombre Empleado", "Código Centro Costo", "Nombre Centro Costo" }, rows[0]);
+            Assert.Equal(new[] { "ABC", "AAAA800101AB1", "ANA LOPEZ", "CC01", "ADMINISTRACION" }, rows[1]);
+            Assert.Equal(new[] { "ABC", "BBBB800101AB2", "BETO RUIZ", "", "" }, rows[2]);
+
+            Wizard.Put(file, 3, "ABC", "BBBB800101AB2", "BETO RUIZ", "CC02", "Ventas");
+            var res = Wizard.Import(h, sesion, "EWizardPersonalizaCCostoEmpleado", file);
+            Assert.Equal(2, res.Count);
+            Assert.All(res, x => Assert.True((bool)x["ResultadoIsOk"], (string)x["ResultadoMensajes"]));
+            Assert.Equal(2L, h.Scalar("Default", "SELECT WizardPersonaCCostoId FROM WizardPersona WHERE WizardPersonaId = 2 AND WizardPersonaCCostoWizId = 42"));
+            Assert.Equal(1L, h.Scalar("Default", "SELECT WizardPersonaCCostoId FROM WizardPersona WHERE WizardPersonaId = 1"));
+         }
+      }
+
+      [Fact]
+      public void Employee_rows_naming_an_unknown_cost_centre_or_employee_or_with_a_blank_are_refused( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Wizard.Start(h);
+            h.Sql("Default", "INSERT INTO WizardCentroCostos (WizardId, WizardCentroCostoId, WizardCentroCostoNombre, WizardCentroCostoCodigo) VALUES (42, 1, 'ADMINISTRACION', 'CC01')");
+            string file = Path.Combine(h.Folder, "ccemp.xlsx");
+            Wizard.Put(file, 1, "Grupo Empresarial", "RFC Empleado", "Nombre Empleado", "Código Centro Costo", "Nombre Centro Costo");
+            Wizard.Put(file, 2, "ABC", "AAAA800101AB1", "ANA LOPEZ", "CC09", "NO EXISTE");
+            Wizard.Put(file, 3, "ABC", "ZZZZ800101AB9", "NADIE", "CC01", "ADMINISTRACION");
+            Wizard.Put(file, 4, "ABC", "BBBB800101AB2", "", "CC01", "ADMINISTRACION");
+            var res = Wizard.Import(h, sesion, "EWizardPersonalizaCCostoEmpleado", file);
+            Assert.Equal(3, res.Count);
+            Assert.All(res, x => Assert.False((bool)x["ResultadoIsOk"]));
+            Assert.Contains("No se encontró el centro de costo NO EXISTE", (string)res[0]["ResultadoMensajes"]);
+            Assert.Contains("No se encontró el empleado con RFC ZZZZ800101AB9", (string)res[1]["ResultadoMensajes"]);
+            Assert.Contains("datos vacíos en la línea 4", (string)res[2]["ResultadoMensajes"]);
+            Assert.Equal(0L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardPersona WHERE WizardPersonaCCostoId IS NOT NULL"));
+         }
+      }
+
+      [Fact]
+      public void A_department_template_filled_in_imports_and_the_employees_are_assigned_through_the_forwarders( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Wizard.Start(h);
+            short st; string msg, file;
+            new GeneXus.Programs.servicios.cwizardplantilladepartamento().execute(Wizard.Sdt(sesion), 42, out st, out msg, out file);
+            Assert.Equal(new[] { "Grupo Empresarial", "Código Departamento", "Nombre Departamento", "Código Nivel", "Descripción Nivel" }, Wizard.Read(file)[0]);
+            Wizard.Put(file, 2, "ABC", "D1", "Nominas", "1", "Direccion");
+            Wizard.Put(file, 3, "ABC", "D2", "Tesoreria", "1", "Direccion");
+            var res = Wizard.Import(h, sesion, "EWizardPersonalizaDepartamentos", file);
+            Assert.All(res, x => Assert.True((bool)x["ResultadoIsOk"], (string)x["ResultadoMensajes"]));
+            Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardDepartamento d JOIN WizardNivelOrg n ON n.WizardId = d.WizardId AND n.WizardNivelId = d.WizardNivelId WHERE n.WizardNivelTipo = 'DEP' AND n.WizardNivelDesc = 'DIRECCION'"));
+
+            new GeneXus.Programs.servicios.cwizardplantilladepartamentoempleado().execute(Wizard.Sdt(sesion), 42, out st, out msg, out file);
+            Assert.True(st == 0, msg);
+            Wizard.Put(file, 2, "ABC", "AAAA800101AB1", "ANA LOPEZ", "D2", "TESORERIA");
+            Wizard.Put(file, 3, "ABC", "BBBB800101AB2", "BETO RUIZ", "D3", "COMPRAS");
+            GeneXus.Utils.GXBaseCollection<GeneXus.Programs.servicios.SdtSDTResultadoPersonalizacion> col;
+            new GeneXus.Programs.servicios.ewizardpersonalizadepempleado().execute(Wizard.Sdt(sesion), 42, file, out col, out st, out msg);
+            Assert.True(col[0].gxTpr_Resultadoisok, col[0].gxTpr_Resultadomensajes);
+            Assert.False(col[1].gxTpr_Resultadoisok);
+            Assert.Contains("No se encontró el departamento COMPRAS", col[1].gxTpr_Resultadomensajes);
+            Assert.Equal(2L, h.Scalar("Default", "SELECT WizardPersonaDepId FROM WizardPersona WHERE WizardPersonaId = 1"));
+            Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardPersona WHERE WizardPersonaId = 2 AND WizardPersonaDepId IS NULL"));
+         }
+      }
+
+      [Fact]
+      public void A_catalogue_file_that_drops_an_entry_repeats_a_name_or_gives_one_level_two_names_writes_nothing( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Wizard.Start(h);
+            h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod) VALUES (42, 1, 'NOMINAS', 'D1')");
+            string file = Path.Combine(h.Folder, "dep.xlsx");
+            Wizard.Put(file, 1, "Grupo Empresarial", "Código Departamento", "Nombre Departamento", "Código Nivel", "Descripción Nivel");
+            Wizard.Put(file, 2, "ABC", "D2", "COMPRAS", "1", "DIRECCION");
+            var r = h.Call("EWizardPersonalizaDepartamentos", new { SDTSesion = sesion, WizardId = "42", RutaArchivo = file });
+            Assert.Equal(1, (int)r["Status"]);
+            Assert.Equal("Debe incluir: NOMINAS como parte de su catálogo de departamentos", (string)r["Mensajes"]);
+
+            Wizard.Put(file, 3, "ABC", "D1", "NOMINAS", "1", "OTRA");
+            var res = Wizard.Import(h, sesion, "EWizardPersonalizaDepartamentos", file, 1);
+            Assert.Contains("El mismo nivel:1 tiene descripciones distintas", (string)res[0]["ResultadoMensajes"]);
+
+            Wizard.Put(file, 3, "ABC", "D3", "COMPRAS", "1", "DIRECCION");
+            res = Wizard.Import(h, sesion, "EWizardPersonalizaDepartamentos", file, 1);
+            Assert.Contains("El nombre del departamento:COMPRAS se encuentra repetido en la línea 3", (string)res[1]["ResultadoMensajes"]);
+            Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardDepartamento"));
+            Assert.Equal(0L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardNivelOrg"));
          }
       }
    }

@@ -13,7 +13,7 @@ namespace Programs.Tests
       {
          h.AddUser(7, "ana", "s3creta", "ABC");
          h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
-         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DIRECTORIO_PLANTILLAS', @p1)", h.Folder + Path.DirectorySeparatorChar);
+         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DIRECTORIO_PLANTILLAS', @p1), ('Tsesion', '30')", h.Folder + Path.DirectorySeparatorChar);
          h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre) VALUES (42, 1, 'AAAA800101AB1', 'Ana Lopez'), (42, 2, 'BBBB800101AB2', 'Beto Ruiz')");
          return h.Login("ana", "s3creta");
       }

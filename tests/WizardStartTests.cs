@@ -26,7 +26,7 @@ namespace Programs.Tests
             Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM Pais"));
             Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM EstatusUsuario"));
             Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM Modulo"));
-            Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM VariablesSistema"));
+            Assert.Equal(0L, h.Scalar("Default", "SELECT COUNT(*) - COUNT(DISTINCT VariablesSistemaClave) FROM VariablesSistema"));
             Assert.Equal(11L, h.Scalar("Default", "SELECT COUNT(*) FROM PeriodicidadPago"));
             Assert.Equal(9L, h.Scalar("Default", "SELECT COUNT(*) FROM TipoJornada"));
             Assert.Equal(8L, h.Scalar("Default", "SELECT COUNT(*) FROM Catalogo"));

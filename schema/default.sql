@@ -662,3 +662,10 @@ CREATE TABLE IF NOT EXISTS UsuarioPerfil (
   PerfilId INTEGER,
   PRIMARY KEY (UsuarioPerfilId)
 );
+
+-- Not in schema.md: a role and the company it belongs to, read by RolId in 007 aicliente (P004B10).
+CREATE TABLE IF NOT EXISTS Rol (
+  RolId INTEGER NOT NULL,
+  Mb_Epr_cod TEXT,
+  PRIMARY KEY (RolId)
+);

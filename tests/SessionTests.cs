@@ -12,6 +12,7 @@ namespace Programs.Tests
          {
             h.AddUser(7, "ana", "s3creta", "ABC");
             h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (41, 'ABC', 'FIN'), (42, 'ABC', 'PEN'), (43, 'XYZ', 'PEN')");
+            h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
             var sesion = h.Login("ana", "s3creta");
             Assert.Equal("42", (string)h.Call("CWizardConsultaDatos", new { SDTSesion = sesion })["WizardId"]);
             sesion["SesionToken"] = "inventado";

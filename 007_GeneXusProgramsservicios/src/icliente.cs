@@ -689,4 +689,155 @@ namespace GeneXus.Programs.servicios
 
    }
 
+   public class aicliente__datosexternos : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+         ,new ForEachCursor(def[3])
+         ,new UpdateCursor(def[4])
+       };
+      }
+
+      private static CursorDef[] def;
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP004B3;
+            prmP004B3 = new Object[] {
+            new ParDef("@AV13Requ_1Mb_epr_cod",GXType.NChar,3,0)
+            };
+            Object[] prmP004B5;
+            prmP004B5 = new Object[] {
+            };
+            Object[] prmP004B6;
+            prmP004B6 = new Object[] {
+            new ParDef("@ID_EMPRESA",GXType.Decimal,18,0) ,
+            new ParDef("@ID_EMPRESA_B2B",GXType.NVarChar,3,0){Nullable=true} ,
+            new ParDef("@NOMBRE",GXType.NVarChar,200,0) ,
+            new ParDef("@CONTACTO",GXType.NVarChar,100,0){Nullable=true} ,
+            new ParDef("@CORREO_CONTACTO",GXType.NVarChar,100,0){Nullable=true} ,
+            new ParDef("@EMPRESAACTIVA",GXType.Int16,1,0)
+            };
+            Object[] prmP004B7;
+            prmP004B7 = new Object[] {
+            new ParDef("@ID_EMPRESA",GXType.Decimal,18,0) ,
+            new ParDef("@AV13Requ_1Mb_epr_cod",GXType.NChar,3,0)
+            };
+            Object[] prmP004B8;
+            prmP004B8 = new Object[] {
+            new ParDef("@CONTACTO",GXType.NVarChar,100,0){Nullable=true} ,
+            new ParDef("@CORREO_CONTACTO",GXType.NVarChar,100,0){Nullable=true} ,
+            new ParDef("@ID_EMPRESA",GXType.Decimal,18,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P004B3", "SELECT TOP 1 [ID_EMPRESA_B2B], [ID_EMPRESA] FROM dbo.[EMPRESA] WHERE [ID_EMPRESA_B2B] = @AV13Requ_1Mb_epr_cod ORDER BY [ID_EMPRESA] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004B3,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P004B5", "SELECT COALESCE( T1.[GXC1], 0) AS GXC1, T2.[ID_EMPRESA] FROM (SELECT COUNT(*) AS GXC1 FROM dbo.[EMPRESA] ) T1, dbo.[EMPRESA] T2 ORDER BY T2.[ID_EMPRESA] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004B5,100, GxCacheFrequency.OFF ,false,false )
+               ,new CursorDef("P004B6", "INSERT INTO dbo.[EMPRESA]([ID_EMPRESA], [ID_EMPRESA_B2B], [NOMBRE], [CONTACTO], [CORREO_CONTACTO], [EMPRESAACTIVA]) VALUES(@ID_EMPRESA, @ID_EMPRESA_B2B, @NOMBRE, @CONTACTO, @CORREO_CONTACTO, @EMPRESAACTIVA)", GxErrorMask.GX_NOMASK,prmP004B6)
+               ,new CursorDef("P004B7", "SELECT TOP 1 [ID_EMPRESA], [ID_EMPRESA_B2B], [CONTACTO], [CORREO_CONTACTO] FROM dbo.[EMPRESA] WITH (UPDLOCK) WHERE [ID_EMPRESA] = @ID_EMPRESA and [ID_EMPRESA_B2B] = @AV13Requ_1Mb_epr_cod ORDER BY [ID_EMPRESA] ",true, GxErrorMask.GX_NOMASK, false, this,prmP004B7,1, GxCacheFrequency.OFF ,true,true )
+               ,new CursorDef("P004B8", "UPDATE dbo.[EMPRESA] SET [CONTACTO]=@CONTACTO, [CORREO_CONTACTO]=@CORREO_CONTACTO  WHERE [ID_EMPRESA] = @ID_EMPRESA", GxErrorMask.GX_NOMASK,prmP004B8)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  return;
+               case 3 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                  return;
+         }
+      }
+
+      public String getDataStoreName( )
+      {
+         return "DATOSEXTERNOS";
+      }
+
+   }
+
+   public class aicliente__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+       };
+      }
+
+      private static CursorDef[] def;
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP004B2;
+            prmP004B2 = new Object[] {
+            new ParDef("@AV13Requ_1Mb_epr_cod",GXType.NChar,3,0)
+            };
+            Object[] prmP004B9;
+            prmP004B9 = new Object[] {
+            new ParDef("@AV21SDTS_1Usuarioid",GXType.Int16,4,0)
+            };
+            Object[] prmP004B10;
+            prmP004B10 = new Object[] {
+            new ParDef("@AV39RolId",GXType.Decimal,10,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P004B2", "SELECT TOP 1 [Mb_Epr_cod], [GrupoEmpresarialNombre] FROM [GrupoEmpresarial] WHERE [Mb_Epr_cod] = @AV13Requ_1Mb_epr_cod ORDER BY [Mb_Epr_cod] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004B2,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P004B9", "SELECT TOP 1 [UsuarioId], [RolId] FROM [Usuario] WHERE [UsuarioId] = @AV21SDTS_1Usuarioid ORDER BY [UsuarioId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004B9,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P004B10", "SELECT TOP 1 [RolId], [Mb_Epr_cod] FROM [Rol] WHERE [RolId] = @AV39RolId ORDER BY [RolId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004B10,1, GxCacheFrequency.OFF ,false,true )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 3);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  return;
+               case 1 :
+                  ((short[]) buf[0])[0] = rslt.getShort(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                  return;
+               case 2 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -444,4 +444,66 @@ namespace GeneXus.Programs.servicios {
       private String aP4_Mensaje ;
    }
 
+   public class i_bf_cuenta_cfdi__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public GeneXus.Data.NTier.ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new GeneXus.Data.NTier.ADO.Cursor[] {
+          new GeneXus.Data.NTier.ADO.ForEachCursor(def[0])
+         ,new GeneXus.Data.NTier.ADO.ForEachCursor(def[1])
+       };
+      }
+
+      private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP004A3;
+            prmP004A3 = new Object[] {
+            new ParDef("@AV15pWizardId",GXType.Decimal,10,0) ,
+            new ParDef("@AV16pWizardRazonSocialId",GXType.Decimal,10,0)
+            };
+            Object[] prmP004A4;
+            prmP004A4 = new Object[] {
+            new ParDef("@WizardId",GXType.Decimal,10,0) ,
+            new ParDef("@WizardRazonSocialId",GXType.Decimal,10,0)
+            };
+            def= new GeneXus.Data.NTier.ADO.CursorDef[] {
+                new GeneXus.Data.NTier.ADO.CursorDef("P004A3", "SELECT TOP 1 T1.[RazonSocialID], T1.[WizardRazonSocialId], T1.[WizardId], T2.[RazonSocialRFC], T2.[RazonSocialNombre], T1.[WizardRazonSocialPASS] FROM ([WizardRazonSocial] T1 INNER JOIN [RazonSocial] T2 ON T2.[RazonSocialID] = T1.[RazonSocialID]) WHERE T1.[WizardId] = @AV15pWizardId and T1.[WizardRazonSocialId] = @AV16pWizardRazonSocialId ORDER BY T1.[WizardId], T1.[WizardRazonSocialId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004A3,1, GxCacheFrequency.OFF ,false,true )
+               ,new GeneXus.Data.NTier.ADO.CursorDef("P004A4", "SELECT [WizardId], [WizardRazonSocialId], [WizardRazonSocialArchivoNom], [WizardRazonSocialArchivoExt], [WizardRazonSocialArchivoTipo], [WizardRazonSocialArchivoRuta], [WizardRazonSocialArchivoId], [WizardRazonSocialArchivoBlob] FROM [WizardRazonSocialArchivo] WHERE [WizardId] = @WizardId and [WizardRazonSocialId] = @WizardRazonSocialId ORDER BY [WizardId], [WizardRazonSocialId], [WizardRazonSocialArchivoId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004A4,100, GxCacheFrequency.OFF ,true,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((String[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((String[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((String[]) buf[5])[0] = rslt.getVarchar(6);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((String[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((String[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((String[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((String[]) buf[5])[0] = rslt.getVarchar(6);
+                  ((short[]) buf[6])[0] = rslt.getShort(7);
+                  ((String[]) buf[7])[0] = rslt.getVarchar(8);
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -592,4 +592,47 @@ namespace GeneXus.Programs.servicios {
 
    }
 
+   public class adcliente__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+   {
+      private static GeneXus.Data.NTier.ADO.CursorDef[] def ;
+
+      public GeneXus.Data.NTier.ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new GeneXus.Data.NTier.ADO.Cursor[] {
+          new GeneXus.Data.NTier.ADO.ForEachCursor(def[0])
+       };
+      }
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00532;
+            prmP00532 = new Object[] {
+            new GeneXus.Data.NTier.ParDef("@AV21SDTS_1Usuarioid",GeneXus.Data.GXType.Int16,4,0)
+            };
+            def = new GeneXus.Data.NTier.ADO.CursorDef[] {
+                new GeneXus.Data.NTier.ADO.CursorDef("P00532", "SELECT T2.[PerfilNombre], T1.[UsuarioId], T1.[PerfilId], T1.[UsuarioPerfilId] FROM ([UsuarioPerfil] T1 INNER JOIN [Perfil] T2 ON T2.[PerfilId] = T1.[PerfilId]) WHERE T1.[UsuarioId] = @AV21SDTS_1Usuarioid ORDER BY T1.[UsuarioId] ",false, GeneXus.Data.GxErrorMask.GX_NOMASK | GeneXus.Data.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00532,100, GeneXus.Data.GxCacheFrequency.OFF ,false,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((short[]) buf[1])[0] = rslt.getShort(2);
+                  ((short[]) buf[2])[0] = rslt.getShort(3);
+                  ((short[]) buf[3])[0] = rslt.getShort(4);
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -669,3 +669,14 @@ CREATE TABLE IF NOT EXISTS Rol (
   Mb_Epr_cod TEXT,
   PRIMARY KEY (RolId)
 );
+
+-- Stands in for the redundant attributes of WizardRazonSocial: its RazonSocialRFC and Mb_Epr_cod are the
+-- razón social's (RazonSocialID), read by 036 aiwizardrazonsocial (P00132) and 018 crazonessociales (P004Y3),
+-- while its insert (036 P00136) gives only RazonSocialID.
+CREATE TRIGGER IF NOT EXISTS WizardRazonSocialRedundancia AFTER INSERT ON WizardRazonSocial
+BEGIN
+  UPDATE WizardRazonSocial SET
+    RazonSocialRFC = (SELECT RazonSocialRFC FROM RazonSocial WHERE RazonSocialID = NEW.RazonSocialID),
+    Mb_Epr_cod = (SELECT Mb_Epr_cod FROM RazonSocial WHERE RazonSocialID = NEW.RazonSocialID)
+  WHERE WizardId = NEW.WizardId AND WizardRazonSocialId = NEW.WizardRazonSocialId;
+END;

@@ -91,7 +91,11 @@ namespace Programs.Tests
             h.AddUser(8, "beto", "otra", "ABC");
             h.Sql("Default", "INSERT INTO Perfil (PerfilId, PerfilNombre) VALUES (1, 'Administrador general'), (2, 'Consulta')");
             h.Sql("Default", "INSERT INTO UsuarioPerfil (UsuarioPerfilId, UsuarioId, PerfilId) VALUES (1, 7, 1), (2, 8, 2)");
-            var r = h.Call("DCliente", new { SDTSesion = h.Login("beto", "otra"), Mb_Epr_cod = "ABC" });
+            var beto = h.Login("beto", "otra");
+            var r = h.Call("DCliente", new { SDTSesion = beto, Mb_Epr_cod = "ABC" });
+            Assert.Equal(1, (int)r["Estatus"]);
+            beto["SesionToken"] = "inventado";
+            r = h.Call("DCliente", new { SDTSesion = beto, Mb_Epr_cod = "ABC" });
             Assert.Equal(1, (int)r["Estatus"]);
             Assert.Equal(1L, h.Scalar("Default", "SELECT GrupoEmpresarialEstatus FROM GrupoEmpresarial"));
             r = h.Call("DCliente", new { SDTSesion = h.Login("ana", "s3creta"), Mb_Epr_cod = "ABC" });

@@ -226,6 +226,7 @@ namespace GeneXus.Programs.servicios {
          else
          {
             AV13IsSesionOK = false;
+            AV11Estatus = AV15Status ;
             // Setting returnInSub tells executePrivate to stop right after the subroutine. In that
             // path the service's status and message reach the caller unchanged.
             returnInSub = true;

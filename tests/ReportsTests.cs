@@ -1,0 +1,47 @@
+using System;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Programs.Tests
+{
+   public class ReportsTests
+   {
+      /// <summary>Wizard 42 of company ABC with two company names, a social-security register with its files, positions, departments, employees and payrolls.</summary>
+      static void FillWizard( TestHost h )
+      {
+         h.Sql("Default", "INSERT INTO aspnet_Membership (UserId, Mb_Epr_cod) VALUES ('u-7', 'ABC')");
+         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado, WizardUsuarioId) VALUES (42, 'ABC', 'PEN', 'u-7')");
+         h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialRFC) VALUES (42, 1, 'AAA010101AAA'), (42, 2, 'BBB010101BBB')");
+         h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (42, 1, 'Y1234567890')");
+         h.Sql("Default", "INSERT INTO WizardRegPatronalArchivo (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId, WizardRegPatronalArchivoTipo) VALUES (42, 1, 1, 'SUA'), (42, 1, 2, 'EMA'), (42, 1, 3, 'EMA')");
+         h.Sql("Default", "INSERT INTO WizardPuesto (WizardId, WizardPuestoId, WizardPuestoNombre) VALUES (42, 1, 'Cajero'), (42, 2, 'Gerente'), (42, 3, 'Chofer')");
+         h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre) VALUES (42, 1, 'Ventas')");
+         h.Sql("Default", "INSERT INTO wizardpersonadep (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaNombre, WizardDepCod, WizardPersonaDepId) VALUES (42, 1, 1, 'Ana', 'V', 1), (42, 2, 2, 'Luis', 'V', 1)");
+         h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc) VALUES (42, 1, 'Quincenal')");
+         h.Sql("Default", "INSERT INTO RazonSocial (Mb_Epr_cod, RazonSocialRFC) VALUES ('ABC', 'AAA010101AAA')");
+         h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaMessageIssuerRequest, BFDescargaEsDescargaInicial, BFDescargaRFC) VALUES (1, 'Solicitud Aceptada', 1, 'AAA010101AAA')");
+      }
+
+      [Fact]
+      public void CWizardCifrasControl_counts_the_wizard_data_and_answers_the_demo_figures_under_DATOS_DEMO( )
+      {
+         using (var h = new TestHost())
+         {
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            FillWizard(h);
+            var sesion = h.Login("ana", "s3creta");
+            JObject r = h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "42" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            var c = (JObject)r["SDTWizardCifrasControl"];
+            Assert.Equal("ABC", (string)c["Mb_Epr_cod"]);
+            Assert.Equal(new[] { 2, 1, 1, 2, 0, 3, 1, 2, 1, 1 }, new[] { (int)c["TotalRazonesSociales"], (int)c["TotalRegistrosPatronales"], (int)c["TotalSUA"], (int)c["TotalEMA"], (int)c["TotalEBA"],
+               (int)c["TotalPuestos"], (int)c["TotalDepartamentos"], (int)c["TotalEmpleados"], (int)c["TotalNominas"], (int)c["TotalRazonesSocialesDescargadas"] });
+            Assert.Equal(1, (int)h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "99" })["Estatus"]);
+            h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DATOS_DEMO', 'SI')");
+            c = (JObject)h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "42" })["SDTWizardCifrasControl"];
+            Assert.Equal(1800, (int)c["TotalEmpleados"]);
+            Assert.Equal("DEMO", (string)c["Mb_Epr_cod"]);
+         }
+      }
+   }
+}

@@ -43,5 +43,36 @@ namespace Programs.Tests
             Assert.Equal("DEMO", (string)c["Mb_Epr_cod"]);
          }
       }
+
+      [Fact]
+      public void EWizardListadoPercepcionesDeducciones_sums_the_payroll_receipts_of_the_company_name_and_answers_the_demo_under_DATOS_DEMO( )
+      {
+         using (var h = new TestHost())
+         {
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            h.Sql("SPModelo", "INSERT INTO sabana_nomina (RFC_EMISOR, TIPO_COMPROBANTE, NUM_EMPLEADO_RECEPTOR, PERCEPCION_001_GRAVADO, PERCEPCION_001_EXENTO, PERCEPCION_053_GRAVADO, DEDUCCION_002, DEDUCCION_107) VALUES "
+               + "('AAA010101AAA', 'N', '1', 1000, 250.5, 0, 100, 0), ('AAA010101AAA', 'N', '2', 2000, 0, 30, 200, 7), ('AAA010101AAA', 'E', '3', 5000, 0, 0, 0, 0), ('ZZZ010101ZZZ', 'N', '4', 9000, 0, 0, 0, 0)");
+            var sesion = h.Login("ana", "s3creta");
+            JObject r = h.Call("EWizardListadoPercepcionesDeducciones", new { SDTSesion = sesion, WizardId = "42", RazonSocialRFC = "AAA010101AAA" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            var l = (JObject)r["SDTWizardListadoPercepcionesDeducciones"];
+            Assert.Equal(2, (int)l["TotalEmpleadosActivos"]);
+            Assert.Equal(3280.5m, (decimal)l["TotalPercepciones"]);
+            Assert.Equal(307m, (decimal)l["TotalDeducciones"]);
+            var p = (JArray)l["Percepciones"];
+            Assert.Equal(2, p.Count);
+            Assert.Equal(new object[] { 1L, "Sueldos, Salarios  Rayas y Jornales", 3250.5m }, new object[] { (long)p[0]["PercepcionClave"], (string)p[0]["PercepcionDesc"], (decimal)p[0]["PercepcionImporte"] });
+            var d = (JArray)l["Deducciones"];
+            Assert.Equal(new object[] { 2L, "ISR", 300m, 107L }, new object[] { (long)d[0]["DeduccionClave"], (string)d[0]["DeduccionDesc"], (decimal)d[0]["DeduccionImporte"], (long)d[1]["DeduccionClave"] });
+            sesion["SesionToken"] = "inventado";
+            r = h.Call("EWizardListadoPercepcionesDeducciones", new { SDTSesion = sesion, WizardId = "42", RazonSocialRFC = "AAA010101AAA" });
+            Assert.Equal(1, (int)r["Estatus"]);
+            Assert.Empty((JArray)r["SDTWizardListadoPercepcionesDeducciones"]["Percepciones"]);
+            h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DATOS_DEMO', 'SI')");
+            l = (JObject)h.Call("EWizardListadoPercepcionesDeducciones", new { SDTSesion = sesion, WizardId = "42", RazonSocialRFC = "AAA010101AAA" })["SDTWizardListadoPercepcionesDeducciones"];
+            Assert.Equal(1800, (int)l["TotalEmpleadosActivos"]);
+            Assert.Equal(85630m, (decimal)l["TotalPercepciones"]);
+         }
+      }
    }
 }

@@ -383,7 +383,7 @@ namespace GeneXus.Programs.servicios {
 									GXt_char2 = "";
 									// The description is looked up only for entries actually
 									// added, keeping one procedure call per new key.
-									new GeneXus.Programs.pdevuelvetipopercepcion(context ).execute(  clavesPercepcion[i], out  GXt_char2) ;
+									new GeneXus.Programs.servicios.pdevuelvetipopercepcion(context ).execute(  clavesPercepcion[i], out  GXt_char2) ;
 									AV9UnaPercepcion.gxTpr_Percepciondesc = GXt_char2;
 									AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Percepciones.Add(AV9UnaPercepcion, 0);
 								}
@@ -440,7 +440,7 @@ namespace GeneXus.Programs.servicios {
 								if ( ! AV28isExiste )
 								{
 									GXt_char2 = "";
-									new GeneXus.Programs.pdevuelvetipodeduccion(context ).execute(  (long)(i+1), out  GXt_char2) ;
+									new GeneXus.Programs.servicios.pdevuelvetipodeduccion(context ).execute(  (long)(i+1), out  GXt_char2) ;
 									AV10unaDeduccion.gxTpr_Deducciondesc = GXt_char2;
 									AV8SDTWizardListadoPercepcionesDeducciones.gxTpr_Deducciones.Add(AV10unaDeduccion, 0);
 								}

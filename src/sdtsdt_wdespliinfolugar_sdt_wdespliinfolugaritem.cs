@@ -22,6 +22,12 @@ namespace GeneXus.Programs {
          set { gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardid = value; }
       }
 
+      public long gxTpr_Sdt_wdespliinfolugar_wizardlugarid
+      {
+         get { return gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardlugarid ; }
+         set { gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardlugarid = value; }
+      }
+
       public string gxTpr_Sdt_wdespliinfolugar_wizardlugarnombre
       {
          get { return gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardlugarnombre ; }
@@ -60,6 +66,7 @@ namespace GeneXus.Programs {
 
       protected IGxContext context ;
       protected long gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardid ;
+      protected long gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardlugarid ;
       protected string gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardlugarnombre ;
       protected string gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardlugarcodigo ;
       protected long gxTv_SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem_Sdt_wdespliinfolugar_wizardnivelid ;

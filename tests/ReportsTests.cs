@@ -28,6 +28,7 @@ namespace Programs.Tests
          using (var h = new TestHost())
          {
             h.AddUser(7, "ana", "s3creta", "ABC");
+            h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
             FillWizard(h);
             var sesion = h.Login("ana", "s3creta");
             JObject r = h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "42" });
@@ -50,6 +51,7 @@ namespace Programs.Tests
          using (var h = new TestHost())
          {
             h.AddUser(7, "ana", "s3creta", "ABC");
+            h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
             h.Sql("SPModelo", "INSERT INTO sabana_nomina (RFC_EMISOR, TIPO_COMPROBANTE, NUM_EMPLEADO_RECEPTOR, PERCEPCION_001_GRAVADO, PERCEPCION_001_EXENTO, PERCEPCION_053_GRAVADO, DEDUCCION_002, DEDUCCION_107) VALUES "
                + "('AAA010101AAA', 'N', '1', 1000, 250.5, 0, 100, 0), ('AAA010101AAA', 'N', '2', 2000, 0, 30, 200, 7), ('AAA010101AAA', 'E', '3', 5000, 0, 0, 0, 0), ('ZZZ010101ZZZ', 'N', '4', 9000, 0, 0, 0, 0)");
             var sesion = h.Login("ana", "s3creta");

@@ -210,4 +210,49 @@ namespace GeneXus.Programs {
 		private SdtSDT_WDespliInfoDepto_SDT_WDespliInfoDeptoItem AV9SDT_WDespliInfoDeptoItem ;
 	}
 
+	public class proc_sdt_wdespliinfodepto__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			};
+		}
+
+		private static CursorDef[] def;
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP002P2;
+				prmP002P2 = new Object[] {
+				};
+				def= new CursorDef[] {
+					 new CursorDef("P002P2", "SELECT T1.[WizardId], T1.[WizardDepId], T1.[WizardDepNombre], T1.[WizardNivelId], T3.[WizardNivelDesc], T1.[WizardDepCod] FROM (([WizardDepartamento] T1 INNER JOIN [Wizard] T2 ON T2.[WizardId] = T1.[WizardId]) LEFT JOIN [WizardNivelOrg] T3 ON T3.[WizardId] = T1.[WizardId] AND T3.[WizardNivelId] = T1.[WizardNivelId]) ORDER BY T1.[WizardId], T1.[WizardDepId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002P2,100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+										IFieldGetter rslt ,
+										Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((long[]) buf[0])[0] = rslt.getLong(1);
+						((long[]) buf[1])[0] = rslt.getLong(2);
+						((string[]) buf[2])[0] = rslt.getVarchar(3);
+						((long[]) buf[3])[0] = rslt.getLong(4);
+						((bool[]) buf[4])[0] = rslt.wasNull(4);
+						((string[]) buf[5])[0] = rslt.getVarchar(5);
+						((string[]) buf[6])[0] = rslt.getVarchar(6);
+						return;
+			}
+		}
+
+	}
+
 }

@@ -126,7 +126,7 @@ namespace GeneXus.Programs
             // repeatedly, and every entry would show the last row.
             AV9SDT_WDespliInfoLugarItem = new SdtSDT_WDespliInfoLugar_SDT_WDespliInfoLugarItem(context);
             AV9SDT_WDespliInfoLugarItem.gxTpr_Sdt_wdespliinfolugar_wizardid = A18WizardId;
-            AV9SDT_WDespliInfoLugarItem.gxTpr_Sdt_wdespliinfolugar_wizardid = A21WizardLugarId;
+            AV9SDT_WDespliInfoLugarItem.gxTpr_Sdt_wdespliinfolugar_wizardlugarid = A21WizardLugarId;
             AV9SDT_WDespliInfoLugarItem.gxTpr_Sdt_wdespliinfolugar_wizardlugarnombre = A136WizardLugarNombre;
             AV9SDT_WDespliInfoLugarItem.gxTpr_Sdt_wdespliinfolugar_wizardlugarcodigo = A193WizardLugarCodigo;
             AV9SDT_WDespliInfoLugarItem.gxTpr_Sdt_wdespliinfolugar_wizardnivelid = A183WizardNivelId;

@@ -233,4 +233,53 @@ namespace GeneXus.Programs {
       private SdtSDT_WDespliInfoNomina_SDT_WDespliInfoNominaItem AV9SDT_WDespliInfoNominaItem ;
    }
 
+   public class proc_sdt_wdespliinfonomina__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new GeneXus.Data.NTier.ADO.Cursor[] {
+          new GeneXus.Data.NTier.ADO.ForEachCursor(def[0])
+       };
+      }
+
+      private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP002T2;
+            prmP002T2 = new Object[] {
+            };
+            def= new GeneXus.Data.NTier.ADO.CursorDef[] {
+                new GeneXus.Data.NTier.ADO.CursorDef("P002T2", "SELECT T1.[WizardId], T1.[WizardNominaId], T1.[WizardNominaCod], T1.[WizardNominaDesc], T1.[RazonSocialID], T2.[RazonSocialNombre], T1.[WizardNominaPeriodicidad], T1.[PeriodicidadPagoId], T1.[WizardNominaSindicalizado] FROM ([WizardNomina] T1 LEFT JOIN [RazonSocial] T2 ON T2.[RazonSocialID] = T1.[RazonSocialID]) ORDER BY T1.[WizardId], T1.[WizardNominaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002T2,100, GxCacheFrequency.OFF ,false,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((String[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((String[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((long[]) buf[4])[0] = rslt.getLong(5);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(5);
+                  ((String[]) buf[6])[0] = rslt.getVarchar(6);
+                  ((String[]) buf[7])[0] = rslt.getVarchar(7);
+                  ((long[]) buf[8])[0] = rslt.getLong(8);
+                  ((bool[]) buf[9])[0] = rslt.wasNull(8);
+                  ((bool[]) buf[10])[0] = rslt.getBool(9);
+                  return;
+         }
+      }
+
+   }
+
 }

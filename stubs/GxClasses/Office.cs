@@ -27,7 +27,7 @@ namespace GeneXus.Office
          ErrDescription = "";
          try
          {
-            path = Path.GetFullPath(fileName);
+            path = Path.GetFullPath(fileName.Replace('\\', Path.DirectorySeparatorChar));
             package = File.Exists(path) ? new ExcelPackage(new FileInfo(path)) : new ExcelPackage();
          }
          catch (Exception e)

@@ -218,12 +218,19 @@ namespace GeneXus.Utils
       public string GetAbsoluteName( ) { return GxFile.Resolve(basePath, Source); }
    }
 
-   /// <summary>External file storage is not configured here: no file is mapped to it.</summary>
+   /// <summary>The storage is the local disk under the physical path, which the host serves: a private
+   /// object is the file itself, kept where it is.</summary>
    public class GxStorageProvider
    {
       public bool GetPrivate( string name, GxFile file, int minutes, GXBaseCollection<SdtMessages_Message> messages )
       {
-         return false;
+         if (!File.Exists(GxFile.Resolve("", name)))
+         {
+            messages.Add(new SdtMessages_Message(null) { gxTpr_Id = "FileNotFound", gxTpr_Type = 1, gxTpr_Description = "File not found: " + name });
+            return false;
+         }
+         file.Source = name;
+         return true;
       }
    }
 

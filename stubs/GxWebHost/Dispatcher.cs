@@ -75,7 +75,7 @@ namespace GxWebHost
             status = 400;
             return Error("Parameter not readable: " + e.Message);
          }
-         var exchange = new GxHttpExchange { BaseURL = baseUrl + operation, RemoteAddress = "127.0.0.1" };
+         var exchange = new GxHttpExchange { BaseURL = baseUrl + operation + ".svc/", RemoteAddress = "127.0.0.1" };
          lock (serial)
          {
             GxHttpExchange.Current = exchange;

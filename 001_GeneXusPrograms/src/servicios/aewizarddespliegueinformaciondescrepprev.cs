@@ -248,7 +248,7 @@ namespace GeneXus.Programs.servicios {
       {
          /* 'GET DEPTO' Routine */
          returnInSub = false;
-         new GeneXus.Programs.servicios.proc_sdt_wdespliinfodepto(context ).execute( out  AV14SDT_WDespliInfoDepto) ;
+         new GeneXus.Programs.proc_sdt_wdespliinfodepto(context ).execute( out  AV14SDT_WDespliInfoDepto) ;
       }
 
       protected void S131( )
@@ -269,28 +269,28 @@ namespace GeneXus.Programs.servicios {
       {
          /* 'GET LUGAR' Routine */
          returnInSub = false;
-         new GeneXus.Programs.servicios.proc_sdt_wdespliinfolugar(context ).execute( out  AV15SDT_WDespliInfoLugar) ;
+         new GeneXus.Programs.proc_sdt_wdespliinfolugar(context ).execute( out  AV15SDT_WDespliInfoLugar) ;
       }
 
       protected void S161( )
       {
          /* 'GET NOMINA' Routine */
          returnInSub = false;
-         new GeneXus.Programs.servicios.proc_sdt_wdespliinfonomina(context ).execute( out  AV23SDT_WDespliInfoNomina) ;
+         new GeneXus.Programs.proc_sdt_wdespliinfonomina(context ).execute( out  AV23SDT_WDespliInfoNomina) ;
       }
 
       protected void S171( )
       {
          /* 'GET PERSONA' Routine */
          returnInSub = false;
-         new GeneXus.Programs.servicios.proc_sdt_wdespliinfopersona(context ).execute( out  AV25SDT_WDespliInfoPersona) ;
+         new GeneXus.Programs.proc_sdt_wdespliinfopersona(context ).execute( out  AV25SDT_WDespliInfoPersona) ;
       }
 
       protected void S181( )
       {
          /* 'GET SINDICATO' Routine */
          returnInSub = false;
-         new GeneXus.Programs.servicios.proc_sdt_wdespliinfosindicatos(context ).execute( out  AV58SDT_WDespliInfoSindicatos) ;
+         new GeneXus.Programs.proc_sdt_wdespliinfosindicatos(context ).execute( out  AV58SDT_WDespliInfoSindicatos) ;
       }
 
       protected void S191( )

@@ -94,5 +94,29 @@ namespace Programs.Tests
             Assert.Null(s.Cells[48, 3].Value);
          }
       }
+
+      [Fact]
+      public void EWizardDespliegueInformacionLayOutReporte_lists_the_layout_employees_that_have_a_number( )
+      {
+         using (var h = new TestHost())
+         {
+            h.AddUser(7, "ana", "s3creta", "ABC");
+            h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
+            AddTemplate(h, "ReporteLayOut.xlsx");
+            h.Sql("SPModelo", "INSERT INTO tabla_LyoutEmpleados_tmp (id, NumeroDeEmpleado, Mb_Epr_cod, NombreEmp, RFC, CodigoLugardeNacimiento, CreapPuesto, numEmpPers) VALUES "
+               + "(1, '0002', 'ABC', 'Luis Perez', 'PELU800101AAA', 'JAL', 'P01', 2), (2, '0001', 'ABC', 'Ana Lopez', 'LOAA800101AAA', 'CDMX', 'P02', 1), (3, '', 'ABC', 'Sin numero', '', '', '', 0)");
+            var sesion = h.Login("ana", "s3creta");
+            JObject r = h.Call("EWizardDespliegueInformacionLayOutReporte", new { SDTSesion = sesion, WizardId = "42" });
+            Assert.Equal(0, (int)r["Estatus"]);
+            ExcelWorksheet s = Report(h, (string)r["linkReporte"]);
+            Assert.Equal(new object[] { "id", "NumeroDeEmpleado", "numEmpValido" }, new[] { s.Cells[3, 1].Value, s.Cells[3, 4].Value, s.Cells[3, 75].Value });
+            Assert.Equal(new object[] { 2d, "ABC", "0001", "Ana Lopez", "LOAA800101AAA", "CDMX", "P02", 1d }, new[] { s.Cells[4, 1].Value, s.Cells[4, 3].Value, s.Cells[4, 4].Value, s.Cells[4, 5].Value, s.Cells[4, 13].Value, s.Cells[4, 18].Value, s.Cells[4, 39].Value, s.Cells[4, 74].Value });
+            Assert.Equal("0002", s.Cells[5, 4].Value);
+            Assert.Null(s.Cells[6, 4].Value);
+            sesion["SesionToken"] = "inventado";
+            r = h.Call("EWizardDespliegueInformacionLayOutReporte", new { SDTSesion = sesion, WizardId = "42" });
+            Assert.Equal(new object[] { 1, "" }, new object[] { (int)r["Estatus"], (string)r["linkReporte"] });
+         }
+      }
    }
 }

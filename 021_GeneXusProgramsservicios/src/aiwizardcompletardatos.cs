@@ -722,4 +722,65 @@ namespace GeneXus.Programs.servicios {
 
    }
 
+   public class aiwizardcompletardatos__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+   {
+      public GeneXus.Data.NTier.ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new GeneXus.Data.NTier.ADO.Cursor[] {
+          new GeneXus.Data.NTier.ADO.ForEachCursor(def[0])
+         ,new GeneXus.Data.NTier.ADO.UpdateCursor(def[1])
+         ,new GeneXus.Data.NTier.ADO.ForEachCursor(def[2])
+         };
+      }
+
+      private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP001T2;
+            prmP001T2 = new Object[] {
+            new GeneXus.Data.NTier.ParDef("AV14SDTWizardCompletarDatosItem__Numempleado",GXType.Int32,9,0) ,
+            new GeneXus.Data.NTier.ParDef("AV14SDTWizardCompletarDatosItem__Grupoempresarial",GXType.VarChar,40,0)
+            };
+            Object[] prmP001T3;
+            prmP001T3 = new Object[] {
+            new GeneXus.Data.NTier.ParDef("SaldoVacaciones",GXType.Int32,9,0) ,
+            new GeneXus.Data.NTier.ParDef("WizardCompletarDatosId",GXType.Int64,10,0)
+            };
+            Object[] prmP001T4;
+            prmP001T4 = new Object[] {
+            new GeneXus.Data.NTier.ParDef("GrupoEmpresarial",GXType.VarChar,40,0) ,
+            new GeneXus.Data.NTier.ParDef("NumEmpleado",GXType.Int32,9,0) ,
+            new GeneXus.Data.NTier.ParDef("SaldoVacaciones",GXType.Int32,9,0)
+            };
+            def = new GeneXus.Data.NTier.ADO.CursorDef[] {
+                new GeneXus.Data.NTier.ADO.CursorDef("P001T2", "SELECT [NumEmpleado], [GrupoEmpresarial], [SaldoVacaciones], [WizardCompletarDatosId] FROM [WizardCompletarDatos] WITH (UPDLOCK) WHERE ([NumEmpleado] = @AV14SDTWizardCompletarDatosItem__Numempleado) AND ([GrupoEmpresarial] = @AV14SDTWizardCompletarDatosItem__Grupoempresarial) ORDER BY [WizardCompletarDatosId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001T2,1, GxCacheFrequency.OFF ,true,false )
+               ,new GeneXus.Data.NTier.ADO.CursorDef("P001T3", "UPDATE [WizardCompletarDatos] SET [SaldoVacaciones]=@SaldoVacaciones  WHERE [WizardCompletarDatosId] = @WizardCompletarDatosId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP001T3)
+               ,new GeneXus.Data.NTier.ADO.CursorDef("P001T4", "INSERT INTO [WizardCompletarDatos]([GrupoEmpresarial], [NumEmpleado], [SaldoVacaciones]) VALUES(@GrupoEmpresarial, @NumEmpleado, @SaldoVacaciones); SELECT SCOPE_IDENTITY()", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP001T4)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              GeneXus.Data.NTier.IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((String[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((int[]) buf[2])[0] = rslt.getInt(3);
+                  ((long[]) buf[3])[0] = rslt.getLong(4);
+                  return;
+               case 2 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  return;
+         }
+      }
+
+   }
+
 }

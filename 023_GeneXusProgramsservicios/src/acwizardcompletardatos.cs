@@ -511,4 +511,45 @@ namespace GeneXus.Programs.servicios {
 		private SdtSDTWizardCompletarDatos_SDTWizardCompletarDatosItem AV14SDTWizardCompletarDatosItem ;
 	}
 
+	public class acwizardcompletardatos__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP00282;
+				prmP00282 = new Object[] {
+				new ParDef("AV12SDTSesion__Usuarioid",GXType.Int16,4,0)
+				};
+				def= new CursorDef[] {
+					 new CursorDef("P00282", "SELECT TOP 1 T1.[PerfilId], T1.[UsuarioId], T1.[UsuarioPerfilId] FROM ([UsuarioPerfil] T1 INNER JOIN [Perfil] T2 ON T2.[PerfilId] = T1.[PerfilId]) WHERE (T1.[UsuarioId] = @AV12SDTSesion__Usuarioid) AND (T2.[PerfilNombre] LIKE '%Administrador%') ORDER BY T1.[UsuarioPerfilId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00282,1, GxCacheFrequency.OFF ,false,true )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+										IFieldGetter rslt ,
+										Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((short[]) buf[0])[0] = rslt.getShort(1);
+						((short[]) buf[1])[0] = rslt.getShort(2);
+						((short[]) buf[2])[0] = rslt.getShort(3);
+						return;
+			}
+		}
+
+	}
+
 }

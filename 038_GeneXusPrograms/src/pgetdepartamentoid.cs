@@ -170,4 +170,61 @@ namespace GeneXus.Programs {
 		private long aP2_WizardDepId ;
 	}
 
+	public class pgetdepartamentoid__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP000K2;
+				prmP000K2 = new Object[] {
+				new ParDef("AV8WizardId",GXType.Decimal,15,0) ,
+				new ParDef("AV9WizardDepNombre",GXType.NVarChar,150,0)
+				};
+				// The departments are stored upper-cased, so the name is compared without regard
+				// to case or surrounding blanks.
+				def= new CursorDef[] {
+					new CursorDef("P000K2", "SELECT [WizardDepNombre], [WizardId], [WizardDepId] FROM [WizardDepartamento] WHERE ([WizardId] = @AV8WizardId) AND (UPPER(RTRIM(LTRIM([WizardDepNombre]))) = UPPER(RTRIM(LTRIM(@AV9WizardDepNombre)))) ORDER BY [WizardId], [WizardDepId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000K2,100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((string[]) buf[0])[0] = rslt.getVarchar(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					stmt.SetParameter(1, (long)parms[0]);
+					stmt.SetParameter(2, (string)parms[1]);
+					return;
+			}
+		}
+
+	}
+
 }

@@ -10,6 +10,7 @@ using GeneXus.VCL;
 using GeneXus.Web.Security;
 using System.Threading;
 using GeneXus.Programs.servicios;
+using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
@@ -615,6 +616,359 @@ namespace GeneXus.Programs {
 		public string getDataStoreName( )
 		{
 			return "TEST";
+		}
+
+	}
+
+	public class wizardinicializartablas__bovedafiscal : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		private static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] { };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[] {};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public string getDataStoreName( )
+		{
+			return "BOVEDAFISCAL";
+		}
+
+	}
+
+	public class wizardinicializartablas__datastore3 : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		private static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] { };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[] {};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public string getDataStoreName( )
+		{
+			return "DATASTORE3";
+		}
+
+	}
+
+	public class wizardinicializartablas__datastore2 : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		private static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] { };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[] {};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public string getDataStoreName( )
+		{
+			return "DATASTORE2";
+		}
+
+	}
+
+	public class wizardinicializartablas__azurebovedaf : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		private static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] { };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[] {};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+			}
+		}
+
+		public string getDataStoreName( )
+		{
+			return "AZUREBOVEDAF";
+		}
+
+	}
+
+	public class wizardinicializartablas__datosexternos : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		private static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				 new ForEachCursor(def[0])
+			};
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP000F6;
+				prmP000F6 = new Object[] {
+				new ParDef("RazonSocialRFC",GXType.NVarChar,20,0)
+				};
+				def = new CursorDef[] {
+					new CursorDef("P000F6", "SELECT TOP 1 [rfcEmisor], [NumEmpleado] FROM dbo.[BF_CFDI] WHERE [rfcEmisor] = @RazonSocialRFC ORDER BY [rfcEmisor] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000F6,1, GxCacheFrequency.OFF ,false,true )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((string[]) buf[0])[0] = rslt.getVarchar(1);
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((int[]) buf[2])[0] = rslt.getInt(2);
+					return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					stmt.SetParameter(1, (string)parms[0]);
+					return;
+			}
+		}
+
+		public string getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
+		}
+
+	}
+
+	public class wizardinicializartablas__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		private static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				 new ForEachCursor(def[0])
+				,new UpdateCursor(def[1])
+				,new ForEachCursor(def[2])
+				,new ForEachCursor(def[3])
+				,new ForEachCursor(def[4])
+				,new ForEachCursor(def[5])
+			};
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP000F2;
+				prmP000F2 = new Object[] {
+				new ParDef("AV12Mb_Epr_cod",GXType.NChar,3,0)
+				};
+				Object[] prmP000F3;
+				prmP000F3 = new Object[] {
+				new ParDef("WizardFecha",GXType.Date,8,0) ,
+				new ParDef("WizardUsuario",GXType.NVarChar,40,0) ,
+				new ParDef("WizardEstado",GXType.NChar,3,0) ,
+				new ParDef("Mb_Epr_cod",GXType.NChar,3,0)
+				};
+				Object[] prmP000F4;
+				prmP000F4 = new Object[] {
+				new ParDef("AV12Mb_Epr_cod",GXType.NChar,3,0)
+				};
+				Object[] prmP000F5;
+				prmP000F5 = new Object[] {
+				new ParDef("AV9WizardId",GXType.Decimal,15,0)
+				};
+				Object[] prmP000F7;
+				prmP000F7 = new Object[] {
+				new ParDef("WizardId",GXType.Decimal,15,0) ,
+				new ParDef("RazonSocialRFC",GXType.NVarChar,20,0)
+				};
+				Object[] prmP000F8;
+				prmP000F8 = new Object[] {
+				new ParDef("AV9WizardId",GXType.Decimal,15,0) ,
+				new ParDef("AV13RazonSocialRFC",GXType.NVarChar,20,0)
+				};
+				def = new CursorDef[] {
+					new CursorDef("P000F2", "SELECT [Mb_Epr_cod], [WizardEstado], [WizardId] FROM [Wizard] WHERE [Mb_Epr_cod] = @AV12Mb_Epr_cod ORDER BY [Mb_Epr_cod], [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000F2,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000F3", "INSERT INTO [Wizard]([WizardFecha], [WizardUsuario], [WizardEstado], [Mb_Epr_cod]) VALUES(@WizardFecha, @WizardUsuario, @WizardEstado, @Mb_Epr_cod); SELECT SCOPE_IDENTITY()", GxErrorMask.GX_NOMASK,prmP000F3)
+					,new CursorDef("P000F4", "SELECT [WizardEstado], [Mb_Epr_cod], [WizardId] FROM [Wizard] WHERE [Mb_Epr_cod] = @AV12Mb_Epr_cod ORDER BY [Mb_Epr_cod], [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000F4,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000F5", "SELECT T1.[RazonSocialID], T1.[WizardId], T2.[RazonSocialRFC], T1.[WizardRazonSocialId] FROM ([WizardRazonSocial] T1 INNER JOIN [RazonSocial] T2 ON T2.[RazonSocialID] = T1.[RazonSocialID]) WHERE T1.[WizardId] = @AV9WizardId ORDER BY T1.[WizardId], T1.[WizardRazonSocialId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000F5,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P000F7", "SELECT TOP 1 [WizardId], [WizardPersonaRFCEmisor], [WizardPersonaId] FROM [WizardPersona] WHERE ([WizardId] = @WizardId) AND ([WizardPersonaRFCEmisor] = @RazonSocialRFC) ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000F7,1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P000F8", "SELECT [WizardPersonaRFCEmisor], [WizardId], [WizardPersonaId] FROM [WizardPersona] WHERE ([WizardId] = @AV9WizardId) AND ([WizardPersonaRFCEmisor] = @AV13RazonSocialRFC) ORDER BY [WizardId], [WizardPersonaId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000F8,100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((string[]) buf[0])[0] = rslt.getString(1, 3);
+					((string[]) buf[1])[0] = rslt.getString(2, 3);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					return;
+				case 1 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					return;
+				case 2 :
+					((string[]) buf[0])[0] = rslt.getString(1, 3);
+					((string[]) buf[1])[0] = rslt.getString(2, 3);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					return;
+				case 3 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((string[]) buf[2])[0] = rslt.getVarchar(3);
+					((long[]) buf[3])[0] = rslt.getLong(4);
+					return;
+				case 4 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((string[]) buf[1])[0] = rslt.getVarchar(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					return;
+				case 5 :
+					((string[]) buf[0])[0] = rslt.getVarchar(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((long[]) buf[2])[0] = rslt.getLong(3);
+					return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+				case 2 :
+					stmt.SetParameter(1, (string)parms[0]);
+					return;
+				case 1 :
+					stmt.SetParameter(1, (DateTime)parms[0]);
+					stmt.SetParameter(2, (string)parms[1]);
+					stmt.SetParameter(3, (string)parms[2]);
+					stmt.SetParameter(4, (string)parms[3]);
+					return;
+				case 3 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+				case 4 :
+				case 5 :
+					stmt.SetParameter(1, (long)parms[0]);
+					stmt.SetParameter(2, (string)parms[1]);
+					return;
+			}
 		}
 
 	}

@@ -6,6 +6,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;
+using System.Data;
 using System.Xml.Serialization;
 using System.Data.Common;
 using System.Threading;
@@ -640,6 +641,70 @@ namespace GeneXus.Programs.servicios {
       public String getDataStoreName( )
       {
          return "AZUREBOVEDAF";
+      }
+   }
+
+   public class wizardinicializartablaslug__datosexternos : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP003Y4;
+            prmP003Y4 = new Object[] {
+            new Object[] {"@AV12Mb_Epr_cod",SqlDbType.NChar,3,0} ,
+            new Object[] {"@AV13RazonSocialRFC",SqlDbType.NVarChar,20,0}
+            };
+            // One row per employer registration and issuer of the group; an empty RFC takes every
+            // issuer.
+            def= new CursorDef[] {
+                new CursorDef("P003Y4", "SELECT DISTINCT [RegistroPatronal], [rfcEmisor], [idGrupoEmpresarial] FROM dbo.[BF_CFDI] WHERE ([idGrupoEmpresarial] = @AV12Mb_Epr_cod) AND (@AV13RazonSocialRFC = '' OR [rfcEmisor] = @AV13RazonSocialRFC) ORDER BY [rfcEmisor], [RegistroPatronal] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003Y4,100, GxCacheFrequency.OFF ,false,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
+                  break;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  stmt.SetParameter(1, (string)parms[0]);
+                  stmt.SetParameter(2, (string)parms[1]);
+                  break;
+         }
+      }
+
+      public String getDataStoreName( )
+      {
+         return "DATOSEXTERNOS";
       }
    }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Threading;
 using System.Web.Services;
 using GeneXus.Data;
@@ -716,6 +717,195 @@ namespace GeneXus.Programs.servicios
 		public String getDataStoreName( )
 		{
 			return "AZUREBOVEDAF";
+		}
+
+	}
+
+	public class wizardinicializartablasdep__datosexternos : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				 new ForEachCursor(def[0])
+			};
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP003V4;
+				prmP003V4 = new Object[] {
+				new Object[] {"@AV12Mb_Epr_cod",SqlDbType.NChar,3,0} ,
+				new Object[] {"@AV13RazonSocialRFC",SqlDbType.NVarChar,20,0}
+				};
+				// One row per department of the group; an empty RFC takes every issuer.
+				def= new CursorDef[] {
+					new CursorDef("P003V4", "SELECT [Departamento], MIN([rfcEmisor]) AS [rfcEmisor], [idGrupoEmpresarial] FROM dbo.[BF_CFDI] WHERE ([idGrupoEmpresarial] = @AV12Mb_Epr_cod) AND (@AV13RazonSocialRFC = '' OR [rfcEmisor] = @AV13RazonSocialRFC) GROUP BY [idGrupoEmpresarial], [Departamento] ORDER BY [Departamento] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003V4,100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((string[]) buf[0])[0] = rslt.getVarchar(1);
+						((bool[]) buf[1])[0] = rslt.wasNull(1);
+						((string[]) buf[2])[0] = rslt.getVarchar(2);
+						((bool[]) buf[3])[0] = rslt.wasNull(2);
+						((string[]) buf[4])[0] = rslt.getVarchar(3);
+						((bool[]) buf[5])[0] = rslt.wasNull(3);
+						return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						stmt.SetParameter(1, (string)parms[0]);
+						stmt.SetParameter(2, (string)parms[1]);
+						return;
+			}
+		}
+
+		public String getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
+		}
+
+	}
+
+	public class wizardinicializartablasdep__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				 new ForEachCursor(def[0])
+				,new UpdateCursor(def[1])
+				,new UpdateCursor(def[2])
+				,new ForEachCursor(def[3])
+				,new UpdateCursor(def[4])
+			};
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP003V2;
+				prmP003V2 = new Object[] {
+				new Object[] {"@AV9WizardId",SqlDbType.Decimal,15,0}
+				};
+				Object[] prmP003V3;
+				prmP003V3 = new Object[] {
+				new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardNivelId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardNivelDesc",SqlDbType.NVarChar,150,0} ,
+				new Object[] {"@WizardNivelTipo",SqlDbType.NChar,3,0} ,
+				new Object[] {"@WizardNivelCod",SqlDbType.Decimal,15,0}
+				};
+				Object[] prmP003V5;
+				prmP003V5 = new Object[] {
+				new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardDepId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardDepNombre",SqlDbType.NVarChar,150,0} ,
+				new Object[] {"@WizardNivelId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardDepCod",SqlDbType.NVarChar,40,0}
+				};
+				Object[] prmP003V6;
+				prmP003V6 = new Object[] {
+				new Object[] {"@AV9WizardId",SqlDbType.Decimal,15,0}
+				};
+				Object[] prmP003V7;
+				prmP003V7 = new Object[] {
+				new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardDepId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardDepNombre",SqlDbType.NVarChar,150,0} ,
+				new Object[] {"@WizardNivelId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardDepCod",SqlDbType.NVarChar,40,0}
+				};
+				def= new CursorDef[] {
+					new CursorDef("P003V2", "SELECT TOP 1 [WizardId], [WizardDepId] FROM [WizardDepartamento] WHERE [WizardId] = @AV9WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003V2,1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P003V3", "INSERT INTO [WizardNivelOrg]([WizardId], [WizardNivelId], [WizardNivelDesc], [WizardNivelTipo], [WizardNivelCod]) VALUES(@WizardId, @WizardNivelId, @WizardNivelDesc, @WizardNivelTipo, @WizardNivelCod)", GxErrorMask.GX_NOMASK,prmP003V3)
+					,new CursorDef("P003V5", "INSERT INTO [WizardDepartamento]([WizardId], [WizardDepId], [WizardDepNombre], [WizardNivelId], [WizardDepCod]) VALUES(@WizardId, @WizardDepId, @WizardDepNombre, @WizardNivelId, @WizardDepCod)", GxErrorMask.GX_NOMASK,prmP003V5)
+					,new CursorDef("P003V6", "SELECT [WizardDepNombre], [WizardId], [WizardDepId] FROM [WizardDepartamento] WHERE [WizardId] = @AV9WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003V6,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P003V7", "INSERT INTO [WizardDepartamento]([WizardId], [WizardDepId], [WizardDepNombre], [WizardNivelId], [WizardDepCod]) VALUES(@WizardId, @WizardDepId, @WizardDepNombre, @WizardNivelId, @WizardDepCod)", GxErrorMask.GX_NOMASK,prmP003V7)
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((long[]) buf[0])[0] = rslt.getLong(1);
+						((long[]) buf[1])[0] = rslt.getLong(2);
+						return;
+					case 3 :
+						((string[]) buf[0])[0] = rslt.getVarchar(1);
+						((long[]) buf[1])[0] = rslt.getLong(2);
+						((long[]) buf[2])[0] = rslt.getLong(3);
+						return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					case 3 :
+						stmt.SetParameter(1, (long)parms[0]);
+						return;
+					case 1 :
+						stmt.SetParameter(1, (long)parms[0]);
+						if ( (bool)parms[1] )
+						{
+							stmt.setNull( 2 , SqlDbType.Decimal );
+						}
+						else
+						{
+							stmt.SetParameter(2, (long)parms[2]);
+						}
+						stmt.SetParameter(3, (string)parms[3]);
+						stmt.SetParameter(4, (string)parms[4]);
+						stmt.SetParameter(5, (long)parms[5]);
+						return;
+					case 2 :
+					case 4 :
+						stmt.SetParameter(1, (long)parms[0]);
+						stmt.SetParameter(2, (long)parms[1]);
+						stmt.SetParameter(3, (string)parms[2]);
+						if ( (bool)parms[3] )
+						{
+							stmt.setNull( 4 , SqlDbType.Decimal );
+						}
+						else
+						{
+							stmt.SetParameter(4, (long)parms[4]);
+						}
+						stmt.SetParameter(5, (string)parms[5]);
+						return;
+			}
 		}
 
 	}

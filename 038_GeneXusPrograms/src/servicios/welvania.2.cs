@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
@@ -665,6 +666,76 @@ namespace GeneXus.Programs.servicios {
 
 		public wizardinicializartablasnom__azurebovedaf( ) : base()
 		{
+		}
+
+	}
+
+	public class wizardinicializartablasnom__datosexternos : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP003Z2;
+				prmP003Z2 = new Object[] {
+				new Object[] {"@AV12Mb_Epr_cod",SqlDbType.NChar,3,0}
+				};
+				// Every payroll of the group in one pass, whatever RFC the call is for: the ids run
+				// from 1 on each call, so the first call numbers the payrolls of all the group's
+				// issuers and a later call for another issuer finds its payrolls in place.
+				def= new CursorDef[] {
+					new CursorDef("P003Z2", "SELECT DISTINCT [rfcEmisor], [idGrupoEmpresarial], [TipoJornada], [Sindicalizado], [PeriodicidadPago], [DescCompania] FROM dbo.[BF_CFDI] WHERE [idGrupoEmpresarial] = @AV12Mb_Epr_cod ORDER BY [rfcEmisor], [PeriodicidadPago], [TipoJornada], [Sindicalizado], [DescCompania] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003Z2,100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((string[]) buf[0])[0] = rslt.getVarchar(1);
+						((bool[]) buf[1])[0] = rslt.wasNull(1);
+						((string[]) buf[2])[0] = rslt.getVarchar(2);
+						((bool[]) buf[3])[0] = rslt.wasNull(2);
+						((string[]) buf[4])[0] = rslt.getVarchar(3);
+						((bool[]) buf[5])[0] = rslt.wasNull(3);
+						((string[]) buf[6])[0] = rslt.getVarchar(4);
+						((bool[]) buf[7])[0] = rslt.wasNull(4);
+						((string[]) buf[8])[0] = rslt.getVarchar(5);
+						((bool[]) buf[9])[0] = rslt.wasNull(5);
+						((string[]) buf[10])[0] = rslt.getVarchar(6);
+						((bool[]) buf[11])[0] = rslt.wasNull(6);
+						return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						stmt.SetParameter(1, (string)parms[0]);
+						return;
+			}
+		}
+
+		public String getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
 		}
 
 	}

@@ -337,4 +337,63 @@ namespace GeneXus.Programs.servicios {
 		private long aP1_WizardLugarId ;
 	}
 
+	public class pgetlugartrabajoxregpatronal__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			,new ForEachCursor(def[1])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				 Object[] prmP00442;
+				 prmP00442 = new Object[] {
+				new Object[] {"@AV8WizardLugarRegPatronal",SqlDbType.NVarChar,20,0}
+				};
+				 Object[] prmP00443;
+				 prmP00443 = new Object[] {
+				};
+				def= new CursorDef[] {
+					new CursorDef("P00442", "SELECT [WizardLugarRegPatronal], [WizardLugarId], [WizardId] FROM [WizardLugar] WHERE [WizardLugarRegPatronal] = @AV8WizardLugarRegPatronal ORDER BY [WizardId], [WizardLugarId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP00442 , 100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P00443", "SELECT [WizardLugarNombre], [WizardLugarId], [WizardId] FROM [WizardLugar] ORDER BY [WizardId], [WizardLugarId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP00443 , 100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					case 1 :
+						((string[]) buf[0])[0] = rslt.getVarchar(1);
+						((long[]) buf[1])[0] = rslt.getLong(2);
+						((long[]) buf[2])[0] = rslt.getLong(3);
+						break;
+			}
+		}
+
+		public void setParameters( int cursor ,
+                              IFieldSetter stmt ,
+                              Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						stmt.SetParameter(1, (string)parms[0]);
+						break;
+			}
+		}
+
+	}
+
 }

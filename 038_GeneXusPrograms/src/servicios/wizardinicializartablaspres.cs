@@ -1,8 +1,10 @@
 using System ;
+using System.Data;
 using GeneXus.Programs;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Data.NTier;
@@ -793,6 +795,103 @@ namespace GeneXus.Programs.servicios {
       public string getDataStoreName( )
       {
          return "DATOSEXTERNOS";
+      }
+
+   }
+
+   public class wizardinicializartablaspres__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+   {
+      private static CursorDef[] def;
+
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new UpdateCursor(def[1])
+         ,new UpdateCursor(def[2])
+         ,new UpdateCursor(def[3])
+         ,new UpdateCursor(def[4])
+         ,new UpdateCursor(def[5])
+         ,new UpdateCursor(def[6])
+         ,new UpdateCursor(def[7])
+         ,new UpdateCursor(def[8])
+         ,new UpdateCursor(def[9])
+         };
+      }
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00422;
+            prmP00422 = new Object[] {
+            new Object[] {"@AV9WizardId",SqlDbType.Decimal,15,0}
+            };
+            Object[] prmP00423;
+            prmP00423 = new Object[] {
+            new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+            new Object[] {"@WizardGrupoPagoId",SqlDbType.Decimal,15,0} ,
+            new Object[] {"@WizardGrupoPagoDesc",SqlDbType.NVarChar,150,0} ,
+            new Object[] {"@WizardGrupoPagoDiasAguinaldo",SqlDbType.SmallInt,4,0} ,
+            new Object[] {"@WizardGrupoPagoPorcentajePV",SqlDbType.SmallInt,4,0} ,
+            new Object[] {"@WizardVacacionId",SqlDbType.Decimal,15,0}
+            };
+            // P00423 to P00431 are the same insert, one cursor for each of the nine groups.
+            string sqlInsert = "INSERT INTO [WizardGrupoPago]([WizardId], [WizardGrupoPagoId], [WizardGrupoPagoDesc], [WizardGrupoPagoDiasAguinaldo], [WizardGrupoPagoPorcentajePV], [WizardVacacionId]) VALUES(@WizardId, @WizardGrupoPagoId, @WizardGrupoPagoDesc, @WizardGrupoPagoDiasAguinaldo, @WizardGrupoPagoPorcentajePV, @WizardVacacionId)";
+            def= new CursorDef[] {
+                new CursorDef("P00422", "SELECT TOP 1 [WizardId], [WizardGrupoPagoId] FROM [WizardGrupoPago] WHERE [WizardId] = @AV9WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00422,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00423", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00424", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00425", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00426", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00427", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00428", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00429", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00430", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+               ,new CursorDef("P00431", sqlInsert, GxErrorMask.GX_NOMASK,prmP00423)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  stmt.SetParameter(1, (long)parms[0]);
+                  return;
+               default :
+                  stmt.SetParameter(1, (long)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  stmt.SetParameter(3, (string)parms[2]);
+                  stmt.SetParameter(4, (short)parms[3]);
+                  stmt.SetParameter(5, (short)parms[4]);
+                  if ( (bool)parms[5] )
+                  {
+                     stmt.setNull( 6 , SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(6, (long)parms[6]);
+                  }
+                  return;
+         }
       }
 
    }

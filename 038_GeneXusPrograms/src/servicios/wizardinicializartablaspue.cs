@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using GeneXus.Application;
 using GeneXus.Cryptography;
 using GeneXus.Data;
@@ -598,6 +599,170 @@ namespace GeneXus.Programs.servicios
 		public string getDataStoreName( )
 		{
 			return "AZUREBOVEDAF";
+		}
+
+	}
+
+	public class wizardinicializartablaspue__datosexternos : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP003W4;
+				prmP003W4 = new Object[] {
+				new Object[] {"@AV12Mb_Epr_cod",SqlDbType.NChar,3,0} ,
+				new Object[] {"@AV13RazonSocialRFC",SqlDbType.NVarChar,20,0}
+				};
+				// One row per position of the group; an empty RFC takes every issuer.
+				def= new CursorDef[] {
+					new CursorDef("P003W4", "SELECT [Puesto], MIN([rfcEmisor]) AS [rfcEmisor], [idGrupoEmpresarial] FROM dbo.[BF_CFDI] WHERE ([idGrupoEmpresarial] = @AV12Mb_Epr_cod) AND (@AV13RazonSocialRFC = '' OR [rfcEmisor] = @AV13RazonSocialRFC) GROUP BY [idGrupoEmpresarial], [Puesto] ORDER BY [Puesto] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003W4,100, GxCacheFrequency.OFF ,false,false )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((string[]) buf[0])[0] = rslt.getVarchar(1);
+						((bool[]) buf[1])[0] = rslt.wasNull(1);
+						((string[]) buf[2])[0] = rslt.getVarchar(2);
+						((bool[]) buf[3])[0] = rslt.wasNull(2);
+						((string[]) buf[4])[0] = rslt.getVarchar(3);
+						((bool[]) buf[5])[0] = rslt.wasNull(3);
+						return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						stmt.SetParameter(1, (string)parms[0]);
+						stmt.SetParameter(2, (string)parms[1]);
+						return;
+			}
+		}
+
+		public String getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
+		}
+
+	}
+
+	public class wizardinicializartablaspue__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			,new UpdateCursor(def[1])
+			,new UpdateCursor(def[2])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP003W2;
+				prmP003W2 = new Object[] {
+				new Object[] {"@AV9WizardId",SqlDbType.Decimal,15,0}
+				};
+				Object[] prmP003W3;
+				prmP003W3 = new Object[] {
+				new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardNivelId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardNivelDesc",SqlDbType.NVarChar,150,0} ,
+				new Object[] {"@WizardNivelTipo",SqlDbType.NChar,3,0} ,
+				new Object[] {"@WizardNivelCod",SqlDbType.Decimal,15,0}
+				};
+				Object[] prmP003W5;
+				prmP003W5 = new Object[] {
+				new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardPuestoId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardPuestoNombre",SqlDbType.NVarChar,150,0} ,
+				new Object[] {"@WizardPuestoCodigo",SqlDbType.NVarChar,40,0} ,
+				new Object[] {"@WizardNivelId",SqlDbType.Decimal,15,0}
+				};
+				def= new CursorDef[] {
+					new CursorDef("P003W2", "SELECT TOP 1 [WizardId], [WizardPuestoId] FROM [WizardPuesto] WHERE [WizardId] = @AV9WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003W2,1, GxCacheFrequency.OFF ,false,true )
+					,new CursorDef("P003W3", "INSERT INTO [WizardNivelOrg]([WizardId], [WizardNivelId], [WizardNivelDesc], [WizardNivelTipo], [WizardNivelCod]) VALUES(@WizardId, @WizardNivelId, @WizardNivelDesc, @WizardNivelTipo, @WizardNivelCod)", GxErrorMask.GX_NOMASK,prmP003W3)
+					,new CursorDef("P003W5", "INSERT INTO [WizardPuesto]([WizardId], [WizardPuestoId], [WizardPuestoNombre], [WizardPuestoCodigo], [WizardNivelId]) VALUES(@WizardId, @WizardPuestoId, @WizardPuestoNombre, @WizardPuestoCodigo, @WizardNivelId)", GxErrorMask.GX_NOMASK,prmP003W5)
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((long[]) buf[0])[0] = rslt.getLong(1);
+						((long[]) buf[1])[0] = rslt.getLong(2);
+						return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						stmt.SetParameter(1, (long)parms[0]);
+						return;
+					case 1 :
+						stmt.SetParameter(1, (long)parms[0]);
+						if ( (bool)parms[1] )
+						{
+							stmt.setNull( 2 , SqlDbType.Decimal );
+						}
+						else
+						{
+							stmt.SetParameter(2, (long)parms[2]);
+						}
+						stmt.SetParameter(3, (string)parms[3]);
+						stmt.SetParameter(4, (string)parms[4]);
+						stmt.SetParameter(5, (long)parms[5]);
+						return;
+					case 2 :
+						stmt.SetParameter(1, (long)parms[0]);
+						stmt.SetParameter(2, (long)parms[1]);
+						stmt.SetParameter(3, (string)parms[2]);
+						stmt.SetParameter(4, (string)parms[3]);
+						if ( (bool)parms[4] )
+						{
+							stmt.setNull( 5 , SqlDbType.Decimal );
+						}
+						else
+						{
+							stmt.SetParameter(5, (long)parms[5]);
+						}
+						return;
+			}
 		}
 
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
@@ -613,4 +614,66 @@ namespace GeneXus.Programs.servicios {
       }
 
    }
+   public class wizardinicializartablasregpat__datosexternos : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP004K3;
+            prmP004K3 = new Object[] {
+            new Object[] {"@AV12Mb_Epr_cod",SqlDbType.NChar,3,0}
+            };
+            // One row per employer registration and issuer of the group.
+            def= new CursorDef[] {
+                new CursorDef("P004K3", "SELECT DISTINCT [RegistroPatronal], [idGrupoEmpresarial], [rfcEmisor] FROM dbo.[BF_CFDI] WHERE [idGrupoEmpresarial] = @AV12Mb_Epr_cod ORDER BY [rfcEmisor], [RegistroPatronal] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004K3,100, GxCacheFrequency.OFF ,false,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  stmt.SetParameter(1, (string)parms[0]);
+                  return;
+         }
+      }
+
+      public String getDataStoreName( )
+      {
+         return "DATOSEXTERNOS";
+      }
+
+   }
+
 }

@@ -1,8 +1,12 @@
 using System;
+using System.Data;
 using GeneXus;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Programs.servicios {
 	/// <summary>
 	/// Seeds the default leave table, with id 1, and its per-seniority day counts for one wizard,
@@ -1667,6 +1671,353 @@ namespace GeneXus.Programs.servicios {
 		private GeneXus.Data.NTier.IDataStoreProvider pr_datastore2 ;
 		private GeneXus.Data.NTier.IDataStoreProvider pr_azurebovedaf ;
 		private GeneXus.Data.NTier.IDataStoreProvider pr_datosexternos ;
+	}
+
+	public class wizardinicializartablasvac__spmodelo : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {  };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[0] ;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+		}
+
+		public string getDataStoreName( )
+		{
+			return "SPMODELO";
+		}
+
+	}
+
+	public class wizardinicializartablasvac__test : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {  };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[0] ;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+		}
+
+		public string getDataStoreName( )
+		{
+			return "TEST";
+		}
+
+	}
+
+	public class wizardinicializartablasvac__bovedafiscal : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {  };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[0] ;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+		}
+
+		public string getDataStoreName( )
+		{
+			return "BOVEDAFISCAL";
+		}
+
+	}
+
+	public class wizardinicializartablasvac__datastore3 : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {  };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[0] ;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+		}
+
+		public string getDataStoreName( )
+		{
+			return "DATASTORE3";
+		}
+
+	}
+
+	public class wizardinicializartablasvac__datastore2 : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {  };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[0] ;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+		}
+
+		public string getDataStoreName( )
+		{
+			return "DATASTORE2";
+		}
+
+	}
+
+	public class wizardinicializartablasvac__azurebovedaf : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {  };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[0] ;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+		}
+
+		public string getDataStoreName( )
+		{
+			return "AZUREBOVEDAF";
+		}
+
+	}
+
+	public class wizardinicializartablasvac__datosexternos : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {  };
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def = new CursorDef[0] ;
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+		}
+
+		public string getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
+		}
+
+	}
+
+	public class wizardinicializartablasvac__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			// Cursor 0 is the existence check, 1 the header insert and 2 to 66 the insert of
+			// seniority years 1 to 65.
+			Cursor[] cursors = new Cursor[67];
+			cursors[0] = new ForEachCursor(def[0]);
+			for ( int i = 1 ; i < 67 ; i++ )
+			{
+				cursors[i] = new UpdateCursor(def[i]);
+			}
+			return cursors ;
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP00412;
+				prmP00412 = new Object[] {
+				new Object[] {"@AV9WizardId",SqlDbType.Decimal,15,0}
+				};
+				Object[] prmP00413;
+				prmP00413 = new Object[] {
+				new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardVacacionId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardVacacionDesc",SqlDbType.NVarChar,150,0}
+				};
+				Object[] prmP00414;
+				prmP00414 = new Object[] {
+				new Object[] {"@WizardId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardVacacionId",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardVacacionAntiguedadID",SqlDbType.Decimal,15,0} ,
+				new Object[] {"@WizardVacacionAntiguedadDias",SqlDbType.SmallInt,4,0}
+				};
+				def = new CursorDef[67];
+				def[0] = new CursorDef("P00412", "SELECT TOP 1 [WizardId], [WizardVacacionId] FROM [WizardVacaciones] WHERE [WizardId] = @AV9WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00412,1, GxCacheFrequency.OFF ,false,true );
+				def[1] = new CursorDef("P00413", "INSERT INTO [WizardVacaciones]([WizardId], [WizardVacacionId], [WizardVacacionDesc]) VALUES(@WizardId, @WizardVacacionId, @WizardVacacionDesc)", GxErrorMask.GX_NOMASK,prmP00413);
+				// P00414 to P004168: the same insert, one cursor per seniority year.
+				for ( int i = 2 ; i < 67 ; i++ )
+				{
+					def[i] = new CursorDef("P0041"+(i+2), "INSERT INTO [WizardVacacionesAntiguedad]([WizardId], [WizardVacacionId], [WizardVacacionAntiguedadID], [WizardVacacionAntiguedadDias]) VALUES(@WizardId, @WizardVacacionId, @WizardVacacionAntiguedadID, @WizardVacacionAntiguedadDias)", GxErrorMask.GX_NOMASK,prmP00414);
+				}
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((long[]) buf[0])[0] = rslt.getLong(1);
+						((long[]) buf[1])[0] = rslt.getLong(2);
+						return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+		                           IFieldSetter stmt ,
+		                           Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						stmt.SetParameter(1, (long)parms[0]);
+						return;
+					case 1 :
+						stmt.SetParameter(1, (long)parms[0]);
+						stmt.SetParameter(2, (long)parms[1]);
+						stmt.SetParameter(3, (string)parms[2]);
+						return;
+					default :
+						stmt.SetParameter(1, (long)parms[0]);
+						stmt.SetParameter(2, (long)parms[1]);
+						stmt.SetParameter(3, (long)parms[2]);
+						stmt.SetParameter(4, (short)parms[3]);
+						return;
+			}
+		}
+
 	}
 
 }

@@ -565,6 +565,11 @@ namespace GeneXus.Programs {
 			}
 		}
 
+		public String getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
+		}
+
 	}
 
 	public class pactualizadatossueldopersona__default : DataStoreHelperBase, IDataStoreHelper

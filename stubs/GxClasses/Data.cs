@@ -469,6 +469,9 @@ namespace GeneXus.Data.NTier
             }
             return values;
          }
+         // A cursor without parameter definitions takes its values as they are, one per ? marker.
+         if (def.ParameterNames.Count == 0)
+            return new List<object>(parms);
          // No setParameters: the values come in definition order; a nullable definition takes its null flag first.
          bool flags = parms.Length > def.ParameterNames.Count;
          int k = 0;

@@ -150,6 +150,13 @@ namespace GeneXus.Programs.servicios {
       {
          AV27status = 0;
          AV28mensaje = context.GetMessage( "OK", "");
+         /* Using cursor P00436 */
+         pr_default.execute(3, new Object[] {AV9WizardId});
+         if ( (pr_default.getStatus(3) != 101) )
+         {
+            AV10WizardPersonaId = P00436_A40000GXC1[0];
+         }
+         pr_default.close(3);
          /* Using cursor P00432 */
          pr_datosexternos.execute(0, new Object[] {AV12Mb_Epr_cod, AV53pRazonSocialRFC});
          // Status 101 means the cursor has no more rows. The external query returns only employees
@@ -186,9 +193,9 @@ namespace GeneXus.Programs.servicios {
             n58FechaInicioRelLaboral = P00432_n58FechaInicioRelLaboral[0] ;
             A46RegistroPatronal = P00432_A46RegistroPatronal[0] ;
             n46RegistroPatronal = P00432_n46RegistroPatronal[0] ;
-            // The counter starts at 0 on each run and goes up once per external row, whether that
-            // row ends in an update or an insert. An inserted record therefore gets the position
-            // of its row in the read order as its id, not a count of inserts.
+            // The counter starts at the wizard's highest id, so a second razón social does not
+            // reuse the ids of the first, and goes up once per external row, whether that row
+            // ends in an update or an insert.
             AV10WizardPersonaId = (long)(AV10WizardPersonaId+1);
             AV14WizardPersonaRFC = StringUtil.Trim( A45rfcReceptor);
             AV15WizardPersonaNumEmpleado = A1NumEmpleado;
@@ -648,6 +655,7 @@ namespace GeneXus.Programs.servicios {
          AV48partes_Split = new GxSimpleCollection<string>();
          AV46WizardPersonaSueldoInicioRelLaboral = DateTime.MinValue;
          AV52WizardLugarRegPatronal = "";
+         P00436_A40000GXC1 = new long[1] ;
          P00433_A115WizardPersonaRFC = new string[] {""} ;
          P00433_A18WizardId = new long[1] ;
          P00433_A116WizardPersonaNumEmpleado = new int[1] ;
@@ -739,6 +747,9 @@ namespace GeneXus.Programs.servicios {
                }
                , new Object[] {
                }
+               , new Object[] {
+               P00436_A40000GXC1
+               }
             }
          );
       }
@@ -753,6 +764,7 @@ namespace GeneXus.Programs.servicios {
       private int GX_INS23 ;
       private long AV9WizardId ;
       private long AV10WizardPersonaId ;
+      private long[] P00436_A40000GXC1 ;
       private long AV17WizardPersonaNSS ;
       private long AV25WizardPersonaCCostoId ;
       private long AV30PeriodicidadPagoId ;

@@ -23,6 +23,7 @@ namespace GeneXus.Programs.servicios {
           new ForEachCursor(def[0])
          ,new UpdateCursor(def[1])
          ,new UpdateCursor(def[2])
+         ,new ForEachCursor(def[3])
        };
     }
 
@@ -97,6 +98,10 @@ namespace GeneXus.Programs.servicios {
           new Object[] {"@WizardPersonaSueldoInicioRelLa",SqlDbType.DateTime,8,0} ,
           new Object[] {"@WizardPersonaRFCEmisor",SqlDbType.NVarChar,20,0}
           } ;
+          Object[] prmP00436;
+          prmP00436 = new Object[] {
+          new Object[] {"@AV9WizardId",SqlDbType.Decimal,15,0}
+          } ;
           // UPDLOCK keeps the matched rows locked until the transaction ends. This stops a
           // concurrent run from changing the same record between this read and the following
           // UPDATE. The row is looked up by wizard run plus RFC, not by its key.
@@ -104,6 +109,7 @@ namespace GeneXus.Programs.servicios {
               new CursorDef("P00433", "SELECT [WizardPersonaRFC], [WizardId], [WizardPersonaNumEmpleado], [WizardPersonaCURP], [WizardPersonaNSS], [WizardPersonaNombre], [WizardPersonaSindicalizado], [WizardPersonaDepWizId], [WizardPersonaDepId], [WizardPersonaPuestoWizId], [WizardPersonaPuestoId], [WizardPersonaLugWizId], [WizardPersonaLugarId], [WizardPersonaCCostoWizId], [WizardPersonaCCostoId], [WizardPersonaNominaWizId], [WizardPersonaNominaId], [WizardPersonaSindicatoWizId], [WizardPersonaSindicatoId], [WizardPersonaGruPagoWizId], [WizardPersonaGruPagoId], [WizardPersonaSueldoInicioRelLa], [WizardPersonaRFCEmisor], [WizardPersonaId] FROM [WizardPersona] WITH (UPDLOCK) WHERE ([WizardId] = @AV9WizardId) AND ([WizardPersonaRFC] = @AV14WizardPersonaRFC) ORDER BY [WizardId] ", true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00433,1, GxCacheFrequency.OFF,true,false )
              ,new CursorDef("P00434", "UPDATE [WizardPersona] SET [WizardPersonaNumEmpleado]=@WizardPersonaNumEmpleado, [WizardPersonaCURP]=@WizardPersonaCURP, [WizardPersonaNSS]=@WizardPersonaNSS, [WizardPersonaNombre]=@WizardPersonaNombre, [WizardPersonaSindicalizado]=@WizardPersonaSindicalizado, [WizardPersonaDepWizId]=@WizardPersonaDepWizId, [WizardPersonaDepId]=@WizardPersonaDepId, [WizardPersonaPuestoWizId]=@WizardPersonaPuestoWizId, [WizardPersonaPuestoId]=@WizardPersonaPuestoId, [WizardPersonaLugWizId]=@WizardPersonaLugWizId, [WizardPersonaLugarId]=@WizardPersonaLugarId, [WizardPersonaCCostoWizId]=@WizardPersonaCCostoWizId, [WizardPersonaCCostoId]=@WizardPersonaCCostoId, [WizardPersonaNominaWizId]=@WizardPersonaNominaWizId, [WizardPersonaNominaId]=@WizardPersonaNominaId, [WizardPersonaSindicatoWizId]=@WizardPersonaSindicatoWizId, [WizardPersonaSindicatoId]=@WizardPersonaSindicatoId, [WizardPersonaGruPagoWizId]=@WizardPersonaGruPagoWizId, [WizardPersonaGruPagoId]=@WizardPersonaGruPagoId, [WizardPersonaSueldoInicioRelLa]=@WizardPersonaSueldoInicioRelLa, [WizardPersonaRFCEmisor]=@WizardPersonaRFCEmisor  WHERE [WizardId] = @WizardId AND [WizardPersonaId] = @WizardPersonaId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00434)
              ,new CursorDef("P00435", " INSERT INTO [WizardPersona]([WizardId], [WizardPersonaId], [WizardPersonaRFC], [WizardPersonaNumEmpleado], [WizardPersonaCURP], [WizardPersonaNSS], [WizardPersonaNombre], [WizardPersonaSindicalizado], [WizardPersonaDepWizId], [WizardPersonaDepId], [WizardPersonaPuestoWizId], [WizardPersonaPuestoId], [WizardPersonaLugWizId], [WizardPersonaLugarId], [WizardPersonaCCostoWizId], [WizardPersonaCCostoId], [WizardPersonaNominaWizId], [WizardPersonaNominaId], [WizardPersonaSindicatoWizId], [WizardPersonaSindicatoId], [WizardPersonaGruPagoWizId], [WizardPersonaGruPagoId], [WizardPersonaSueldoInicioRelLa], [WizardPersonaRFCEmisor], [WizardPersonaSueldoFechaFinPag], [WizardPersonaSueldoExento], [WizardPersonaSueldoGravado], [WizardPersonaSueldoNumDiasPaga], [WizardPersonaSueldoImporteDiar], [WizardPersonaSueldoAntiguedad], [WizardPersonaDatoNumEmpPers], [WizardPersonaDatoNombres], [WizardPersonaDatoApPaterno], [WizardPersonaDatoApMaterno], [WizardPersonaDatoSueldoDiario], [WizardPersonaDatoSueldoMensual], [WizardPersonaDatoFactorInt], [WizardPersonaDatoSBCFijo], [WizardPersonaDatoSBCVariable], [WizardPersonaDatoSBCNeto], [WizardPersonaNominaAntCod], [WizardPersonaNominaAntDsc], [WizardPersonaNominaAntFch], [WizardPersonaNominaAntId]) VALUES(@WizardId, @WizardPersonaId, @WizardPersonaRFC, @WizardPersonaNumEmpleado, @WizardPersonaCURP, @WizardPersonaNSS, @WizardPersonaNombre, @WizardPersonaSindicalizado, @WizardPersonaDepWizId, @WizardPersonaDepId, @WizardPersonaPuestoWizId, @WizardPersonaPuestoId, @WizardPersonaLugWizId, @WizardPersonaLugarId, @WizardPersonaCCostoWizId, @WizardPersonaCCostoId, @WizardPersonaNominaWizId, @WizardPersonaNominaId, @WizardPersonaSindicatoWizId, @WizardPersonaSindicatoId, @WizardPersonaGruPagoWizId, @WizardPersonaGruPagoId, @WizardPersonaSueldoInicioRelLa,  @WizardPersonaRFCEmisor, convert( DATETIME, '17530101', 112 ), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), '', '', '', convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), '', '', convert( DATETIME, '17530101', 112 ), convert(int, 0))", GxErrorMask.GX_NOMASK,prmP00435)
+             ,new CursorDef("P00436", "SELECT COALESCE(MAX([WizardPersonaId]), 0) FROM [WizardPersona] WHERE [WizardId] = @AV9WizardId ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00436,1, GxCacheFrequency.OFF,false,true )
           };
        }
     }
@@ -161,6 +167,9 @@ namespace GeneXus.Programs.servicios {
                 ((DateTime[]) buf[35])[0] = rslt.getGXDate(22);
                 ((string[]) buf[36])[0] = rslt.getVarchar(23);
                 ((long[]) buf[37])[0] = rslt.getLong(24);
+                return;
+             case 3 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
                 return;
        }
     }
@@ -240,6 +249,9 @@ namespace GeneXus.Programs.servicios {
                 // entries of prmP00435.
                 stmt.SetParameter(23, (DateTime)parms[36]);
                 stmt.SetParameter(24, (string)parms[37]);
+                return;
+             case 3 :
+                stmt.SetParameter(1, (long)parms[0]);
                 return;
        }
     }

@@ -95,11 +95,15 @@ namespace Programs.Tests
             var sesion = Company(h, "(5, 1, 1)");
             Assert.Equal(0, (int)h.Call("EInicializarWizard", new { SDTSesion = sesion, Mb_Epr_cod = "ABC", Username = "ana" })["estatus"]);
             Assert.Equal("1|Juan Perez|2|2|1|1|1|2|AAA010101AA1; 2|Maria Lopez|1|1|1|2|2|2|AAA010101AA1", Rows(Personas));
+            // BBB joins the wizard, and Juan has moved from AAA to BBB.
             h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialID) VALUES (5, 2, 2)");
-            h.Sql("Default", "UPDATE WizardPersona SET WizardPersonaNombre = 'Juan P.' WHERE WizardPersonaId = 1");
+            h.Sql("Default", "UPDATE WizardPersona SET WizardPersonaNombre = 'Maria L.' WHERE WizardPersonaId = 2");
+            h.Sql("DatosExternos", "INSERT INTO BF_CFDI (idGrupoEmpresarial, rfcEmisor, rfcReceptor, NumEmpleado, NombreEmp, PeriodicidadPago, TipoJornada, Sindicalizado, DescCompania, Departamento, Puesto, FechaInicioRelLaboral, RegistroPatronal) VALUES "
+               + "('ABC', 'BBB020202BB2', 'PEGJ800101AB1', 7, 'Juan Perez', '02', '01', 'No', 'Beta Servicios SC', 'Compras', 'Gerente', '2020-03-15', 'Z7654321109')");
             for (int i = 0; i < 2; i++)
                Assert.Equal(0, (int)h.Call("EInicializarWizard", new { SDTSesion = sesion, Mb_Epr_cod = "ABC", Username = "ana" })["estatus"]);
-            Assert.Equal("1|Juan P.|2|2|1|1|1|2|AAA010101AA1; 2|Maria Lopez|1|1|1|2|2|2|AAA010101AA1; 3|Carlos Ruiz|2|2|2|3|1|1|BBB020202BB2", Rows(Personas));
+            Assert.Equal("1|Juan Perez|1|1|2|3|1|1|BBB020202BB2; 2|Maria L.|1|1|1|2|2|2|AAA010101AA1; 3|Carlos Ruiz|2|2|2|3|1|1|BBB020202BB2", Rows(Personas));
+            Assert.Equal("7", Rows("SELECT WizardPersonaNumEmpleado FROM WizardPersona WHERE WizardPersonaId = 1"));
             Assert.Equal("3|2|2|3|9|1", Rows("SELECT (SELECT COUNT(*) FROM WizardDepartamento), (SELECT COUNT(*) FROM WizardPuesto), (SELECT COUNT(*) FROM WizardLugar), (SELECT COUNT(*) FROM WizardNomina), (SELECT COUNT(*) FROM WizardGrupoPago), (SELECT COUNT(*) FROM Wizard)"));
          }
       }

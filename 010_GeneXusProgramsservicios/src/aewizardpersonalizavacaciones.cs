@@ -853,6 +853,11 @@ namespace GeneXus.Programs.servicios {
    /// </summary>
    public class aewizardpersonalizavacaciones__default : DataStoreHelperBase, IDataStoreHelper
    {
+      public ICursor[] getCursors( )
+      {
+         return new ICursor[] {getCursor(0, null, null), getCursor(1, null, null), getCursor(2, null, null), getCursor(3, null, null), getCursor(4, null, null), getCursor(5, null, null), getCursor(6, null, null), getCursor(7, null, null), getCursor(8, null, null)};
+      }
+
       public ICursor getCursor( short cursor ,
                                 Object[] buf ,
                                 int[] dynConstraints )

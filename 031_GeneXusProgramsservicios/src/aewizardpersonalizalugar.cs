@@ -3,6 +3,7 @@ using System;
 using System.Threading;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Http.Server;
 using GeneXus.Office;
 using GeneXus.Procedure;
@@ -673,6 +674,251 @@ dsDefault = this.context.GetDataStore("Default");
       private GXBaseCollection<SdtSDTResultadoPersonalizacion> AV9col_ResultadoProcesamiento ;
       private SdtSDTResultadoPersonalizacion AV27unResultado ;
       private GeneXus.Programs.seguridad.SdtSDTSesion AV25SDTSesion ;
+   }
+
+   public class aewizardpersonalizalugar__spmodelo : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugar__test : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugar__bovedafiscal : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugar__datastore3 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugar__datastore2 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugar__azurebovedaf : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugar__datosexternos : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugar__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new ForEachCursor(def[3])
+         ,new ForEachCursor(def[4])
+         ,new UpdateCursor(def[5])
+         ,new UpdateCursor(def[6])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+             new CursorDef("P001W2", "SELECT TOP 1 [WizardId] FROM [Wizard] WHERE [WizardId] = @AV28WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P001W3", "SELECT [WizardId], [WizardLugarNombre], [WizardLugarId] FROM [WizardLugar] WHERE [WizardId] = @AV28WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P001W4", "SELECT [WizardRegPatronalCod], [WizardId], [WizardRegPatronalId] FROM [WizardRegPatronal] WHERE [WizardId] = @AV28WizardId and [WizardRegPatronalCod] = @AV50WizardRegPatronalCod ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0) ,new ParDef("@AV50WizardRegPatronalCod",GXType.VarChar,40,0)},new int[] {})
+            ,new CursorDef("P001W5", "SELECT TOP 1 [WizardId], [WizardLugarId] FROM [WizardLugar] WHERE [WizardId] = @AV28WizardId ORDER BY [WizardId] DESC, [WizardLugarId] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P001W6", "SELECT T1.[WizardLugarNombre], T1.[WizardLugarRegPatronal], T1.[WizardId], T1.[WizardLugarCodigo], T1.[WizardNivelId], T2.[WizardNivelCod], T1.[WizardLugarId] FROM ([WizardLugar] T1 LEFT JOIN [WizardNivelOrg] T2 ON T2.[WizardId] = T1.[WizardId] AND T2.[WizardNivelId] = T1.[WizardNivelId]) WHERE T1.[WizardId] = @AV28WizardId and T1.[WizardLugarNombre] = @AV30WizardLugarNombre and T1.[WizardLugarRegPatronal] = @AV51WizardLugarRegPatronal ORDER BY T1.[WizardId], T1.[WizardLugarId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0) ,new ParDef("@AV30WizardLugarNombre",GXType.VarChar,150,0) ,new ParDef("@AV51WizardLugarRegPatronal",GXType.VarChar,40,0)},new int[] {})
+            ,new CursorDef("P001W7", "UPDATE [WizardLugar] SET [WizardLugarCodigo]=@WizardLugarCodigo, [WizardNivelId]=@WizardNivelId  WHERE [WizardId] = @WizardId AND [WizardLugarId] = @WizardLugarId",false, GxErrorMask.GX_NOMASK, false, this,new Object[] {new ParDef("@WizardLugarCodigo",GXType.VarChar,40,0) ,new ParDef("@WizardNivelId",GXType.Int64,15,0){Nullable=true} ,new ParDef("@WizardId",GXType.Int64,15,0) ,new ParDef("@WizardLugarId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P001W8", "INSERT INTO [WizardLugar]([WizardId], [WizardLugarId], [WizardLugarNombre], [WizardLugarCodigo], [WizardNivelId], [WizardLugarRegPatronal], [WizardLugarRFCEmisor]) VALUES(@WizardId, @WizardLugarId, @WizardLugarNombre, @WizardLugarCodigo, @WizardNivelId, @WizardLugarRegPatronal, @WizardLugarRFCEmisor)",false, GxErrorMask.GX_NOMASK, false, this,new Object[] {new ParDef("@WizardId",GXType.Int64,15,0) ,new ParDef("@WizardLugarId",GXType.Int64,15,0) ,new ParDef("@WizardLugarNombre",GXType.VarChar,150,0) ,new ParDef("@WizardLugarCodigo",GXType.VarChar,40,0) ,new ParDef("@WizardNivelId",GXType.Int64,15,0){Nullable=true} ,new ParDef("@WizardLugarRegPatronal",GXType.VarChar,40,0) ,new ParDef("@WizardLugarRFCEmisor",GXType.VarChar,20,0)},new int[] {})
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  return;
+               case 2 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  return;
+               case 3 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  return;
+               case 4 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((long[]) buf[4])[0] = rslt.getLong(5);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(5);
+                  ((long[]) buf[6])[0] = rslt.getLong(6);
+                  ((long[]) buf[7])[0] = rslt.getLong(7);
+                  return;
+         }
+      }
    }
 
 }

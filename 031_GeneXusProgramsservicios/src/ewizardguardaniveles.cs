@@ -669,4 +669,52 @@ namespace GeneXus.Programs.servicios {
 
    }
 
+   public class ewizardguardaniveles__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new UpdateCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new UpdateCursor(def[3])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+             new CursorDef("P002G2", "SELECT [WizardNivelTipo], [WizardNivelCod], [WizardId], [WizardNivelDesc], [WizardNivelId] FROM [WizardNivelOrg] WHERE [WizardId] = @AV30WizardId and [WizardNivelCod] = @AV50WizardNivelCod and [WizardNivelTipo] = @AV53WizardNivelTipo ORDER BY [WizardId], [WizardNivelId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV30WizardId",GXType.Int64,15,0) ,new ParDef("@AV50WizardNivelCod",GXType.Int64,15,0) ,new ParDef("@AV53WizardNivelTipo",GXType.Char,20,0)},new int[] {})
+            ,new CursorDef("P002G3", "UPDATE [WizardNivelOrg] SET [WizardNivelDesc]=@WizardNivelDesc  WHERE [WizardId] = @WizardId AND [WizardNivelId] = @WizardNivelId",false, GxErrorMask.GX_NOMASK, false, this,new Object[] {new ParDef("@WizardNivelDesc",GXType.VarChar,150,0) ,new ParDef("@WizardId",GXType.Int64,15,0) ,new ParDef("@WizardNivelId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P002G4", "SELECT TOP 1 [WizardId], [WizardNivelId] FROM [WizardNivelOrg] WHERE [WizardId] = @AV30WizardId ORDER BY [WizardId] DESC, [WizardNivelId] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV30WizardId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P002G5", "INSERT INTO [WizardNivelOrg]([WizardId], [WizardNivelId], [WizardNivelDesc], [WizardNivelTipo], [WizardNivelCod]) VALUES(@WizardId, @WizardNivelId, @WizardNivelDesc, @WizardNivelTipo, @WizardNivelCod)",false, GxErrorMask.GX_NOMASK, false, this,new Object[] {new ParDef("@WizardId",GXType.Int64,15,0) ,new ParDef("@WizardNivelId",GXType.Int64,15,0) ,new ParDef("@WizardNivelDesc",GXType.VarChar,150,0) ,new ParDef("@WizardNivelTipo",GXType.Char,20,0) ,new ParDef("@WizardNivelCod",GXType.Int64,15,0)},new int[] {})
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((long[]) buf[4])[0] = rslt.getLong(5);
+                  return;
+               case 2 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  return;
+         }
+      }
+   }
+
 }

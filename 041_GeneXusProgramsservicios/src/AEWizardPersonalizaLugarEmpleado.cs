@@ -628,4 +628,179 @@ namespace GeneXus.Programs.servicios {
 	}
 
 #pragma warning restore 162
+
+   public class aewizardpersonalizalugarempleado__bovedafiscal : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugarempleado__datastore3 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugarempleado__datastore2 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugarempleado__azurebovedaf : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugarempleado__datosexternos : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizalugarempleado__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+             new CursorDef("P002I2", "SELECT TOP 1 [WizardId] FROM [Wizard] WHERE [WizardId] = @AV28WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P002I3", "SELECT T1.[WizardPersonaLugWizId] AS WizardPersonaLugWizId, T1.[WizardPersonaRFC], T1.[WizardId], T1.[WizardPersonaLugarId] AS WizardPersonaLugarId, T2.[WizardLugarCodigo], T1.[WizardPersonaId] FROM ([WizardPersona] T1 LEFT JOIN [WizardLugar] T2 ON T2.[WizardId] = T1.[WizardPersonaLugWizId] AND T2.[WizardLugarId] = T1.[WizardPersonaLugarId]) WHERE T1.[WizardId] = @AV28WizardId and T1.[WizardPersonaRFC] = @AV31WizardPersonaRFC ORDER BY T1.[WizardId], T1.[WizardPersonaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0) ,new ParDef("@AV31WizardPersonaRFC",GXType.VarChar,20,0)},new int[] {})
+            ,new CursorDef("P002I4", "UPDATE [WizardPersona] SET [WizardPersonaLugarId]=@WizardPersonaLugarId  WHERE [WizardId] = @WizardId AND [WizardPersonaId] = @WizardPersonaId",false, GxErrorMask.GX_NOMASK, false, this,new Object[] {new ParDef("@WizardPersonaLugarId",GXType.Int64,15,0){Nullable=true} ,new ParDef("@WizardId",GXType.Int64,15,0) ,new ParDef("@WizardPersonaId",GXType.Int64,15,0)},new int[] {})
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
+                  ((long[]) buf[3])[0] = rslt.getLong(3);
+                  ((long[]) buf[4])[0] = rslt.getLong(4);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                  ((string[]) buf[6])[0] = rslt.getVarchar(5);
+                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                  ((long[]) buf[8])[0] = rslt.getLong(6);
+                  return;
+         }
+      }
+   }
+
 }

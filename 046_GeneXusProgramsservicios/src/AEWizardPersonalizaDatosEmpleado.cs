@@ -4,6 +4,7 @@ using GeneXus.Utils;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Http.Server;
 namespace GeneXus.Programs.servicios {
    public class aewizardpersonalizadatosempleado : GXProcedure
@@ -658,6 +659,233 @@ namespace GeneXus.Programs.servicios {
       private GXBaseCollection<SdtSDTResultadoPersonalizacion> AV9col_ResultadoProcesamiento ;
       private SdtSDTResultadoPersonalizacion AV27unResultado ;
       private GeneXus.Programs.seguridad.SdtSDTSesion AV25SDTSesion ;
+   }
+
+   public class aewizardpersonalizadatosempleado__spmodelo : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizadatosempleado__test : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizadatosempleado__bovedafiscal : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizadatosempleado__datastore3 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizadatosempleado__datastore2 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizadatosempleado__azurebovedaf : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizadatosempleado__datosexternos : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizadatosempleado__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+             new CursorDef("P00312", "SELECT TOP 1 [WizardId] FROM [Wizard] WHERE [WizardId] = @AV28WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P00313", "SELECT [WizardPersonaRFC], [WizardId], [WizardPersonaDatoNumEmpPers], [WizardPersonaDatoNombres], [WizardPersonaDatoApPaterno], [WizardPersonaDatoApMaterno], [WizardPersonaDatoSueldoDiario], [WizardPersonaDatoFactorInt], [WizardPersonaDatoSBCFijo], [WizardPersonaDatoSBCVariable], [WizardPersonaDatoSBCNeto], [WizardPersonaId] FROM [WizardPersona] WHERE [WizardId] = @AV28WizardId and [WizardPersonaRFC] = @AV31WizardPersonaRFC ORDER BY [WizardId], [WizardPersonaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV28WizardId",GXType.Int64,15,0) ,new ParDef("@AV31WizardPersonaRFC",GXType.VarChar,20,0)},new int[] {})
+            ,new CursorDef("P00314", "UPDATE [WizardPersona] SET [WizardPersonaDatoNumEmpPers]=@WizardPersonaDatoNumEmpPers, [WizardPersonaDatoNombres]=@WizardPersonaDatoNombres, [WizardPersonaDatoApPaterno]=@WizardPersonaDatoApPaterno, [WizardPersonaDatoApMaterno]=@WizardPersonaDatoApMaterno, [WizardPersonaDatoSueldoDiario]=@WizardPersonaDatoSueldoDiario, [WizardPersonaDatoFactorInt]=@WizardPersonaDatoFactorInt, [WizardPersonaDatoSBCFijo]=@WizardPersonaDatoSBCFijo, [WizardPersonaDatoSBCVariable]=@WizardPersonaDatoSBCVariable, [WizardPersonaDatoSBCNeto]=@WizardPersonaDatoSBCNeto  WHERE [WizardId] = @WizardId AND [WizardPersonaId] = @WizardPersonaId",false, GxErrorMask.GX_NOMASK, false, this,new Object[] {new ParDef("@WizardPersonaDatoNumEmpPers",GXType.Int64,15,0) ,new ParDef("@WizardPersonaDatoNombres",GXType.VarChar,150,0) ,new ParDef("@WizardPersonaDatoApPaterno",GXType.VarChar,150,0) ,new ParDef("@WizardPersonaDatoApMaterno",GXType.VarChar,150,0) ,new ParDef("@WizardPersonaDatoSueldoDiario",GXType.Decimal,18,0) ,new ParDef("@WizardPersonaDatoFactorInt",GXType.Decimal,18,0) ,new ParDef("@WizardPersonaDatoSBCFijo",GXType.Decimal,18,0) ,new ParDef("@WizardPersonaDatoSBCVariable",GXType.Decimal,18,0) ,new ParDef("@WizardPersonaDatoSBCNeto",GXType.Decimal,18,0) ,new ParDef("@WizardId",GXType.Int64,15,0) ,new ParDef("@WizardPersonaId",GXType.Int64,15,0)},new int[] {})
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  return;
+               case 1 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(6);
+                  ((decimal[]) buf[6])[0] = rslt.getDecimal(7);
+                  ((decimal[]) buf[7])[0] = rslt.getDecimal(8);
+                  ((decimal[]) buf[8])[0] = rslt.getDecimal(9);
+                  ((decimal[]) buf[9])[0] = rslt.getDecimal(10);
+                  ((decimal[]) buf[10])[0] = rslt.getDecimal(11);
+                  ((long[]) buf[11])[0] = rslt.getLong(12);
+                  return;
+         }
+      }
    }
 
 }

@@ -4,6 +4,7 @@ using System.Threading;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Office;
 using GeneXus.Procedure;
 using GeneXus.Utils;
@@ -579,6 +580,230 @@ namespace GeneXus.Programs.servicios
          /* GeneXus formulas. */
          AV114Pgmname = "Servicios.AEWizardPersonalizaGrupoPagoEmpleado";
          context.Gx_err = 0;
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__spmodelo : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__test : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__bovedafiscal : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__datastore3 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__datastore2 : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__azurebovedaf : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__datosexternos : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[0];
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+      }
+   }
+
+   public class aewizardpersonalizagrupopagoempleado__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            def= new CursorDef[] {
+             new CursorDef("P003M2", "SELECT TOP 1 [WizardId] FROM [Wizard] WHERE [WizardId] = @AV91WizardId ORDER BY [WizardId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV91WizardId",GXType.Int64,15,0)},new int[] {})
+            ,new CursorDef("P003M3", "SELECT T1.[WizardPersonaGruPagoWizId] AS WizardPersonaGruPagoWizId, T1.[WizardPersonaRFC], T1.[WizardId], T1.[WizardPersonaGruPagoId] AS WizardPersonaGruPagoId, T2.[WizardGrupoPagoDesc], T1.[WizardPersonaId] FROM ([WizardPersona] T1 LEFT JOIN [WizardGrupoPago] T2 ON T2.[WizardId] = T1.[WizardPersonaGruPagoWizId] AND T2.[WizardGrupoPagoId] = T1.[WizardPersonaGruPagoId]) WHERE T1.[WizardId] = @AV91WizardId and T1.[WizardPersonaRFC] = @AV95WizardPersonaRFC ORDER BY T1.[WizardId], T1.[WizardPersonaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,new Object[] {new ParDef("@AV91WizardId",GXType.Int64,15,0) ,new ParDef("@AV95WizardPersonaRFC",GXType.VarChar,20,0)},new int[] {})
+            ,new CursorDef("P003M4", "UPDATE [WizardPersona] SET [WizardPersonaGruPagoId]=@WizardPersonaGruPagoId  WHERE [WizardId] = @WizardId AND [WizardPersonaId] = @WizardPersonaId",false, GxErrorMask.GX_NOMASK, false, this,new Object[] {new ParDef("@WizardPersonaGruPagoId",GXType.Int64,15,0){Nullable=true} ,new ParDef("@WizardId",GXType.Int64,15,0) ,new ParDef("@WizardPersonaId",GXType.Int64,15,0)},new int[] {})
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
+                  ((long[]) buf[3])[0] = rslt.getLong(3);
+                  ((long[]) buf[4])[0] = rslt.getLong(4);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                  ((string[]) buf[6])[0] = rslt.getVarchar(5);
+                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                  ((long[]) buf[8])[0] = rslt.getLong(6);
+                  return;
+         }
       }
    }
 

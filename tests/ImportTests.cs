@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using OfficeOpenXml;
+using Xunit;
+
+namespace Programs.Tests
+{
+   /// <summary>The Excel imports behind EWizardPersonalizaGenerico and their direct services.</summary>
+   public class ImportTests
+   {
+      /// <summary>A user ana of company ABC with wizard 5, the template folder the generic import copies into, and her session.</summary>
+      static JObject Preparar( TestHost h )
+      {
+         h.AddUser(7, "ana", "s3creta", "ABC");
+         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (5, 'ABC', 'PEN')");
+         string plantillas = Path.Combine(h.Folder, "plantillas") + Path.DirectorySeparatorChar;
+         Directory.CreateDirectory(plantillas);
+         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DIRECTORIO_PLANTILLAS', @p1)", plantillas);
+         return h.Login("ana", "s3creta");
+      }
+
+      /// <summary>A filled template as the import reads it: a header row, then one row per line from row 2, in the first sheet.</summary>
+      static string Libro( TestHost h, string nombre, params object[][] filas )
+      {
+         string carpeta = Path.Combine(h.Folder, "privatetempstorage");
+         Directory.CreateDirectory(carpeta);
+         string ruta = Path.Combine(carpeta, nombre + ".xlsx");
+         using (var p = new ExcelPackage())
+         {
+            var hoja = p.Workbook.Worksheets.Add("Plantilla");
+            for (int c = 1; c <= filas[0].Length; c++)
+               hoja.Cells[1, c].Value = "Columna" + c;
+            for (int f = 0; f < filas.Length; f++)
+               for (int c = 0; c < filas[f].Length; c++)
+                  hoja.Cells[f + 2, c + 1].Value = filas[f][c];
+            p.SaveAs(new FileInfo(ruta));
+         }
+         return ruta;
+      }
+
+      static JObject Generico( TestHost h, JObject sesion, string codigo, string ruta )
+      {
+         return h.Call("EWizardPersonalizaGenerico", new { SDTSesion = sesion, WizardId = "5", CatalogoId = "1", SubcatalogoId = codigo, RutaArchivo = ruta });
+      }
+
+      static JArray Filas( JObject r )
+      {
+         return (JArray)r["col_ResultadoProcesamiento"];
+      }
+
+      [Fact]
+      public void Lug_imports_places_and_levels_and_rejects_a_row_with_an_empty_code( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (5, 1, 'A1234567890')");
+            string ruta = Libro(h, "lugares",
+               new object[] { "GRUPO", "L01", "A1234567890", "Planta Norte", 1, "Corporativo" },
+               new object[] { "GRUPO", "L02", "a1234567890", "Planta Sur", 2, "Regional" },
+               new object[] { "GRUPO", "", "A1234567890", "Bodega", 1, "Corporativo" });
+            var r = Generico(h, sesion, "LUG", ruta);
+            Assert.Equal(3, Filas(r).Count);
+            Assert.Equal(1, (int)r["pEstatus"]);
+            Assert.Equal(new[] { true, true, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
+            Assert.Contains("vacíos en la línea 4", (string)Filas(r)[2]["ResultadoMensajes"]);
+            Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardLugar WHERE WizardId = 5"));
+            Assert.Equal("L02", h.Scalar("Default", "SELECT L.WizardLugarCodigo FROM WizardLugar L JOIN WizardNivelOrg N ON N.WizardId = L.WizardId AND N.WizardNivelId = L.WizardNivelId WHERE N.WizardNivelCod = 2 AND N.WizardNivelTipo = 'LUG' AND N.WizardNivelDesc = 'REGIONAL'"));
+         }
+      }
+   }
+}

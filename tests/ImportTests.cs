@@ -17,7 +17,7 @@ namespace Programs.Tests
          h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (5, 'ABC', 'PEN')");
          string plantillas = Path.Combine(h.Folder, "plantillas") + Path.DirectorySeparatorChar;
          Directory.CreateDirectory(plantillas);
-         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DIRECTORIO_PLANTILLAS', @p1)", plantillas);
+         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DIRECTORIO_PLANTILLAS', @p1), ('Tsesion', '30')", plantillas);
          return h.Login("ana", "s3creta");
       }
 
@@ -68,6 +68,26 @@ namespace Programs.Tests
             Assert.Contains("vacíos en la línea 4", (string)Filas(r)[2]["ResultadoMensajes"]);
             Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardLugar WHERE WizardId = 5"));
             Assert.Equal("L02", h.Scalar("Default", "SELECT L.WizardLugarCodigo FROM WizardLugar L JOIN WizardNivelOrg N ON N.WizardId = L.WizardId AND N.WizardNivelId = L.WizardNivelId WHERE N.WizardNivelCod = 2 AND N.WizardNivelTipo = 'LUG' AND N.WizardNivelDesc = 'REGIONAL'"));
+         }
+      }
+      [Fact]
+      public void Nom_writes_nothing_while_a_row_names_an_unknown_company_and_imports_the_corrected_file( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO RazonSocial (Mb_Epr_cod, RazonSocialRFC, RazonSocialStatus, RazonSocialNombre) VALUES ('ABC', 'AAA010101AAA', 'A', 'ABC SA')");
+            h.Sql("Default", "INSERT INTO PeriodicidadPago (PeriodicidadPagoId, PeriodicidadPagoLiteral, PeriodicidadPagoDesc) VALUES (4, 'Q', 'Quincenal')");
+            h.Sql("Default", "INSERT INTO TipoJornada (TipoJornadaId, TipoJornadaDesc) VALUES (1, 'Diurna')");
+            var buena = new object[] { "GRUPO", "N01", "Quincenal base", "AAA010101AAA", "quincenal", "Diurna", "no" };
+            var r = Generico(h, sesion, "NOM", Libro(h, "nominas", buena, new object[] { "GRUPO", "N02", "Quincenal sind", "ZZZ990101ZZZ", "Quincenal", "Diurna", "SI" }));
+            Assert.Equal(1, (int)r["pEstatus"]);
+            Assert.True((bool)Filas(r)[0]["ResultadoIsOk"]);
+            Assert.Contains("No Existe la Razon Social con RFC:ZZZ990101ZZZ en Fila: 3", (string)Filas(r)[1]["ResultadoMensajes"]);
+            Assert.Equal(0L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardNomina"));
+            r = Generico(h, sesion, "NOM", Libro(h, "nominas2", buena, new object[] { "GRUPO", "N02", "Quincenal sind", "AAA010101AAA", "Quincenal", "Diurna", "SI" }));
+            Assert.Equal(0, (int)r["pEstatus"]);
+            Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardNomina WHERE WizardId = 5 AND PeriodicidadPagoId = 4 AND TipoJornadaId = 1 AND RazonSocialID = 1"));
          }
       }
    }

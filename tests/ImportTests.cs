@@ -90,5 +90,20 @@ namespace Programs.Tests
             Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardNomina WHERE WizardId = 5 AND PeriodicidadPagoId = 4 AND TipoJornadaId = 1 AND RazonSocialID = 1"));
          }
       }
+      [Fact]
+      public void Pres_imports_pay_groups_and_skips_a_row_with_an_empty_vacation_table_name( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO WizardVacacion (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (5, 1, 'LEY')");
+            var r = Generico(h, sesion, "PRES", Libro(h, "grupos",
+               new object[] { "GRUPO", 1, "Confianza", 30, 25, 1, "Ley", "", "", "", "", "", "", "", "", "", "" },
+               new object[] { "GRUPO", 2, "Sindicalizados", 15, 25, 1, "", "", "", "", "", "", "", "", "", "", "" }));
+            Assert.Equal(1, (int)r["pEstatus"]);
+            Assert.Contains("vacíos en la línea 3", (string)Filas(r)[1]["ResultadoMensajes"]);
+            Assert.Equal("CONFIANZA", h.Scalar("Default", "SELECT group_concat(WizardGrupoPagoDesc) FROM WizardGrupoPago WHERE WizardId = 5 AND WizardGrupoPagoDiasAguinaldo = 30 AND WizardVacacionId = 1"));
+         }
+      }
    }
 }

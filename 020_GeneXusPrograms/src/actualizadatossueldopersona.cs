@@ -525,6 +525,11 @@ namespace GeneXus.Programs {
 
 	public class pactualizadatossueldopersona__datosexternos : DataStoreHelperBase, IDataStoreHelper
 	{
+		public string getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
+		}
+
 		public ICursor[] getCursors( )
 		{
 			cursorDefinitions();

@@ -105,5 +105,21 @@ namespace Programs.Tests
             Assert.Equal("CONFIANZA", h.Scalar("Default", "SELECT group_concat(WizardGrupoPagoDesc) FROM WizardGrupoPago WHERE WizardId = 5 AND WizardGrupoPagoDiasAguinaldo = 30 AND WizardVacacionId = 1"));
          }
       }
+      [Fact]
+      public void Sin_imports_unions_skips_an_empty_name_and_refuses_a_second_not_unionised_row( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            var r = Generico(h, sesion, "SIN", Libro(h, "sindicatos",
+               new object[] { "GRUPO", 1, "no", "Sin sindicato" }, new object[] { "GRUPO", 2, "SI", "CTM" }, new object[] { "GRUPO", 3, "SI", "" }));
+            Assert.Equal(new[] { true, true, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
+            Assert.Equal("SIN SINDICATO,CTM", h.Scalar("Default", "SELECT group_concat(WizardSindicatoDesc) FROM (SELECT WizardSindicatoDesc FROM WizardSindicato WHERE WizardId = 5 ORDER BY WizardSindicatoCod)"));
+            r = Generico(h, sesion, "SIN", Libro(h, "sindicatos2",
+               new object[] { "GRUPO", 1, "NO", "Sin sindicato" }, new object[] { "GRUPO", 2, "SI", "CTM" }, new object[] { "GRUPO", 4, "NO", "Confianza" }));
+            Assert.Contains("Solo se permite 1 registro \"NO sindicalizado\"", (string)Filas(r)[2]["ResultadoMensajes"]);
+            Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardSindicato"));
+         }
+      }
    }
 }

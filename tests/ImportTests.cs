@@ -121,5 +121,18 @@ namespace Programs.Tests
             Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardSindicato"));
          }
       }
+      [Fact]
+      public void Vac_imports_a_vacation_table_with_one_row_per_year_and_skips_an_empty_description( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            var r = Generico(h, sesion, "VAC", Libro(h, "vacaciones",
+               new object[] { "GRUPO", 2, "Propia", 1, 12 }, new object[] { "GRUPO", 2, "Propia", 2, 14 }, new object[] { "GRUPO", 3, "", 1, 20 }));
+            Assert.Equal(new[] { true, true, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
+            Assert.Equal("PROPIA", ((string)h.Scalar("Default", "SELECT group_concat(WizardVacacionDesc) FROM WizardVacaciones WHERE WizardId = 5")).ToUpper());
+            Assert.Equal("1:12,2:14", h.Scalar("Default", "SELECT group_concat(WizardVacacionAntiguedadID || ':' || WizardVacacionAntiguedadDias) FROM (SELECT * FROM WizardVacacionesAntiguedad WHERE WizardId = 5 AND WizardVacacionId = 2 ORDER BY WizardVacacionAntiguedadID)"));
+         }
+      }
    }
 }

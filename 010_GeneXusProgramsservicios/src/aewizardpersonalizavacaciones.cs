@@ -358,8 +358,8 @@ namespace GeneXus.Programs.servicios {
                   AV73Dato_DiasDerecho = ((string)AV10colDatos.Item((int)AV68Columna_DiasDerecho));
                   AV75WizardVacacionId = (long)(NumberUtil.Val( StringUtil.Trim( AV70Dato_IdTabla), "."));
                   AV74WizardVacacionDesc = StringUtil.Trim( AV71Dato_DescTabla);
-                  AV78WizardVacacionAntiguedadDias = (short)(NumberUtil.Val( StringUtil.Trim( AV72Dato_Antiguedad), "."));
-                  AV77WizardVacacionAntiguedadID = (long)(NumberUtil.Val( StringUtil.Trim( AV70Dato_IdTabla), "."));
+                  AV78WizardVacacionAntiguedadDias = (short)(NumberUtil.Val( StringUtil.Trim( AV73Dato_DiasDerecho), "."));
+                  AV77WizardVacacionAntiguedadID = (long)(NumberUtil.Val( StringUtil.Trim( AV72Dato_Antiguedad), "."));
                   // Only ids greater than 1 are written. A valid row with id 1 is left untouched
                   // and receives no message.
                   if ( AV75WizardVacacionId > 1 )

@@ -134,5 +134,24 @@ namespace Programs.Tests
             Assert.Equal("1:12,2:14", h.Scalar("Default", "SELECT group_concat(WizardVacacionAntiguedadID || ':' || WizardVacacionAntiguedadDias) FROM (SELECT * FROM WizardVacacionesAntiguedad WHERE WizardId = 5 AND WizardVacacionId = 2 ORDER BY WizardVacacionAntiguedadID)"));
          }
       }
+      [Fact]
+      public void Nomemp_assigns_payrolls_to_employees_and_rejects_an_unknown_payroll_or_employee( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaCod, WizardNominaDesc) VALUES (5, 1, 'N01', 'QUINCENAL'), (5, 5, 'N05', 'SEMANAL')");
+            // The import finds an employee through the payroll whose id is the employee's WizardPersonaNominaWizId (its given SQL).
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaNominaWizId, WizardPersonaNominaId) VALUES (5, 1, 'PELJ800101AAA', 'JUAN', 5, 5), (5, 2, 'RUMM800101AAA', 'MARIA', 5, 5)");
+            var r = Generico(h, sesion, "NOMEMP", Libro(h, "nominasemp",
+               new object[] { "GRUPO", "AAA010101AAA", "PELJ800101AAA", "Juan", "n01", "Quincenal" },
+               new object[] { "GRUPO", "AAA010101AAA", "RUMM800101AAA", "Maria", "N99", "Semanal" },
+               new object[] { "GRUPO", "AAA010101AAA", "XXXX800101AAA", "Pedro", "N01", "Quincenal" }));
+            Assert.Equal(new[] { true, false, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
+            Assert.Contains("No se encontró la Nómina con Código:N99", (string)Filas(r)[1]["ResultadoMensajes"]);
+            Assert.Contains("No se encontró el empleado con RFC XXXX800101AAA", (string)Filas(r)[2]["ResultadoMensajes"]);
+            Assert.Equal("1:1:N05,2:5:", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || WizardPersonaNominaId || ':' || ifnull(WizardPersonaNominaAntCod, '')) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
+         }
+      }
    }
 }

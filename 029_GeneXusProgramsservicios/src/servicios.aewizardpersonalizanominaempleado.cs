@@ -854,20 +854,15 @@ namespace GeneXus.Programs.servicios {
             new ParDef("AV47WizardId",GXType.Int64,8,0) ,
             new ParDef("AV58WizardPersonaRFC",GXType.NChar,20,0)
             };
-            // Each nullable column gets a pair of parameters: a null flag, then the value. The
-            // order must match the argument array passed to cursor 3.
+            // Each nullable column takes a null flag just before its value in the argument array
+            // passed to cursor 3; the order must match it.
             Object[] prmP002U5;
             prmP002U5 = new Object[] {
             new ParDef("WizardPersonaNominaId",GXType.Int64,8,0){Nullable=true} ,
-            new ParDef("WizardPersonaNominaId",GXType.Int64,8,0) ,
             new ParDef("WizardPersonaNominaAntCod",GXType.NVarChar,50,0){Nullable=true} ,
-            new ParDef("WizardPersonaNominaAntCod",GXType.NVarChar,50,0) ,
             new ParDef("WizardPersonaNominaAntDsc",GXType.NVarChar,300,0){Nullable=true} ,
-            new ParDef("WizardPersonaNominaAntDsc",GXType.NVarChar,300,0) ,
             new ParDef("WizardPersonaNominaAntFch",GXType.Date,8,0){Nullable=true} ,
-            new ParDef("WizardPersonaNominaAntFch",GXType.Date,8,0) ,
             new ParDef("WizardPersonaNominaAntId",GXType.Int64,8,0){Nullable=true} ,
-            new ParDef("WizardPersonaNominaAntId",GXType.Int64,8,0) ,
             new ParDef("WizardId",GXType.Int64,8,0) ,
             new ParDef("WizardPersonaId",GXType.Int64,8,0)
             };

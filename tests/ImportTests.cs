@@ -153,5 +153,22 @@ namespace Programs.Tests
             Assert.Equal("1:1:N05,2:5:", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || WizardPersonaNominaId || ':' || ifnull(WizardPersonaNominaAntCod, '')) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
          }
       }
+      [Fact]
+      public void Lugemp_assigns_places_to_employees_and_leaves_an_unknown_place_or_empty_name_unassigned( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO WizardLugar (WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo, WizardLugarRegPatronal) VALUES (5, 1, 'PLANTA NORTE', 'L01', 'A1234567890')");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaLugWizId) VALUES (5, 1, 'PELJ800101AAA', 'JUAN', 5), (5, 2, 'RUMM800101AAA', 'MARIA', 5), (5, 3, 'GOPP800101AAA', 'PEDRO', 5)");
+            var r = Generico(h, sesion, "LUGEMP", Libro(h, "lugaresemp",
+               new object[] { "GRUPO", "PELJ800101AAA", "Juan", "l01", "A1234567890" },
+               new object[] { "GRUPO", "RUMM800101AAA", "Maria", "L99", "A1234567890" },
+               new object[] { "GRUPO", "GOPP800101AAA", "", "L01", "A1234567890" }));
+            Assert.Equal(new[] { true, true, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
+            Assert.Contains("No se encontró el lugar con registro patronal A1234567890 y codigo L99", (string)Filas(r)[1]["ResultadoMensajes"]);
+            Assert.Equal("1:1,2:,3:", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || ifnull(WizardPersonaLugarId, '')) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
+         }
+      }
    }
 }

@@ -170,5 +170,25 @@ namespace Programs.Tests
             Assert.Equal("1:1,2:,3:", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || ifnull(WizardPersonaLugarId, '')) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
          }
       }
+      [Fact]
+      public void Presemp_moves_employees_to_their_pay_group_and_rejects_an_unknown_group( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO WizardGrupoPago (WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc) VALUES (5, 1, 'CONFIANZA'), (5, 2, 'SINDICALIZADOS')");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaGruPagoWizId, WizardPersonaGruPagoId) VALUES (5, 1, 'PELJ800101AAA', 'JUAN', 5, 2), (5, 2, 'RUMM800101AAA', 'MARIA', 5, 2)");
+            var r = h.Call("EWizardPersonalizaGrupoPagoEmpleado", new { SDTSesion = sesion, WizardId = "5", RutaArchivo = Libro(h, "gruposemp",
+               new object[] { "GRUPO", "PELJ800101AAA", "Juan", 1, " confianza " },
+               new object[] { "GRUPO", "RUMM800101AAA", "Maria", 9, "Eventuales" }) });
+            Assert.Equal(new[] { true, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
+            Assert.Contains("Grupo de Pago anterior: SINDICALIZADOS por: CONFIANZA", (string)Filas(r)[0]["ResultadoMensajes"]);
+            Assert.Contains("No se encontró el grupo de pago EVENTUALES", (string)Filas(r)[1]["ResultadoMensajes"]);
+            Assert.Equal("1:1,2:2", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || WizardPersonaGruPagoId) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
+            r = Generico(h, sesion, "PRESEMP", Libro(h, "gruposemp2", new object[] { "GRUPO", "RUMM800101AAA", "Maria", 1, "Confianza" }));
+            Assert.Equal(0, (int)r["pEstatus"]);
+            Assert.Equal(1L, h.Scalar("Default", "SELECT WizardPersonaGruPagoId FROM WizardPersona WHERE WizardPersonaId = 2"));
+         }
+      }
    }
 }

@@ -381,7 +381,7 @@ namespace GeneXus.Programs.servicios
                         // Marks that at least one employee matched, so the not-found message below
                         // is skipped.
                         AV112GXLvl102 = 1 ;
-                        if ( ! ( ( A202WizardPersonaGruPagoId != AV100WizardGrupoPagoId ) || ( AV100WizardGrupoPagoId <= 0 ) ) )
+                        if ( ( A202WizardPersonaGruPagoId != AV100WizardGrupoPagoId ) && ( AV100WizardGrupoPagoId > 0 ) )
                         {
                            AV87unResultado.gxTpr_Resultadomensajes = AV87unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se actualizó el empleado con RFC ", "") + StringUtil.Trim( AV105Dato_RFCReceptor) + context.GetMessage( " Nombre: ", "") + StringUtil.Trim( AV106Dato_NombreEmpleado) + context.GetMessage( ". Grupo de Pago anterior: ", "") + StringUtil.Trim( A238WizardGrupoPagoDesc) + context.GetMessage( " por: ", "") + StringUtil.Trim( AV50Dato_GrupoPagoDsc);
                            // Resultadonuevoid is set only in this branch. S131 reads it for every

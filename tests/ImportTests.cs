@@ -190,5 +190,23 @@ namespace Programs.Tests
             Assert.Equal(1L, h.Scalar("Default", "SELECT WizardPersonaGruPagoId FROM WizardPersona WHERE WizardPersonaId = 2"));
          }
       }
+      [Fact]
+      public void Sueemp_updates_employee_data_and_rejects_a_fixed_base_below_salary_times_factor( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre) VALUES (5, 1, 'PELJ800101AAA', 'JUAN'), (5, 2, 'RUMM800101AAA', 'MARIA')");
+            var r = h.Call("EWizardPersonalizaDatosEmpleado", new { SDTSesion = sesion, WizardId = "5", RutaArchivo = Libro(h, "datosemp",
+               new object[] { "GRUPO", "PELJ800101AAA", 1001, "12345678901", "Juan Perez", 7, "Juan", "Perez", "Lopez", 500, 1.05, 525, 10, 535 },
+               new object[] { "GRUPO", "RUMM800101AAA", 1002, "12345678902", "Maria Ruiz", 8, "Maria", "Ruiz", "Mora", 500, 1.05, 500, 0, 500 }) });
+            Assert.Equal(new[] { true, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
+            Assert.Contains("SBCFijo debe ser mayor o igual", (string)Filas(r)[1]["ResultadoMensajes"]);
+            Assert.Equal("1:7:JUAN:535,2:::", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || ifnull(WizardPersonaDatoNumEmpPers, '') || ':' || ifnull(WizardPersonaDatoNombres, '') || ':' || ifnull(WizardPersonaDatoSBCNeto, '')) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
+            r = Generico(h, sesion, "SUEEMP", Libro(h, "datosemp2", new object[] { "GRUPO", "RUMM800101AAA", 1002, "12345678902", "Maria Ruiz", 8, "Maria", "Ruiz", "Mora", 500, 1.05, 525, 0, 525 }));
+            Assert.Equal(0, (int)r["pEstatus"]);
+            Assert.Equal("MARIA", h.Scalar("Default", "SELECT WizardPersonaDatoNombres FROM WizardPersona WHERE WizardPersonaId = 2"));
+         }
+      }
    }
 }

@@ -208,5 +208,24 @@ namespace Programs.Tests
             Assert.Equal("MARIA", h.Scalar("Default", "SELECT WizardPersonaDatoNombres FROM WizardPersona WHERE WizardPersonaId = 2"));
          }
       }
+      [Fact]
+      public void Lugar_service_refuses_a_file_that_leaves_out_a_saved_place_and_a_bad_token( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Preparar(h);
+            h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (5, 1, 'A1234567890')");
+            h.Sql("Default", "INSERT INTO WizardLugar (WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo, WizardLugarRegPatronal) VALUES (5, 1, 'Planta Norte', 'L01', 'A1234567890')");
+            string ruta = Libro(h, "lugares", new object[] { "GRUPO", "L02", "A1234567890", "Planta Sur", 2, "Regional" });
+            var r = h.Call("EWizardPersonalizaLugar", new { SDTSesion = sesion, WizardId = "5", RutaArchivo = ruta });
+            Assert.Equal(1, (int)r["Status"]);
+            Assert.Equal("Debe incluir: PLANTA NORTE como parte de su catálogo de lugares", (string)r["Mensajes"]);
+            Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardLugar"));
+            sesion["SesionToken"] = "inventado";
+            r = h.Call("EWizardPersonalizaLugar", new { SDTSesion = sesion, WizardId = "5", RutaArchivo = ruta });
+            Assert.Equal(1, (int)r["Status"]);
+            Assert.Empty(Filas(r));
+         }
+      }
    }
 }

@@ -102,7 +102,7 @@ namespace Programs.Tests
                new object[] { "GRUPO", 2, "Sindicalizados", 15, 25, 1, "", "", "", "", "", "", "", "", "", "", "" }));
             Assert.Equal(1, (int)r["pEstatus"]);
             Assert.Contains("vacíos en la línea 3", (string)Filas(r)[1]["ResultadoMensajes"]);
-            Assert.Equal("CONFIANZA", h.Scalar("Default", "SELECT group_concat(WizardGrupoPagoDesc) FROM WizardGrupoPago WHERE WizardId = 5 AND WizardGrupoPagoDiasAguinaldo = 30 AND WizardVacacionId = 1"));
+            Assert.Equal("1:CONFIANZA", h.Scalar("Default", "SELECT group_concat(WizardGrupoPagoId || ':' || WizardGrupoPagoDesc) FROM WizardGrupoPago WHERE WizardId = 5 AND WizardGrupoPagoDiasAguinaldo = 30 AND WizardVacacionId = 1"));
          }
       }
       [Fact]

@@ -509,7 +509,6 @@ namespace GeneXus.Programs.servicios {
                   AV91WizardGrupoPagoDesc = AV51Dato_GrupoPagoDsc;
                   // Val turns non-numeric text into 0. The short casts take bonus days and PV
                   // percentage as whole numbers, so "25.5" is stored as 25.
-                  AV93WizardGrupoPagoId = (long)(NumberUtil.Val( AV52Dato_GrupoPagoId, "."));
                   AV92WizardGrupoPagoDiasAguinaldo = (short)(NumberUtil.Val( AV49Dato_DiasAguinaldo, "."));
                   AV94WizardGrupoPagoPorcentajePV = (short)(NumberUtil.Val( AV53Dato_PorcentajePV, "."));
                   AV103WizardVacacionId = (long)(NumberUtil.Val( AV58Dato_TablaVacacionesID, "."));

@@ -51,7 +51,7 @@ namespace Programs.Tests
       }
 
       [Fact]
-      public void Lug_imports_places_and_levels_and_rejects_a_row_with_an_empty_code( )
+      public void Lug_imports_places_and_levels_rejects_a_row_with_an_empty_code_and_updates_on_reimport( )
       {
          using (var h = new TestHost())
          {
@@ -68,6 +68,12 @@ namespace Programs.Tests
             Assert.Contains("vacíos en la línea 4", (string)Filas(r)[2]["ResultadoMensajes"]);
             Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardLugar WHERE WizardId = 5"));
             Assert.Equal("L02", h.Scalar("Default", "SELECT L.WizardLugarCodigo FROM WizardLugar L JOIN WizardNivelOrg N ON N.WizardId = L.WizardId AND N.WizardNivelId = L.WizardNivelId WHERE N.WizardNivelCod = 2 AND N.WizardNivelTipo = 'LUG' AND N.WizardNivelDesc = 'REGIONAL'"));
+            r = Generico(h, sesion, "LUG", Libro(h, "lugares2",
+               new object[] { "GRUPO", "L01", "A1234567890", "Planta Norte", 1, "Corporativo" },
+               new object[] { "GRUPO", "L03", "A1234567890", "Planta Sur", 2, "Zona" }));
+            Assert.Equal(0, (int)r["pEstatus"]);
+            Assert.Contains("Se actualizó el codigo de lugar PLANTA SUR: L02 por L03", (string)Filas(r)[1]["ResultadoMensajes"]);
+            Assert.Equal("L01:CORPORATIVO,L03:ZONA", h.Scalar("Default", "SELECT group_concat(L.WizardLugarCodigo || ':' || N.WizardNivelDesc) FROM (SELECT * FROM WizardLugar ORDER BY WizardLugarId) L JOIN WizardNivelOrg N ON N.WizardId = L.WizardId AND N.WizardNivelId = L.WizardNivelId"));
          }
       }
       [Fact]
@@ -209,7 +215,7 @@ namespace Programs.Tests
          }
       }
       [Fact]
-      public void Lugar_service_refuses_a_file_that_leaves_out_a_saved_place_and_a_bad_token( )
+      public void Lugar_service_refuses_a_file_that_leaves_out_a_saved_place_a_level_with_two_names_and_a_bad_token( )
       {
          using (var h = new TestHost())
          {
@@ -221,6 +227,12 @@ namespace Programs.Tests
             Assert.Equal(1, (int)r["Status"]);
             Assert.Equal("Debe incluir: PLANTA NORTE como parte de su catálogo de lugares", (string)r["Mensajes"]);
             Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardLugar"));
+            r = h.Call("EWizardPersonalizaLugar", new { SDTSesion = sesion, WizardId = "5", RutaArchivo = Libro(h, "niveles",
+               new object[] { "GRUPO", "L01", "A1234567890", "Planta Norte", 1, "Corporativo" },
+               new object[] { "GRUPO", "L02", "A1234567890", "Planta Sur", 1, "Regional" }) });
+            Assert.Equal(1, (int)r["Status"]);
+            Assert.StartsWith("El mismo nivel:1 tiene descripciones distintas", (string)Filas(r)[0]["ResultadoMensajes"]);
+            Assert.Equal(0L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardNivelOrg"));
             sesion["SesionToken"] = "inventado";
             r = h.Call("EWizardPersonalizaLugar", new { SDTSesion = sesion, WizardId = "5", RutaArchivo = ruta });
             Assert.Equal(1, (int)r["Status"]);

@@ -358,8 +358,8 @@ namespace GeneXus.Programs.servicios {
                   AV73Dato_DiasDerecho = ((string)AV10colDatos.Item((int)AV68Columna_DiasDerecho));
                   AV75WizardVacacionId = (long)(NumberUtil.Val( StringUtil.Trim( AV70Dato_IdTabla), "."));
                   AV74WizardVacacionDesc = StringUtil.Trim( AV71Dato_DescTabla);
-                  AV78WizardVacacionAntiguedadDias = (short)(NumberUtil.Val( StringUtil.Trim( AV72Dato_Antiguedad), "."));
-                  AV77WizardVacacionAntiguedadID = (long)(NumberUtil.Val( StringUtil.Trim( AV70Dato_IdTabla), "."));
+                  AV78WizardVacacionAntiguedadDias = (short)(NumberUtil.Val( StringUtil.Trim( AV73Dato_DiasDerecho), "."));
+                  AV77WizardVacacionAntiguedadID = (long)(NumberUtil.Val( StringUtil.Trim( AV72Dato_Antiguedad), "."));
                   // Only ids greater than 1 are written. A valid row with id 1 is left untouched
                   // and receives no message.
                   if ( AV75WizardVacacionId > 1 )
@@ -853,6 +853,11 @@ namespace GeneXus.Programs.servicios {
    /// </summary>
    public class aewizardpersonalizavacaciones__default : DataStoreHelperBase, IDataStoreHelper
    {
+      public ICursor[] getCursors( )
+      {
+         return new ICursor[] {getCursor(0, null, null), getCursor(1, null, null), getCursor(2, null, null), getCursor(3, null, null), getCursor(4, null, null), getCursor(5, null, null), getCursor(6, null, null), getCursor(7, null, null), getCursor(8, null, null)};
+      }
+
       public ICursor getCursor( short cursor ,
                                 Object[] buf ,
                                 int[] dynConstraints )

@@ -525,6 +525,11 @@ namespace GeneXus.Programs {
 
 	public class pactualizadatossueldopersona__datosexternos : DataStoreHelperBase, IDataStoreHelper
 	{
+		public string getDataStoreName( )
+		{
+			return "DATOSEXTERNOS";
+		}
+
 		public ICursor[] getCursors( )
 		{
 			cursorDefinitions();
@@ -563,11 +568,6 @@ namespace GeneXus.Programs {
 					((long[]) buf[6])[0] = rslt.getLong(7);
 					return;
 			}
-		}
-
-		public String getDataStoreName( )
-		{
-			return "DATOSEXTERNOS";
 		}
 
 	}

@@ -1,78 +1,79 @@
 -- Data store DatosExternos: tables of a new SQLite file.
+-- Text columns compare without regard to case (COLLATE NOCASE), as SQL Server's default collation does.
 
 CREATE TABLE IF NOT EXISTS BF_CFDI (
-  rfcEmisor TEXT,
-  idGrupoEmpresarial TEXT,
-  rfcReceptor TEXT,
+  rfcEmisor TEXT COLLATE NOCASE,
+  idGrupoEmpresarial TEXT COLLATE NOCASE,
+  rfcReceptor TEXT COLLATE NOCASE,
   NumEmpleado INTEGER,
-  CURP TEXT,
-  NumSeguridadSocial TEXT,
-  NombreEmp TEXT,
-  PeriodicidadPago TEXT,
-  TipoJornada TEXT,
-  Sindicalizado TEXT,
-  DescCompania TEXT,
-  Departamento TEXT,
-  Puesto TEXT,
-  FechaInicioRelLaboral TEXT,
-  RegistroPatronal TEXT
+  CURP TEXT COLLATE NOCASE,
+  NumSeguridadSocial TEXT COLLATE NOCASE,
+  NombreEmp TEXT COLLATE NOCASE,
+  PeriodicidadPago TEXT COLLATE NOCASE,
+  TipoJornada TEXT COLLATE NOCASE,
+  Sindicalizado TEXT COLLATE NOCASE,
+  DescCompania TEXT COLLATE NOCASE,
+  Departamento TEXT COLLATE NOCASE,
+  Puesto TEXT COLLATE NOCASE,
+  FechaInicioRelLaboral TEXT COLLATE NOCASE,
+  RegistroPatronal TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS BFSueldos (
-  BFSueldosRFCReceptor TEXT,
+  BFSueldosRFCReceptor TEXT COLLATE NOCASE,
   BFSueldosImporteExento NUMERIC,
   BFSueldosImporteGravado NUMERIC,
   BFSueldosNumDiasPagados NUMERIC,
-  BFSueldosFechaFinalPago TEXT,
-  BFSueldosRFCEmisor TEXT,
+  BFSueldosFechaFinalPago TEXT COLLATE NOCASE,
+  BFSueldosRFCEmisor TEXT COLLATE NOCASE,
   BFSueldosNumEmpleado INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS CUENTA_CFDI (
   ID_CUENTA_CFDI INTEGER NOT NULL,
   ID_EMPRESA INTEGER,
-  ID_CUENTA_B2B TEXT,
-  RFC TEXT,
-  RAZON_SOCIAL TEXT,
+  ID_CUENTA_B2B TEXT COLLATE NOCASE,
+  RFC TEXT COLLATE NOCASE,
+  RAZON_SOCIAL TEXT COLLATE NOCASE,
   ACTIVA INTEGER,
   CERTIFICADO_FIEL BLOB,
   KEY_FIEL BLOB,
-  PASSWORD_FIEL TEXT,
-  RUTA_ARCHIVO_PFX TEXT,
+  PASSWORD_FIEL TEXT COLLATE NOCASE,
+  RUTA_ARCHIVO_PFX TEXT COLLATE NOCASE,
   DIAS_ATRAS_INICIO_DESCARGA INTEGER,
   DIAS_ATRAS_FIN_DESCARGA INTEGER,
   DIAS_ATRAS_META_DESCARGA INTEGER,
   FRECUENCIA_DESCARGA INTEGER,
-  CLAVE_CIEC TEXT,
+  CLAVE_CIEC TEXT COLLATE NOCASE,
   PRIMARY KEY (ID_CUENTA_CFDI)
 );
 
 CREATE TABLE IF NOT EXISTS EMPRESA (
   ID_EMPRESA INTEGER NOT NULL,
-  ID_EMPRESA_B2B TEXT,
-  NOMBRE TEXT,
-  CONTACTO TEXT,
-  CORREO_CONTACTO TEXT,
+  ID_EMPRESA_B2B TEXT COLLATE NOCASE,
+  NOMBRE TEXT COLLATE NOCASE,
+  CONTACTO TEXT COLLATE NOCASE,
+  CORREO_CONTACTO TEXT COLLATE NOCASE,
   EMPRESAACTIVA INTEGER,
   PRIMARY KEY (ID_EMPRESA)
 );
 
 CREATE TABLE IF NOT EXISTS nc_cliente (
-  idGrupoEmpresarial TEXT NOT NULL,
-  rfcEmisor TEXT NOT NULL,
-  NumRFC TEXT NOT NULL,
+  idGrupoEmpresarial TEXT COLLATE NOCASE NOT NULL,
+  rfcEmisor TEXT COLLATE NOCASE NOT NULL,
+  NumRFC TEXT COLLATE NOCASE NOT NULL,
   PRIMARY KEY (idGrupoEmpresarial, rfcEmisor, NumRFC)
 );
 
 CREATE TABLE IF NOT EXISTS nc_empleado (
-  rfcEmisor TEXT,
-  idGrupoEmpresarial TEXT,
+  rfcEmisor TEXT COLLATE NOCASE,
+  idGrupoEmpresarial TEXT COLLATE NOCASE,
   NumEmpleado INTEGER,
-  CURP TEXT,
-  NumSeguridadSocial TEXT,
-  NombreEmp TEXT,
-  Sindicalizado TEXT,
-  FechaInicioRelLaboral TEXT,
+  CURP TEXT COLLATE NOCASE,
+  NumSeguridadSocial TEXT COLLATE NOCASE,
+  NombreEmp TEXT COLLATE NOCASE,
+  Sindicalizado TEXT COLLATE NOCASE,
+  FechaInicioRelLaboral TEXT COLLATE NOCASE,
   IdRegPatronal INTEGER,
   IDPeriodPago INTEGER,
   IdTipoJornada INTEGER,
@@ -84,36 +85,36 @@ CREATE TABLE IF NOT EXISTS nc_empleado (
 CREATE TABLE IF NOT EXISTS nc_puesto (
   IdRegPatronal INTEGER NOT NULL,
   IdPuesto INTEGER NOT NULL,
-  DescPuesto TEXT,
+  DescPuesto TEXT COLLATE NOCASE,
   PRIMARY KEY (IdRegPatronal, IdPuesto)
 );
 
 CREATE TABLE IF NOT EXISTS nc_Registros_Patronales (
-  idGrupoEmpresarial TEXT NOT NULL,
-  rfcEmisor TEXT NOT NULL,
+  idGrupoEmpresarial TEXT COLLATE NOCASE NOT NULL,
+  rfcEmisor TEXT COLLATE NOCASE NOT NULL,
   IdRegPatronal INTEGER NOT NULL,
-  Direccion TEXT,
+  Direccion TEXT COLLATE NOCASE,
   PRIMARY KEY (idGrupoEmpresarial, rfcEmisor, IdRegPatronal)
 );
 
 CREATE TABLE IF NOT EXISTS nc_rpcompania (
   IdRegPatronal INTEGER NOT NULL,
   IdCompania INTEGER NOT NULL,
-  DescCompania TEXT,
+  DescCompania TEXT COLLATE NOCASE,
   PRIMARY KEY (IdRegPatronal, IdCompania)
 );
 
 CREATE TABLE IF NOT EXISTS nc_rpdeparta (
   IdRegPatronal INTEGER NOT NULL,
   IdDepartamento INTEGER NOT NULL,
-  DescDepartamento TEXT,
+  DescDepartamento TEXT COLLATE NOCASE,
   PRIMARY KEY (IdRegPatronal, IdDepartamento)
 );
 
 CREATE TABLE IF NOT EXISTS nc_rptipojor (
   IdRegPatronal INTEGER NOT NULL,
   IdTipoJornada INTEGER NOT NULL,
-  CveSAT TEXT,
+  CveSAT TEXT COLLATE NOCASE,
   PRIMARY KEY (IdRegPatronal, IdTipoJornada)
 );
 
@@ -121,6 +122,6 @@ CREATE TABLE IF NOT EXISTS nc_rptipojor (
 CREATE TABLE IF NOT EXISTS PeriodicidadPago (
   IdRegPatronal INTEGER NOT NULL,
   IDPeriodPago INTEGER NOT NULL,
-  CveSAT TEXT,
+  CveSAT TEXT COLLATE NOCASE,
   PRIMARY KEY (IdRegPatronal, IDPeriodPago)
 );

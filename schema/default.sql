@@ -1,43 +1,44 @@
 -- Data store Default (also used by TEST, BovedaFiscal, DataStore2, DataStore3, AzureBovedaF): tables of a new SQLite file.
+-- Text columns compare without regard to case (COLLATE NOCASE), as SQL Server's default collation does.
 
 CREATE TABLE IF NOT EXISTS AFILIACIONCODIGOS (
   CodigoAltaId INTEGER NOT NULL,
-  Mb_Epr_cod TEXT,
-  Clave TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
+  Clave TEXT COLLATE NOCASE,
   PRIMARY KEY (CodigoAltaId)
 );
 
 CREATE TABLE IF NOT EXISTS AFILIACIONWIZARD (
   WizardId INTEGER NOT NULL,
-  Mb_Epr_cod TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId)
 );
 
 CREATE TABLE IF NOT EXISTS aspnet_Membership (
-  UserId TEXT NOT NULL,
-  Mb_Epr_cod TEXT,
+  UserId TEXT COLLATE NOCASE NOT NULL,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
   PRIMARY KEY (UserId)
 );
 
 CREATE TABLE IF NOT EXISTS Auditoria (
   AuditoriaId INTEGER PRIMARY KEY AUTOINCREMENT,
   ModuloId INTEGER,
-  Username TEXT,
-  Mb_Epr_cod TEXT,
-  Accion TEXT,
-  AuditoriaFechaHora TEXT,
-  ObjetoComponente TEXT,
-  IpOrigen TEXT
+  Username TEXT COLLATE NOCASE,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
+  Accion TEXT COLLATE NOCASE,
+  AuditoriaFechaHora TEXT COLLATE NOCASE,
+  ObjetoComponente TEXT COLLATE NOCASE,
+  IpOrigen TEXT COLLATE NOCASE
 );
 
 -- CONFLICT: BFDescargaRFC is 15 or 20 long in different helpers, TEXT takes both.
 CREATE TABLE IF NOT EXISTS BFDescarga (
   BFDescargaId INTEGER NOT NULL,
-  BFDescargaMessageIssuerRequest TEXT,
-  BFDescargaCodeIssuerRequest TEXT,
+  BFDescargaMessageIssuerRequest TEXT COLLATE NOCASE,
+  BFDescargaCodeIssuerRequest TEXT COLLATE NOCASE,
   BFDescargaEstatusReceivedReque INTEGER,
   BFDescargaEsDescargaInicial INTEGER,
-  BFDescargaRFC TEXT,
+  BFDescargaRFC TEXT COLLATE NOCASE,
   PRIMARY KEY (BFDescargaId)
 );
 
@@ -45,86 +46,86 @@ CREATE TABLE IF NOT EXISTS BFDescarga (
 CREATE TABLE IF NOT EXISTS Catalogo (
   CatalogoId INTEGER PRIMARY KEY AUTOINCREMENT,
   CatalogoPasoWizard INTEGER,
-  CatalogoNombre TEXT,
-  CatalogoCodGenerico TEXT,
-  CatalogoCodEmpleado TEXT,
+  CatalogoNombre TEXT COLLATE NOCASE,
+  CatalogoCodGenerico TEXT COLLATE NOCASE,
+  CatalogoCodEmpleado TEXT COLLATE NOCASE,
   UNIQUE (CatalogoCodGenerico)
 );
 
 CREATE TABLE IF NOT EXISTS CodigoAlta (
   CodigoAltaId INTEGER NOT NULL,
-  Mb_Epr_cod TEXT,
-  Clave TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
+  Clave TEXT COLLATE NOCASE,
   PRIMARY KEY (CodigoAltaId)
 );
 
 CREATE TABLE IF NOT EXISTS Empresa (
-  Mb_Epr_cod TEXT NOT NULL,
+  Mb_Epr_cod TEXT COLLATE NOCASE NOT NULL,
   PRIMARY KEY (Mb_Epr_cod)
 );
 
 -- UNIQUE: same rerun-duplicate expectation as Catalogo (013, P000R3).
 CREATE TABLE IF NOT EXISTS EstatusUsuario (
   EstatusUsuarioId INTEGER PRIMARY KEY AUTOINCREMENT,
-  EstatusUsuarioNombre TEXT,
+  EstatusUsuarioNombre TEXT COLLATE NOCASE,
   UNIQUE (EstatusUsuarioNombre)
 );
 
 -- CONFLICT: 018 CRazonesSociales keys it (MB_EPR_COD, RazonSocialID), the other helpers and the BC Load(Mb_epr_cod) by Mb_Epr_cod alone, kept here.
 -- GrupoEmpresarialFecha and GrupoEmpresarialEstatus are set through the business component GrupoEmpresarial (007 icliente, 050 aadcliente).
 CREATE TABLE IF NOT EXISTS GrupoEmpresarial (
-  Mb_Epr_cod TEXT NOT NULL,
-  GrupoEmpresarialNombre TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE NOT NULL,
+  GrupoEmpresarialNombre TEXT COLLATE NOCASE,
   GrupoEmpresarialEmpleados INTEGER,
-  GrupoEmpresarialContacto TEXT,
-  GrupoEmpresarialCorreoContacto TEXT,
+  GrupoEmpresarialContacto TEXT COLLATE NOCASE,
+  GrupoEmpresarialCorreoContacto TEXT COLLATE NOCASE,
   RazonSocialID INTEGER,
-  RazonSocialStatus TEXT,
-  RazonSocialRFC TEXT,
-  GrupoEmpresarialFecha TEXT,
+  RazonSocialStatus TEXT COLLATE NOCASE,
+  RazonSocialRFC TEXT COLLATE NOCASE,
+  GrupoEmpresarialFecha TEXT COLLATE NOCASE,
   GrupoEmpresarialEstatus INTEGER,
   PRIMARY KEY (Mb_Epr_cod)
 );
 
 CREATE TABLE IF NOT EXISTS MB_Empresas (
-  Mb_Epr_cod TEXT NOT NULL,
+  Mb_Epr_cod TEXT COLLATE NOCASE NOT NULL,
   PRIMARY KEY (Mb_Epr_cod)
 );
 
 -- UNIQUE: same rerun-duplicate expectation as Catalogo (013, P000R4).
 CREATE TABLE IF NOT EXISTS Modulo (
   ModuloId INTEGER PRIMARY KEY AUTOINCREMENT,
-  ModuloNombre TEXT,
-  ModuloFecha TEXT,
+  ModuloNombre TEXT COLLATE NOCASE,
+  ModuloFecha TEXT COLLATE NOCASE,
   UNIQUE (ModuloNombre)
 );
 
 -- UNIQUE: same rerun-duplicate expectation as Catalogo (013, P000R2).
 CREATE TABLE IF NOT EXISTS Pais (
   PaisId INTEGER PRIMARY KEY AUTOINCREMENT,
-  PaisNombre TEXT,
+  PaisNombre TEXT COLLATE NOCASE,
   UNIQUE (PaisNombre)
 );
 
 CREATE TABLE IF NOT EXISTS PeriodicidadPago (
   PeriodicidadPagoId INTEGER NOT NULL,
-  PeriodicidadPagoLiteral TEXT,
-  PeriodicidadPagoDesc TEXT,
+  PeriodicidadPagoLiteral TEXT COLLATE NOCASE,
+  PeriodicidadPagoDesc TEXT COLLATE NOCASE,
   PRIMARY KEY (PeriodicidadPagoId)
 );
 
 -- CONFLICT: Mb_Epr_cod is spelled Mb_epr_cod and sized 3 to 254 in different helpers, one TEXT column. No UNIQUE: 036 looks up an active row before it inserts.
 CREATE TABLE IF NOT EXISTS RazonSocial (
   RazonSocialID INTEGER PRIMARY KEY AUTOINCREMENT,
-  Mb_Epr_cod TEXT,
-  RazonSocialRFC TEXT,
-  RazonSocialStatus TEXT,
-  RazonSocialNombre TEXT
+  Mb_Epr_cod TEXT COLLATE NOCASE,
+  RazonSocialRFC TEXT COLLATE NOCASE,
+  RazonSocialStatus TEXT COLLATE NOCASE,
+  RazonSocialNombre TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS SDT_Lider (
   WizardDatoGralId INTEGER NOT NULL,
-  WizardLiderNombre TEXT,
+  WizardLiderNombre TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardDatoGralId)
 );
 
@@ -140,7 +141,7 @@ CREATE TABLE IF NOT EXISTS SDTATSEmpleado (
 CREATE TABLE IF NOT EXISTS SDTAtsPersona (
   WizardId INTEGER,
   WizardDepId INTEGER,
-  WizardPersonaAtsClaveEmple TEXT,
+  WizardPersonaAtsClaveEmple TEXT COLLATE NOCASE,
   WizardPuestoId INTEGER,
   WizardCentroCostoId INTEGER,
   WizardLugarId INTEGER,
@@ -151,15 +152,15 @@ CREATE TABLE IF NOT EXISTS SDTAtsPersona (
 
 CREATE TABLE IF NOT EXISTS SDTFinalWizard (
   WizardId INTEGER NOT NULL,
-  Mb_epr_cod TEXT,
+  Mb_epr_cod TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId)
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardICcosto (
   WizardId INTEGER NOT NULL,
   WizardCentroCostoId INTEGER NOT NULL,
-  WizardCentroCostoNombre TEXT,
-  WizardCentroCostoCodigo TEXT,
+  WizardCentroCostoNombre TEXT COLLATE NOCASE,
+  WizardCentroCostoCodigo TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardCentroCostoId)
 );
 
@@ -167,15 +168,15 @@ CREATE TABLE IF NOT EXISTS SDTWizardICCostos (
   WizardNivelId INTEGER,
   WizardId INTEGER,
   WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT,
+  WizardNivelDesc TEXT COLLATE NOCASE,
   WizardCentroCostoId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardIDato (
   WizardId INTEGER NOT NULL,
   WizardDepId INTEGER NOT NULL,
-  WizardDepNombre TEXT,
-  WizardDepCod TEXT,
+  WizardDepNombre TEXT COLLATE NOCASE,
+  WizardDepCod TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardDepId)
 );
 
@@ -183,14 +184,14 @@ CREATE TABLE IF NOT EXISTS SDTWizardIDepto (
   WizardNivelId INTEGER,
   WizardId INTEGER,
   WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT,
+  WizardNivelDesc TEXT COLLATE NOCASE,
   WizardDepId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardIGrupoPago (
   WizardId INTEGER NOT NULL,
   WizardGrupoPagoId INTEGER NOT NULL,
-  WizardGrupoPagoDesc TEXT,
+  WizardGrupoPagoDesc TEXT COLLATE NOCASE,
   WizardGrupoPagoPorcentajePV INTEGER,
   WizardVacacionId INTEGER,
   PRIMARY KEY (WizardId, WizardGrupoPagoId)
@@ -199,8 +200,8 @@ CREATE TABLE IF NOT EXISTS SDTWizardIGrupoPago (
 CREATE TABLE IF NOT EXISTS SDTWizardILugar (
   WizardId INTEGER NOT NULL,
   WizardLugarId INTEGER NOT NULL,
-  WizardLugarNombre TEXT,
-  WizardLugarCodigo TEXT,
+  WizardLugarNombre TEXT COLLATE NOCASE,
+  WizardLugarCodigo TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardLugarId)
 );
 
@@ -208,7 +209,7 @@ CREATE TABLE IF NOT EXISTS SDTWizardILugares (
   WizardNivelId INTEGER,
   WizardId INTEGER,
   WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT,
+  WizardNivelDesc TEXT COLLATE NOCASE,
   WizardLugarId INTEGER
 );
 
@@ -228,14 +229,14 @@ CREATE TABLE IF NOT EXISTS SDTWizardINomina (
 
 CREATE TABLE IF NOT EXISTS SDTWizardInstancia (
   WizardId INTEGER NOT NULL,
-  Mb_Epr_cod TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId)
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardIPersona (
   WizardId INTEGER NOT NULL,
   WizardPersonaId INTEGER NOT NULL,
-  WizardPersonaRFC TEXT,
+  WizardPersonaRFC TEXT COLLATE NOCASE,
   RazonSocialID INTEGER,
   PRIMARY KEY (WizardId, WizardPersonaId)
 );
@@ -251,8 +252,8 @@ CREATE TABLE IF NOT EXISTS SDTWizardIPersonaNomWiz (
 CREATE TABLE IF NOT EXISTS SDTWizardIPuesto (
   WizardId INTEGER NOT NULL,
   WizardPuestoId INTEGER NOT NULL,
-  WizardPuestoNombre TEXT,
-  WizardPuestoCodigo TEXT,
+  WizardPuestoNombre TEXT COLLATE NOCASE,
+  WizardPuestoCodigo TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardPuestoId)
 );
 
@@ -260,21 +261,21 @@ CREATE TABLE IF NOT EXISTS SDTWizardIPuestos (
   WizardNivelId INTEGER,
   WizardId INTEGER,
   WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT,
+  WizardNivelDesc TEXT COLLATE NOCASE,
   WizardPuestoId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardIRazonSocial (
   WizardId INTEGER NOT NULL,
   RazonSocialID INTEGER NOT NULL,
-  RazonSocialNombre TEXT,
+  RazonSocialNombre TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, RazonSocialID)
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardISindicato (
   WizardId INTEGER NOT NULL,
   WizardSindicatoId INTEGER NOT NULL,
-  WizardSindicatoDesc TEXT,
+  WizardSindicatoDesc TEXT COLLATE NOCASE,
   WizardSindicatoCod INTEGER,
   PRIMARY KEY (WizardId, WizardSindicatoId)
 );
@@ -282,58 +283,58 @@ CREATE TABLE IF NOT EXISTS SDTWizardISindicato (
 CREATE TABLE IF NOT EXISTS SDTWizardNomina (
   WizardId INTEGER NOT NULL,
   WizardNominaId INTEGER NOT NULL,
-  WizardNominaDesc TEXT,
-  WizardNominaCod TEXT,
+  WizardNominaDesc TEXT COLLATE NOCASE,
+  WizardNominaCod TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardNominaId)
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardPeriodicidadPago (
   PeriodicidadPagoId INTEGER NOT NULL,
-  PeriodicidadPagoDesc TEXT,
+  PeriodicidadPagoDesc TEXT COLLATE NOCASE,
   PRIMARY KEY (PeriodicidadPagoId)
 );
 
 CREATE TABLE IF NOT EXISTS SDTWizardPersonaNomina (
   WizardId INTEGER NOT NULL,
   WizardPersonaNominaId INTEGER NOT NULL,
-  WizardPersonaNominaAntCod TEXT,
-  WizardNominaCod TEXT,
+  WizardPersonaNominaAntCod TEXT COLLATE NOCASE,
+  WizardNominaCod TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardPersonaNominaId)
 );
 
 -- SesionKey is set by the business component Sesion (028 igenerasesion). RolId and Mb_Epr_cod are read like joined Usuario attributes, kept as schema.md lists them.
 CREATE TABLE IF NOT EXISTS Sesion (
-  SesionToken TEXT NOT NULL,
+  SesionToken TEXT COLLATE NOCASE NOT NULL,
   SesionEstatus INTEGER,
-  SesionFin TEXT,
+  SesionFin TEXT COLLATE NOCASE,
   RolId INTEGER,
   UsuarioId INTEGER,
-  Mb_Epr_cod TEXT,
-  SesionInicio TEXT,
-  SesionKey TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
+  SesionInicio TEXT COLLATE NOCASE,
+  SesionKey TEXT COLLATE NOCASE,
   PRIMARY KEY (SesionToken)
 );
 
 CREATE TABLE IF NOT EXISTS TipoJornada (
   TipoJornadaId INTEGER NOT NULL,
-  TipoJornadaDesc TEXT,
+  TipoJornadaDesc TEXT COLLATE NOCASE,
   PRIMARY KEY (TipoJornadaId)
 );
 
 -- CONFLICT: UsuarioUsername is 40, 50 or 100 long in different helpers, TEXT takes all. USUARIO (018) is this table.
 CREATE TABLE IF NOT EXISTS Usuario (
   UsuarioId INTEGER NOT NULL,
-  UsuarioUsername TEXT,
-  UsuarioPassword TEXT,
-  UsuarioNombre TEXT,
-  UsuarioApellidoPat TEXT,
-  UsuarioApellidoMat TEXT,
-  UsuarioKey TEXT,
+  UsuarioUsername TEXT COLLATE NOCASE,
+  UsuarioPassword TEXT COLLATE NOCASE,
+  UsuarioNombre TEXT COLLATE NOCASE,
+  UsuarioApellidoPat TEXT COLLATE NOCASE,
+  UsuarioApellidoMat TEXT COLLATE NOCASE,
+  UsuarioKey TEXT COLLATE NOCASE,
   EstatusUsuarioId INTEGER,
   UsuarioFallidos INTEGER,
-  UltimoIntento TEXT,
+  UltimoIntento TEXT COLLATE NOCASE,
   RolId INTEGER,
-  Mb_epr_cod TEXT,
+  Mb_epr_cod TEXT COLLATE NOCASE,
   UsuarioEstatus INTEGER,
   PRIMARY KEY (UsuarioId)
 );
@@ -347,10 +348,10 @@ CREATE TABLE IF NOT EXISTS USUARIOROL (
 -- CONFLICT: 027 spells the columns variablesSistema*, the same columns since names are case-insensitive.
 CREATE TABLE IF NOT EXISTS VariablesSistema (
   VariablesSistemaId INTEGER PRIMARY KEY AUTOINCREMENT,
-  VariablesSistemaClave TEXT,
-  VariablesSistemaValor TEXT,
-  VariablesSistemaDesc TEXT,
-  VariablesSistemaTipo TEXT
+  VariablesSistemaClave TEXT COLLATE NOCASE,
+  VariablesSistemaValor TEXT COLLATE NOCASE,
+  VariablesSistemaDesc TEXT COLLATE NOCASE,
+  VariablesSistemaTipo TEXT COLLATE NOCASE
 );
 -- The template folder, inside the host's physical path (setting PhysicalPath): generators write into DIRECTORIO_PLANTILLAS
 -- (a relative path resolves under PhysicalPath), and the download link is <site>/CARPETA_PLANTILLAS/<file>.
@@ -364,29 +365,29 @@ INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, Vari
 -- CONFLICT: Mb_Epr_cod and WizardEstado lengths differ (3/14/25), TEXT takes all. WizardUsuarioId joins aspnet_Membership.UserId (a GUID), so TEXT.
 CREATE TABLE IF NOT EXISTS Wizard (
   WizardId INTEGER PRIMARY KEY AUTOINCREMENT,
-  Mb_Epr_cod TEXT,
-  MB_Epr_Codigo TEXT,
-  WizardEstado TEXT,
-  WizardUsuarioId TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
+  MB_Epr_Codigo TEXT COLLATE NOCASE,
+  WizardEstado TEXT COLLATE NOCASE,
+  WizardUsuarioId TEXT COLLATE NOCASE,
   WizardPersonaId INTEGER,
-  WizardFecha TEXT,
-  WizardUsuario TEXT
+  WizardFecha TEXT COLLATE NOCASE,
+  WizardUsuario TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS Wizard_Lugar (
   WizardId INTEGER NOT NULL,
   WizardLugarId INTEGER NOT NULL,
-  WizardLugarNombre TEXT,
-  WizardLugarCodigo TEXT,
+  WizardLugarNombre TEXT COLLATE NOCASE,
+  WizardLugarCodigo TEXT COLLATE NOCASE,
   WizardNivelId INTEGER,
-  WizardLugarRegPatronal TEXT,
-  WizardLugarRFCEmisor TEXT,
+  WizardLugarRegPatronal TEXT COLLATE NOCASE,
+  WizardLugarRFCEmisor TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardLugarId)
 );
 
 CREATE TABLE IF NOT EXISTS Wizard_Nivel (
   WizardNivelId INTEGER NOT NULL,
-  WizardNivelDesc TEXT,
+  WizardNivelDesc TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardNivelId)
 );
 
@@ -398,8 +399,8 @@ CREATE TABLE IF NOT EXISTS WizardAcciones1 (
 CREATE TABLE IF NOT EXISTS WizardCentroCostos (
   WizardId INTEGER NOT NULL,
   WizardCentroCostoId INTEGER NOT NULL,
-  WizardCentroCostoNombre TEXT,
-  WizardCentroCostoCodigo TEXT,
+  WizardCentroCostoNombre TEXT COLLATE NOCASE,
+  WizardCentroCostoCodigo TEXT COLLATE NOCASE,
   WizardNivelId INTEGER,
   PRIMARY KEY (WizardId, WizardCentroCostoId)
 );
@@ -407,7 +408,7 @@ CREATE TABLE IF NOT EXISTS WizardCentroCostos (
 CREATE TABLE IF NOT EXISTS WizardCompletarDatos (
   WizardCompletarDatosId INTEGER PRIMARY KEY AUTOINCREMENT,
   SaldoVacaciones INTEGER,
-  GrupoEmpresarial TEXT,
+  GrupoEmpresarial TEXT COLLATE NOCASE,
   NumEmpleado INTEGER
 );
 
@@ -425,20 +426,20 @@ CREATE TABLE IF NOT EXISTS wizarddatosfiel (
 CREATE TABLE IF NOT EXISTS WizardDatosGenerales (
   WizardId INTEGER NOT NULL,
   WizardDatoGralId INTEGER NOT NULL,
-  WizardLiderNombre TEXT,
-  WizardLiderEmail TEXT,
-  WizardSuites TEXT,
-  WizardCodigoAlta TEXT,
+  WizardLiderNombre TEXT COLLATE NOCASE,
+  WizardLiderEmail TEXT COLLATE NOCASE,
+  WizardSuites TEXT COLLATE NOCASE,
+  WizardCodigoAlta TEXT COLLATE NOCASE,
   WizardCantidadEmpleados INTEGER,
-  WizardCliente TEXT,
+  WizardCliente TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardDatoGralId)
 );
 
 CREATE TABLE IF NOT EXISTS WizardDepartamento (
   WizardId INTEGER NOT NULL,
   WizardDepId INTEGER NOT NULL,
-  WizardDepNombre TEXT,
-  WizardDepCod TEXT,
+  WizardDepNombre TEXT COLLATE NOCASE,
+  WizardDepCod TEXT COLLATE NOCASE,
   WizardNivelId INTEGER,
   PRIMARY KEY (WizardId, WizardDepId)
 );
@@ -447,7 +448,7 @@ CREATE TABLE IF NOT EXISTS WizardDepartamento (
 CREATE TABLE IF NOT EXISTS WizardGrupoPago (
   WizardId INTEGER NOT NULL,
   WizardGrupoPagoId INTEGER NOT NULL,
-  WizardGrupoPagoDesc TEXT,
+  WizardGrupoPagoDesc TEXT COLLATE NOCASE,
   WizardGrupoPagoDiasAguinaldo INTEGER,
   WizardGrupoPagoPorcentajePV INTEGER,
   WizardVacacionId INTEGER,
@@ -457,19 +458,19 @@ CREATE TABLE IF NOT EXISTS WizardGrupoPago (
 CREATE TABLE IF NOT EXISTS WizardLugar (
   WizardId INTEGER NOT NULL,
   WizardLugarId INTEGER NOT NULL,
-  WizardLugarNombre TEXT,
-  WizardLugarCodigo TEXT,
+  WizardLugarNombre TEXT COLLATE NOCASE,
+  WizardLugarCodigo TEXT COLLATE NOCASE,
   WizardNivelId INTEGER,
-  WizardLugarRegPatronal TEXT,
-  WizardLugarRFCEmisor TEXT,
+  WizardLugarRegPatronal TEXT COLLATE NOCASE,
+  WizardLugarRFCEmisor TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardLugarId)
 );
 
 CREATE TABLE IF NOT EXISTS WizardNivelOrg (
   WizardId INTEGER NOT NULL,
   WizardNivelId INTEGER NOT NULL,
-  WizardNivelDesc TEXT,
-  WizardNivelTipo TEXT,
+  WizardNivelDesc TEXT COLLATE NOCASE,
+  WizardNivelTipo TEXT COLLATE NOCASE,
   WizardNivelCod INTEGER,
   PRIMARY KEY (WizardId, WizardNivelId)
 );
@@ -478,13 +479,13 @@ CREATE TABLE IF NOT EXISTS WizardNivelOrg (
 CREATE TABLE IF NOT EXISTS WizardNomina (
   WizardId INTEGER NOT NULL,
   WizardNominaId INTEGER NOT NULL,
-  WizardNominaDesc TEXT,
-  WizardNominaCod TEXT,
+  WizardNominaDesc TEXT COLLATE NOCASE,
+  WizardNominaCod TEXT COLLATE NOCASE,
   RazonSocialID INTEGER,
   PeriodicidadPagoId INTEGER,
   WizardNominaSindicalizado INTEGER,
   TipoJornadaId INTEGER,
-  WizardNominaPeriodicidad TEXT,
+  WizardNominaPeriodicidad TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardNominaId)
 );
 
@@ -498,17 +499,17 @@ CREATE TABLE IF NOT EXISTS WizardPersona (
   WizardPersonaNominaWizId INTEGER,
   WizardPersonaPuestoWizId INTEGER,
   WizardPersonaSindicatoWizId INTEGER,
-  WizardPersonaRFC TEXT,
-  WizardPersonaNombre TEXT,
+  WizardPersonaRFC TEXT COLLATE NOCASE,
+  WizardPersonaNombre TEXT COLLATE NOCASE,
   WizardPersonaDepId INTEGER,
   WizardPersonaPuestoId INTEGER,
   WizardPersonaCCostoId INTEGER,
   WizardPersonaLugarId INTEGER,
   WizardPersonaNominaId INTEGER,
   WizardPersonaSindicatoId INTEGER,
-  WizardPersonaDatoNombres TEXT,
-  WizardPersonaDatoApMaterno TEXT,
-  WizardPersonaDatoApPaterno TEXT,
+  WizardPersonaDatoNombres TEXT COLLATE NOCASE,
+  WizardPersonaDatoApMaterno TEXT COLLATE NOCASE,
+  WizardPersonaDatoApPaterno TEXT COLLATE NOCASE,
   WizardPersonaNumEmpleado INTEGER,
   WizardPersonaNSS INTEGER,
   WizardPersonaDatoNumEmpPers INTEGER,
@@ -517,23 +518,23 @@ CREATE TABLE IF NOT EXISTS WizardPersona (
   WizardPersonaDatoSBCFijo NUMERIC,
   WizardPersonaDatoSBCVariable NUMERIC,
   WizardPersonaDatoSBCNeto NUMERIC,
-  WizardPersonaSueldoInicioRelLa TEXT,
+  WizardPersonaSueldoInicioRelLa TEXT COLLATE NOCASE,
   WizardPersonaGruPagoId INTEGER,
-  WizardPersonaSueldoFechaFinPag TEXT,
+  WizardPersonaSueldoFechaFinPag TEXT COLLATE NOCASE,
   WizardPersonaSueldoExento NUMERIC,
   WizardPersonaSueldoGravado NUMERIC,
   WizardPersonaSueldoNumDiasPaga NUMERIC,
   WizardPersonaSueldoAntiguedad NUMERIC,
   WizardPersonaDatoSueldoDiario NUMERIC,
   WizardPersonaDatoSueldoMensual NUMERIC,
-  WizardPersonaNominaAntCod TEXT,
-  WizardPersonaNominaAntDsc TEXT,
-  WizardPersonaNominaAntFch TEXT,
+  WizardPersonaNominaAntCod TEXT COLLATE NOCASE,
+  WizardPersonaNominaAntDsc TEXT COLLATE NOCASE,
+  WizardPersonaNominaAntFch TEXT COLLATE NOCASE,
   WizardPersonaNominaAntId INTEGER,
-  WizardPersonaCURP TEXT,
+  WizardPersonaCURP TEXT COLLATE NOCASE,
   WizardPersonaSindicalizado INTEGER,
   WizardPersonaGruPagoWizId INTEGER,
-  WizardPersonaRFCEmisor TEXT,
+  WizardPersonaRFCEmisor TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardPersonaId)
 );
 
@@ -541,8 +542,8 @@ CREATE TABLE IF NOT EXISTS wizardpersonadep (
   WizardId INTEGER NOT NULL,
   WizardPersonaId INTEGER NOT NULL,
   WizardPersonaDepWizId INTEGER,
-  WizardPersonaNombre TEXT,
-  WizardDepCod TEXT,
+  WizardPersonaNombre TEXT COLLATE NOCASE,
+  WizardDepCod TEXT COLLATE NOCASE,
   WizardPersonaDepId INTEGER,
   PRIMARY KEY (WizardId, WizardPersonaId)
 );
@@ -550,8 +551,8 @@ CREATE TABLE IF NOT EXISTS wizardpersonadep (
 CREATE TABLE IF NOT EXISTS WizardPuesto (
   WizardId INTEGER NOT NULL,
   WizardPuestoId INTEGER NOT NULL,
-  WizardPuestoNombre TEXT,
-  WizardPuestoCodigo TEXT,
+  WizardPuestoNombre TEXT COLLATE NOCASE,
+  WizardPuestoCodigo TEXT COLLATE NOCASE,
   WizardNivelId INTEGER,
   PRIMARY KEY (WizardId, WizardPuestoId)
 );
@@ -560,17 +561,17 @@ CREATE TABLE IF NOT EXISTS WizardPuesto (
 CREATE TABLE IF NOT EXISTS WizardRazonSocial (
   WizardId INTEGER NOT NULL,
   WizardRazonSocialId INTEGER NOT NULL,
-  WizardRazonSocialObs TEXT,
+  WizardRazonSocialObs TEXT COLLATE NOCASE,
   RazonSocialID INTEGER,
-  RazonSocialRFC TEXT,
-  Mb_Epr_cod TEXT,
-  WizardRazonSocialPASS TEXT,
-  WizardRazonSocialStatus TEXT,
+  RazonSocialRFC TEXT COLLATE NOCASE,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
+  WizardRazonSocialPASS TEXT COLLATE NOCASE,
+  WizardRazonSocialStatus TEXT COLLATE NOCASE,
   WizardRazonSocialFIEL INTEGER,
-  WizardRazonSocialDireccion TEXT,
-  WizardRazonSocialPais TEXT,
-  WizardRazonSocialRegimenSat TEXT,
-  WizardRazonSocialTipoPersona TEXT,
+  WizardRazonSocialDireccion TEXT COLLATE NOCASE,
+  WizardRazonSocialPais TEXT COLLATE NOCASE,
+  WizardRazonSocialRegimenSat TEXT COLLATE NOCASE,
+  WizardRazonSocialTipoPersona TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardRazonSocialId)
 );
 
@@ -579,17 +580,17 @@ CREATE TABLE IF NOT EXISTS WizardRazonSocialArchivo (
   WizardId INTEGER NOT NULL,
   WizardRazonSocialId INTEGER NOT NULL,
   WizardRazonSocialArchivoId INTEGER NOT NULL,
-  WizardRazonSocialArchivoTipo TEXT,
+  WizardRazonSocialArchivoTipo TEXT COLLATE NOCASE,
   WizardRazonSocialArchivoBlob BLOB,
-  WizardRazonSocialArchivoExt TEXT,
-  WizardRazonSocialArchivoNom TEXT,
-  WizardRazonSocialArchivoRuta TEXT,
+  WizardRazonSocialArchivoExt TEXT COLLATE NOCASE,
+  WizardRazonSocialArchivoNom TEXT COLLATE NOCASE,
+  WizardRazonSocialArchivoRuta TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardRazonSocialId, WizardRazonSocialArchivoId)
 );
 
 CREATE TABLE IF NOT EXISTS WizardRegistroPatronal (
   WizardRegPatronalId INTEGER NOT NULL,
-  WizardRegPatronalCod TEXT,
+  WizardRegPatronalCod TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardRegPatronalId)
 );
 
@@ -597,7 +598,7 @@ CREATE TABLE IF NOT EXISTS WizardRegistroPatronal (
 CREATE TABLE IF NOT EXISTS WizardRegPatronal (
   WizardId INTEGER NOT NULL,
   WizardRegPatronalId INTEGER NOT NULL,
-  WizardRegPatronalCod TEXT,
+  WizardRegPatronalCod TEXT COLLATE NOCASE,
   RazonSocialID INTEGER,
   PRIMARY KEY (WizardId, WizardRegPatronalId)
 );
@@ -607,11 +608,11 @@ CREATE TABLE IF NOT EXISTS WizardRegPatronalArchivo (
   WizardId INTEGER NOT NULL,
   WizardRegPatronalId INTEGER NOT NULL,
   WizardRegPatronalArchivoId INTEGER NOT NULL,
-  WizardRegPatronalArchivoTipo TEXT,
+  WizardRegPatronalArchivoTipo TEXT COLLATE NOCASE,
   WizardRegPatronalArchivoBlob BLOB,
-  WizardRegPatronalArchivoExt TEXT,
-  WizardRegPatronalArchivoNom TEXT,
-  WizardRegPatronalArchivoRuta TEXT,
+  WizardRegPatronalArchivoExt TEXT COLLATE NOCASE,
+  WizardRegPatronalArchivoNom TEXT COLLATE NOCASE,
+  WizardRegPatronalArchivoRuta TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId)
 );
 
@@ -619,7 +620,7 @@ CREATE TABLE IF NOT EXISTS WizardRegPatronalArchivo (
 CREATE TABLE IF NOT EXISTS WizardSindicato (
   WizardId INTEGER NOT NULL,
   WizardSindicatoId INTEGER NOT NULL,
-  WizardSindicatoDesc TEXT,
+  WizardSindicatoDesc TEXT COLLATE NOCASE,
   WizardSindicatoCod INTEGER,
   PRIMARY KEY (WizardId, WizardSindicatoId)
 );
@@ -628,7 +629,7 @@ CREATE TABLE IF NOT EXISTS WizardSindicato (
 CREATE TABLE IF NOT EXISTS WizardVacacion (
   WizardId INTEGER NOT NULL,
   WizardVacacionId INTEGER NOT NULL,
-  WizardVacacionDesc TEXT,
+  WizardVacacionDesc TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardVacacionId)
 );
 
@@ -644,7 +645,7 @@ CREATE TABLE IF NOT EXISTS WizardVacacionAntiguedad (
 CREATE TABLE IF NOT EXISTS WizardVacaciones (
   WizardId INTEGER NOT NULL,
   WizardVacacionId INTEGER NOT NULL,
-  WizardVacacionDesc TEXT,
+  WizardVacacionDesc TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardId, WizardVacacionId)
 );
 
@@ -659,7 +660,7 @@ CREATE TABLE IF NOT EXISTS WizardVacacionesAntiguedad (
 -- Not in schema.md: profile read with UsuarioPerfil by the missing helpers of 023 acwizardcompletardatos (P00282) and 050 aadcliente (P00532).
 CREATE TABLE IF NOT EXISTS Perfil (
   PerfilId INTEGER NOT NULL,
-  PerfilNombre TEXT,
+  PerfilNombre TEXT COLLATE NOCASE,
   PRIMARY KEY (PerfilId)
 );
 
@@ -674,7 +675,7 @@ CREATE TABLE IF NOT EXISTS UsuarioPerfil (
 -- Not in schema.md: a role and the company it belongs to, read by RolId in 007 aicliente (P004B10).
 CREATE TABLE IF NOT EXISTS Rol (
   RolId INTEGER NOT NULL,
-  Mb_Epr_cod TEXT,
+  Mb_Epr_cod TEXT COLLATE NOCASE,
   PRIMARY KEY (RolId)
 );
 

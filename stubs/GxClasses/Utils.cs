@@ -196,7 +196,8 @@ namespace GeneXus.Utils
       internal static string Resolve( string basePath, string source ) { return Path.GetFullPath(Path.Combine(basePath, (source ?? "").Replace('\\', Path.DirectorySeparatorChar))); }
       public bool Exists( ) { return File.Exists(FullName); }
       public void Delete( ) { if (Exists()) File.Delete(FullName); }
-      public void Copy( string dest ) { File.Copy(FullName, Resolve(basePath, dest), true); }
+      // A copy onto the file itself leaves it as it is (File.Copy refuses it with a sharing violation).
+      public void Copy( string dest ) { string to = Resolve(basePath, dest); if (to != FullName) File.Copy(FullName, to, true); }
 
       public void Rename( string newName )
       {

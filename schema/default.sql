@@ -625,23 +625,6 @@ CREATE TABLE IF NOT EXISTS WizardSindicato (
   PRIMARY KEY (WizardId, WizardSindicatoId)
 );
 
--- CONFLICT: P003N3 looks it up by WizardVacacionId alone, P003A3 joins on (WizardId, WizardVacacionId), kept as in the twin WizardVacaciones.
-CREATE TABLE IF NOT EXISTS WizardVacacion (
-  WizardId INTEGER NOT NULL,
-  WizardVacacionId INTEGER NOT NULL,
-  WizardVacacionDesc TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardVacacionId)
-);
-
-CREATE TABLE IF NOT EXISTS WizardVacacionAntiguedad (
-  WizardId INTEGER NOT NULL,
-  WizardVacacionId INTEGER NOT NULL,
-  WizardVacacionAntiguedadID INTEGER NOT NULL,
-  WizardVacacionAntiguedadDias INTEGER,
-  WizardVacacionAntiguedad NUMERIC,
-  PRIMARY KEY (WizardId, WizardVacacionId, WizardVacacionAntiguedadID)
-);
-
 CREATE TABLE IF NOT EXISTS WizardVacaciones (
   WizardId INTEGER NOT NULL,
   WizardVacacionId INTEGER NOT NULL,
@@ -656,6 +639,15 @@ CREATE TABLE IF NOT EXISTS WizardVacacionesAntiguedad (
   WizardVacacionAntiguedadDias INTEGER,
   PRIMARY KEY (WizardId, WizardVacacionId, WizardVacacionAntiguedadID)
 );
+
+-- WizardVacacion and WizardVacacionAntiguedad are the same entities under the names of another generation
+-- of helpers (009, 014, 020, 024 read them; 010 and 038 write WizardVacaciones*): views over the tables written.
+-- A seniority row's year (WizardVacacionAntiguedad, compared with years of service) is its id.
+CREATE VIEW IF NOT EXISTS WizardVacacion AS
+  SELECT WizardId, WizardVacacionId, WizardVacacionDesc FROM WizardVacaciones;
+CREATE VIEW IF NOT EXISTS WizardVacacionAntiguedad AS
+  SELECT WizardId, WizardVacacionId, WizardVacacionAntiguedadID, WizardVacacionAntiguedadDias,
+         WizardVacacionAntiguedadID AS WizardVacacionAntiguedad FROM WizardVacacionesAntiguedad;
 
 -- Not in schema.md: profile read with UsuarioPerfil by the missing helpers of 023 acwizardcompletardatos (P00282) and 050 aadcliente (P00532).
 CREATE TABLE IF NOT EXISTS Perfil (

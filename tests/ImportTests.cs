@@ -103,7 +103,7 @@ namespace Programs.Tests
          using (var h = new TestHost())
          {
             var sesion = Preparar(h);
-            h.Sql("Default", "INSERT INTO WizardVacacion (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (5, 1, 'LEY')");
+            h.Sql("Default", "INSERT INTO WizardVacaciones (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (5, 1, 'LEY')");
             var r = Generico(h, sesion, "PRES", Libro(h, "grupos",
                new object[] { "GRUPO", 1, "Confianza", 30, 25, 1, "Ley", "", "", "", "", "", "", "", "", "", "" },
                new object[] { "GRUPO", 2, "Sindicalizados", 15, 25, 1, "", "", "", "", "", "", "", "", "", "", "" }));

@@ -47,8 +47,8 @@ namespace Programs.Tests
          using (var h = new TestHost())
          {
             var sesion = Start(h);
-            h.Sql("Default", "INSERT INTO WizardVacacion (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'Ley')");
-            h.Sql("Default", "INSERT INTO WizardVacacionAntiguedad (WizardId, WizardVacacionId, WizardVacacionAntiguedadID, WizardVacacionAntiguedadDias) VALUES (42, 3, 2, 14), (42, 3, 1, 12)");
+            h.Sql("Default", "INSERT INTO WizardVacaciones (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'Ley')");
+            h.Sql("Default", "INSERT INTO WizardVacacionesAntiguedad (WizardId, WizardVacacionId, WizardVacacionAntiguedadID, WizardVacacionAntiguedadDias) VALUES (42, 3, 2, 14), (42, 3, 1, 12)");
             string file = Generico(h, sesion, "VAC");
             Assert.Equal(new[] { "Grupo Empresarial", "Id Tabla", "Descripcion Tabla", "Años de Antiguedad", "Días Derecho" }, Row(file, 1, 5));
             Assert.Equal(new[] { "ABC", "3", "Ley", "1", "12" }, Row(file, 2, 5));
@@ -62,7 +62,7 @@ namespace Programs.Tests
          using (var h = new TestHost())
          {
             var sesion = Start(h);
-            h.Sql("Default", "INSERT INTO WizardVacacion (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'Ley')");
+            h.Sql("Default", "INSERT INTO WizardVacaciones (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'Ley')");
             h.Sql("Default", "INSERT INTO WizardGrupoPago (WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc, WizardGrupoPagoDiasAguinaldo, WizardGrupoPagoPorcentajePV, WizardVacacionId) VALUES (42, 5, 'Confianza', 15, 25, 3)");
             h.Sql("Default", "INSERT INTO WizardSindicato (WizardId, WizardSindicatoId, WizardSindicatoDesc, WizardSindicatoCod) VALUES (42, 9, 'Ctm', 12)");
             h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaNumEmpleado, WizardPersonaSindicatoId, WizardPersonaSueldoImporteDiar) VALUES (42, 1, 'LORA800101AB1', 'Ana Lopez', 100, 9, 350.5)");

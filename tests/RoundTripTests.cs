@@ -21,8 +21,8 @@ namespace Programs.Tests
          h.Sql("Default", "INSERT INTO PeriodicidadPago (PeriodicidadPagoId, PeriodicidadPagoLiteral, PeriodicidadPagoDesc) VALUES (2, '02', 'SEMANAL'), (4, '04', 'QUINCENAL')");
          h.Sql("Default", "INSERT INTO TipoJornada (TipoJornadaId, TipoJornadaDesc) VALUES (1, 'DIURNA')");
          h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc, WizardNominaCod, RazonSocialID, PeriodicidadPagoId, WizardNominaSindicalizado, TipoJornadaId) VALUES (42, 1, 'SEMANAL ADMIN', 'N01', 3, 2, 0, 1), (42, 2, 'SEMANAL PLANTA', 'N02', 3, 2, 1, 1)");
-         h.Sql("Default", "INSERT INTO WizardVacacion (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'LEY')");
-         h.Sql("Default", "INSERT INTO WizardVacacionAntiguedad (WizardId, WizardVacacionId, WizardVacacionAntiguedadID, WizardVacacionAntiguedadDias) VALUES (42, 3, 1, 12), (42, 3, 2, 14)");
+         h.Sql("Default", "INSERT INTO WizardVacaciones (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'LEY')");
+         h.Sql("Default", "INSERT INTO WizardVacacionesAntiguedad (WizardId, WizardVacacionId, WizardVacacionAntiguedadID, WizardVacacionAntiguedadDias) VALUES (42, 3, 1, 12), (42, 3, 2, 14)");
          h.Sql("Default", "INSERT INTO WizardGrupoPago (WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc, WizardGrupoPagoDiasAguinaldo, WizardGrupoPagoPorcentajePV, WizardVacacionId) VALUES (42, 5, 'CONFIANZA', 15, 25, 3), (42, 6, 'PLANTA', 30, 25, 3)");
          h.Sql("Default", "INSERT INTO WizardSindicato (WizardId, WizardSindicatoId, WizardSindicatoDesc, WizardSindicatoCod) VALUES (42, 9, 'CTM', 12), (42, 11, 'CROC', 13)");
          h.Sql("Default", "INSERT INTO WizardCentroCostos (WizardId, WizardCentroCostoId, WizardCentroCostoNombre, WizardCentroCostoCodigo, WizardNivelId) VALUES (42, 1, 'ADMINISTRACION', 'CC01', 2), (42, 2, 'VENTAS', 'CC02', 2)");
@@ -47,7 +47,6 @@ namespace Programs.Tests
       [InlineData("PRESEMP", "ABC|BBBB800101AB2|BETO RUIZ|6|PLANTA", "WizardPersonaGruPagoId FROM WizardPersona", "5,6")]
       [InlineData("SIN", "ABC|14|SI|CROM", "WizardSindicatoDesc FROM WizardSindicato", "CTM,CROC,CROM")]
       [InlineData("SINEMP", "ABC|BBBB800101AB2|BETO RUIZ|13|CROC|SI", "WizardPersonaSindicatoId FROM WizardPersona", "9,11")]
-      // The VAC import writes the twin tables WizardVacaciones/WizardVacacionesAntiguedad (010), the generator reads WizardVacacion/WizardVacacionAntiguedad (014).
       [InlineData("VAC", "ABC|3|LEY|3|16", "WizardVacacionAntiguedadDias FROM WizardVacacionesAntiguedad", "12,14,16")]
       [InlineData("SUEEMP", "ABC|BBBB800101AB2|101|12345678902|BETO RUIZ|9|ROBERTO|RUIZ|MORA|500|1.05|525|0|525", "WizardPersonaDatoNombres FROM WizardPersona", "ANA,ROBERTO")]
       [InlineData("CCOS", "ABC|CC03|COMPRAS|1|CORPORATIVO", "WizardCentroCostoCodigo FROM WizardCentroCostos", "CC01,CC02,CC03")]

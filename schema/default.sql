@@ -1,17 +1,12 @@
 -- Data store Default (also used by TEST, BovedaFiscal, DataStore2, DataStore3, AzureBovedaF): tables of a new SQLite file.
 -- Text columns compare without regard to case (COLLATE NOCASE), as SQL Server's default collation does.
 
+-- Twin of CodigoAlta, kept a table: nothing in the program writes either name (and no helper in the build reads this one).
 CREATE TABLE IF NOT EXISTS AFILIACIONCODIGOS (
   CodigoAltaId INTEGER NOT NULL,
   Mb_Epr_cod TEXT COLLATE NOCASE,
   Clave TEXT COLLATE NOCASE,
   PRIMARY KEY (CodigoAltaId)
-);
-
-CREATE TABLE IF NOT EXISTS AFILIACIONWIZARD (
-  WizardId INTEGER NOT NULL,
-  Mb_Epr_cod TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId)
 );
 
 CREATE TABLE IF NOT EXISTS aspnet_Membership (
@@ -87,11 +82,6 @@ CREATE TABLE IF NOT EXISTS GrupoEmpresarial (
   PRIMARY KEY (Mb_Epr_cod)
 );
 
-CREATE TABLE IF NOT EXISTS MB_Empresas (
-  Mb_Epr_cod TEXT COLLATE NOCASE NOT NULL,
-  PRIMARY KEY (Mb_Epr_cod)
-);
-
 -- UNIQUE: same rerun-duplicate expectation as Catalogo (013, P000R4).
 CREATE TABLE IF NOT EXISTS Modulo (
   ModuloId INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -123,183 +113,12 @@ CREATE TABLE IF NOT EXISTS RazonSocial (
   RazonSocialNombre TEXT COLLATE NOCASE
 );
 
+-- Twin of WizardDatosGenerales kept a table: keyed by WizardDatoGralId alone, which 022 numbers from 1 in each wizard,
+-- so a view would give one row per wizard for each id (004 P000W3 only tests that WizardDatoGral has a row).
 CREATE TABLE IF NOT EXISTS SDT_Lider (
   WizardDatoGralId INTEGER NOT NULL,
   WizardLiderNombre TEXT COLLATE NOCASE,
   PRIMARY KEY (WizardDatoGralId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTATSEmpleado (
-  AtsEmpleadoId INTEGER NOT NULL,
-  WizardPersonaNominaAntId INTEGER,
-  WizardId INTEGER,
-  WizardPersonaNominaId INTEGER,
-  PRIMARY KEY (AtsEmpleadoId)
-);
-
--- No key evidence (counted with DISTINCT).
-CREATE TABLE IF NOT EXISTS SDTAtsPersona (
-  WizardId INTEGER,
-  WizardDepId INTEGER,
-  WizardPersonaAtsClaveEmple TEXT COLLATE NOCASE,
-  WizardPuestoId INTEGER,
-  WizardCentroCostoId INTEGER,
-  WizardLugarId INTEGER,
-  WizardNominaId INTEGER,
-  WizardSindicatoId INTEGER,
-  WizardGrupoPagoId INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS SDTFinalWizard (
-  WizardId INTEGER NOT NULL,
-  Mb_epr_cod TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardICcosto (
-  WizardId INTEGER NOT NULL,
-  WizardCentroCostoId INTEGER NOT NULL,
-  WizardCentroCostoNombre TEXT COLLATE NOCASE,
-  WizardCentroCostoCodigo TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardCentroCostoId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardICCostos (
-  WizardNivelId INTEGER,
-  WizardId INTEGER,
-  WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT COLLATE NOCASE,
-  WizardCentroCostoId INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIDato (
-  WizardId INTEGER NOT NULL,
-  WizardDepId INTEGER NOT NULL,
-  WizardDepNombre TEXT COLLATE NOCASE,
-  WizardDepCod TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardDepId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIDepto (
-  WizardNivelId INTEGER,
-  WizardId INTEGER,
-  WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT COLLATE NOCASE,
-  WizardDepId INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIGrupoPago (
-  WizardId INTEGER NOT NULL,
-  WizardGrupoPagoId INTEGER NOT NULL,
-  WizardGrupoPagoDesc TEXT COLLATE NOCASE,
-  WizardGrupoPagoPorcentajePV INTEGER,
-  WizardVacacionId INTEGER,
-  PRIMARY KEY (WizardId, WizardGrupoPagoId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardILugar (
-  WizardId INTEGER NOT NULL,
-  WizardLugarId INTEGER NOT NULL,
-  WizardLugarNombre TEXT COLLATE NOCASE,
-  WizardLugarCodigo TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardLugarId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardILugares (
-  WizardNivelId INTEGER,
-  WizardId INTEGER,
-  WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT COLLATE NOCASE,
-  WizardLugarId INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardINivel (
-  WizardId INTEGER NOT NULL,
-  WizardNivelId INTEGER NOT NULL,
-  PRIMARY KEY (WizardId, WizardNivelId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardINomina (
-  WizardId INTEGER NOT NULL,
-  WizardNominaId INTEGER NOT NULL,
-  RazonSocialID INTEGER,
-  PeriodicidadPagoId INTEGER,
-  PRIMARY KEY (WizardId, WizardNominaId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardInstancia (
-  WizardId INTEGER NOT NULL,
-  Mb_Epr_cod TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIPersona (
-  WizardId INTEGER NOT NULL,
-  WizardPersonaId INTEGER NOT NULL,
-  WizardPersonaRFC TEXT COLLATE NOCASE,
-  RazonSocialID INTEGER,
-  PRIMARY KEY (WizardId, WizardPersonaId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIPersonaNomWiz (
-  WizardPersonaNominaWizId INTEGER,
-  WizardPersonaNominaId INTEGER,
-  WizardId INTEGER,
-  WizardPersonaId INTEGER,
-  AtsEmpleadoId INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIPuesto (
-  WizardId INTEGER NOT NULL,
-  WizardPuestoId INTEGER NOT NULL,
-  WizardPuestoNombre TEXT COLLATE NOCASE,
-  WizardPuestoCodigo TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardPuestoId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIPuestos (
-  WizardNivelId INTEGER,
-  WizardId INTEGER,
-  WizardNivelCod INTEGER,
-  WizardNivelDesc TEXT COLLATE NOCASE,
-  WizardPuestoId INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardIRazonSocial (
-  WizardId INTEGER NOT NULL,
-  RazonSocialID INTEGER NOT NULL,
-  RazonSocialNombre TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, RazonSocialID)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardISindicato (
-  WizardId INTEGER NOT NULL,
-  WizardSindicatoId INTEGER NOT NULL,
-  WizardSindicatoDesc TEXT COLLATE NOCASE,
-  WizardSindicatoCod INTEGER,
-  PRIMARY KEY (WizardId, WizardSindicatoId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardNomina (
-  WizardId INTEGER NOT NULL,
-  WizardNominaId INTEGER NOT NULL,
-  WizardNominaDesc TEXT COLLATE NOCASE,
-  WizardNominaCod TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardNominaId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardPeriodicidadPago (
-  PeriodicidadPagoId INTEGER NOT NULL,
-  PeriodicidadPagoDesc TEXT COLLATE NOCASE,
-  PRIMARY KEY (PeriodicidadPagoId)
-);
-
-CREATE TABLE IF NOT EXISTS SDTWizardPersonaNomina (
-  WizardId INTEGER NOT NULL,
-  WizardPersonaNominaId INTEGER NOT NULL,
-  WizardPersonaNominaAntCod TEXT COLLATE NOCASE,
-  WizardNominaCod TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardPersonaNominaId)
 );
 
 -- SesionKey is set by the business component Sesion (028 igenerasesion). RolId and Mb_Epr_cod are read like joined Usuario attributes, kept as schema.md lists them.
@@ -374,17 +193,8 @@ CREATE TABLE IF NOT EXISTS Wizard (
   WizardUsuario TEXT COLLATE NOCASE
 );
 
-CREATE TABLE IF NOT EXISTS Wizard_Lugar (
-  WizardId INTEGER NOT NULL,
-  WizardLugarId INTEGER NOT NULL,
-  WizardLugarNombre TEXT COLLATE NOCASE,
-  WizardLugarCodigo TEXT COLLATE NOCASE,
-  WizardNivelId INTEGER,
-  WizardLugarRegPatronal TEXT COLLATE NOCASE,
-  WizardLugarRFCEmisor TEXT COLLATE NOCASE,
-  PRIMARY KEY (WizardId, WizardLugarId)
-);
-
+-- Twin of WizardNivelOrg kept a table: keyed by WizardNivelId alone, which 031 and 038 number from 1 in each wizard, and
+-- 001 P002S2 joins every wizard's places to it by that id, so a view would repeat places and mix other wizards' levels.
 CREATE TABLE IF NOT EXISTS Wizard_Nivel (
   WizardNivelId INTEGER NOT NULL,
   WizardNivelDesc TEXT COLLATE NOCASE,
@@ -410,12 +220,6 @@ CREATE TABLE IF NOT EXISTS WizardCompletarDatos (
   SaldoVacaciones INTEGER,
   GrupoEmpresarial TEXT COLLATE NOCASE,
   NumEmpleado INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS WizardDatoGral (
-  WizardId INTEGER NOT NULL,
-  WizardDatoGralId INTEGER NOT NULL,
-  PRIMARY KEY (WizardId, WizardDatoGralId)
 );
 
 -- No key: only counted per WizardId (P000Y10), so several rows per wizard are possible.
@@ -538,16 +342,6 @@ CREATE TABLE IF NOT EXISTS WizardPersona (
   PRIMARY KEY (WizardId, WizardPersonaId)
 );
 
-CREATE TABLE IF NOT EXISTS wizardpersonadep (
-  WizardId INTEGER NOT NULL,
-  WizardPersonaId INTEGER NOT NULL,
-  WizardPersonaDepWizId INTEGER,
-  WizardPersonaNombre TEXT COLLATE NOCASE,
-  WizardDepCod TEXT COLLATE NOCASE,
-  WizardPersonaDepId INTEGER,
-  PRIMARY KEY (WizardId, WizardPersonaId)
-);
-
 CREATE TABLE IF NOT EXISTS WizardPuesto (
   WizardId INTEGER NOT NULL,
   WizardPuestoId INTEGER NOT NULL,
@@ -588,6 +382,8 @@ CREATE TABLE IF NOT EXISTS WizardRazonSocialArchivo (
   PRIMARY KEY (WizardId, WizardRazonSocialId, WizardRazonSocialArchivoId)
 );
 
+-- Twin of WizardRegPatronal kept a table: keyed by WizardRegPatronalId alone, which 038 and 053 number from 1 in each
+-- wizard, so a view would give one row per wizard for each id (004 P000W5 only tests that WizardRegPatronal has a row).
 CREATE TABLE IF NOT EXISTS WizardRegistroPatronal (
   WizardRegPatronalId INTEGER NOT NULL,
   WizardRegPatronalCod TEXT COLLATE NOCASE,
@@ -648,6 +444,89 @@ CREATE VIEW IF NOT EXISTS WizardVacacion AS
 CREATE VIEW IF NOT EXISTS WizardVacacionAntiguedad AS
   SELECT WizardId, WizardVacacionId, WizardVacacionAntiguedadID, WizardVacacionAntiguedadDias,
          WizardVacacionAntiguedadID AS WizardVacacionAntiguedad FROM WizardVacacionesAntiguedad;
+
+-- The same entities under the names of other generations of helpers, as views over the tables the program writes.
+-- A wizard instance (018 pvalidawizardempresausuario reads SDTFinalWizard, 006 acwizardcatalogo SDTWizardInstancia;
+-- 038 wizardinicializartablas writes Wizard). AFILIACIONWIZARD is the same, no helper in the build reads it any more.
+CREATE VIEW IF NOT EXISTS SDTFinalWizard AS
+  SELECT WizardId, Mb_Epr_cod FROM Wizard;
+CREATE VIEW IF NOT EXISTS SDTWizardInstancia AS
+  SELECT WizardId, Mb_Epr_cod FROM Wizard;
+CREATE VIEW IF NOT EXISTS AFILIACIONWIZARD AS
+  SELECT WizardId, Mb_Epr_cod FROM Wizard;
+-- The company a wizard joins to in 042 (P00322): the company groups 038 welvania and 007 icliente look up by Mb_Epr_cod.
+CREATE VIEW IF NOT EXISTS MB_Empresas AS
+  SELECT Mb_Epr_cod FROM GrupoEmpresarial;
+-- General data of a wizard (004 acwizardprogreso reads WizardDatoGral; 022 aiwizarddatosgenerales writes WizardDatosGenerales).
+CREATE VIEW IF NOT EXISTS WizardDatoGral AS
+  SELECT WizardId, WizardDatoGralId FROM WizardDatosGenerales;
+-- Places of a wizard (001 proc_sdt_wdespliinfolugar reads Wizard_Lugar; 031 and 038 write WizardLugar).
+CREATE VIEW IF NOT EXISTS Wizard_Lugar AS
+  SELECT WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo, WizardNivelId, WizardLugarRegPatronal, WizardLugarRFCEmisor FROM WizardLugar;
+-- Each employee with the code of its department (044 acwizardcifrascontrol reads wizardpersonadep).
+CREATE VIEW IF NOT EXISTS wizardpersonadep AS
+  SELECT T1.WizardId, T1.WizardPersonaId, T1.WizardPersonaDepWizId, T1.WizardPersonaNombre, T2.WizardDepCod, T1.WizardPersonaDepId
+  FROM WizardPersona T1 LEFT JOIN WizardDepartamento T2 ON T2.WizardId = T1.WizardPersonaDepWizId AND T2.WizardDepId = T1.WizardPersonaDepId;
+
+-- The instance tables 006 acwizardcatalogo reads, named after what its other helper copy (acwizardcatalogo__default)
+-- reads in their place: a catalogue (SDTWizardIDato, IPuesto, ICcosto, ILugar) and the same rows with the code and
+-- name of their level (SDTWizardIDepto, IPuestos, ICCostos, ILugares), the levels (SDTWizardINivel), payrolls,
+-- benefit groups, unions and payment periods.
+CREATE VIEW IF NOT EXISTS SDTWizardINivel AS
+  SELECT WizardId, WizardNivelId FROM WizardNivelOrg;
+CREATE VIEW IF NOT EXISTS SDTWizardIDato AS
+  SELECT WizardId, WizardDepId, WizardDepNombre, WizardDepCod FROM WizardDepartamento;
+CREATE VIEW IF NOT EXISTS SDTWizardIDepto AS
+  SELECT T1.WizardNivelId, T1.WizardId, T2.WizardNivelCod, T2.WizardNivelDesc, T1.WizardDepId
+  FROM WizardDepartamento T1 LEFT JOIN WizardNivelOrg T2 ON T2.WizardId = T1.WizardId AND T2.WizardNivelId = T1.WizardNivelId;
+CREATE VIEW IF NOT EXISTS SDTWizardIPuesto AS
+  SELECT WizardId, WizardPuestoId, WizardPuestoNombre, WizardPuestoCodigo FROM WizardPuesto;
+CREATE VIEW IF NOT EXISTS SDTWizardIPuestos AS
+  SELECT T1.WizardNivelId, T1.WizardId, T2.WizardNivelCod, T2.WizardNivelDesc, T1.WizardPuestoId
+  FROM WizardPuesto T1 LEFT JOIN WizardNivelOrg T2 ON T2.WizardId = T1.WizardId AND T2.WizardNivelId = T1.WizardNivelId;
+CREATE VIEW IF NOT EXISTS SDTWizardICcosto AS
+  SELECT WizardId, WizardCentroCostoId, WizardCentroCostoNombre, WizardCentroCostoCodigo FROM WizardCentroCostos;
+CREATE VIEW IF NOT EXISTS SDTWizardICCostos AS
+  SELECT T1.WizardNivelId, T1.WizardId, T2.WizardNivelCod, T2.WizardNivelDesc, T1.WizardCentroCostoId
+  FROM WizardCentroCostos T1 LEFT JOIN WizardNivelOrg T2 ON T2.WizardId = T1.WizardId AND T2.WizardNivelId = T1.WizardNivelId;
+CREATE VIEW IF NOT EXISTS SDTWizardILugar AS
+  SELECT WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo FROM WizardLugar;
+CREATE VIEW IF NOT EXISTS SDTWizardILugares AS
+  SELECT T1.WizardNivelId, T1.WizardId, T2.WizardNivelCod, T2.WizardNivelDesc, T1.WizardLugarId
+  FROM WizardLugar T1 LEFT JOIN WizardNivelOrg T2 ON T2.WizardId = T1.WizardId AND T2.WizardNivelId = T1.WizardNivelId;
+CREATE VIEW IF NOT EXISTS SDTWizardINomina AS
+  SELECT WizardId, WizardNominaId, RazonSocialID, PeriodicidadPagoId FROM WizardNomina;
+CREATE VIEW IF NOT EXISTS SDTWizardNomina AS
+  SELECT WizardId, WizardNominaId, WizardNominaDesc, WizardNominaCod FROM WizardNomina;
+CREATE VIEW IF NOT EXISTS SDTWizardPeriodicidadPago AS
+  SELECT PeriodicidadPagoId, PeriodicidadPagoDesc FROM PeriodicidadPago;
+CREATE VIEW IF NOT EXISTS SDTWizardIGrupoPago AS
+  SELECT WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc, WizardGrupoPagoPorcentajePV, WizardVacacionId FROM WizardGrupoPago;
+CREATE VIEW IF NOT EXISTS SDTWizardISindicato AS
+  SELECT WizardId, WizardSindicatoId, WizardSindicatoDesc, WizardSindicatoCod FROM WizardSindicato;
+-- The razones sociales of a wizard are those of its company (the other copy reads RazonSocial by id alone).
+CREATE VIEW IF NOT EXISTS SDTWizardIRazonSocial AS
+  SELECT T1.WizardId, T2.RazonSocialID, T2.RazonSocialNombre
+  FROM Wizard T1 INNER JOIN RazonSocial T2 ON T2.Mb_Epr_cod = T1.Mb_Epr_cod;
+-- An employee and its units, counted per unit by its key (the other copy counts WizardPersona rows).
+CREATE VIEW IF NOT EXISTS SDTAtsPersona AS
+  SELECT WizardId, WizardPersonaDepId AS WizardDepId, WizardPersonaId AS WizardPersonaAtsClaveEmple, WizardPersonaPuestoId AS WizardPuestoId,
+         WizardPersonaCCostoId AS WizardCentroCostoId, WizardPersonaLugarId AS WizardLugarId, WizardPersonaNominaId AS WizardNominaId,
+         WizardPersonaSindicatoId AS WizardSindicatoId, WizardPersonaGruPagoId AS WizardGrupoPagoId
+  FROM WizardPersona;
+-- Payroll changes (NOMEMP): an employee with its payroll (SDTWizardIPersonaNomWiz, SDTWizardIPersona, whose razon social
+-- is its payroll's), and, when 029 aewizardpersonalizanominaempleado moved it, the payroll it left (SDTATSEmpleado,
+-- one per employee by its row id); SDTWizardPersonaNomina gives a payroll's code, as the current or the former one.
+CREATE VIEW IF NOT EXISTS SDTWizardIPersonaNomWiz AS
+  SELECT WizardPersonaNominaWizId, WizardPersonaNominaId, WizardId, WizardPersonaId, rowid AS AtsEmpleadoId FROM WizardPersona;
+CREATE VIEW IF NOT EXISTS SDTWizardIPersona AS
+  SELECT T1.WizardId, T1.WizardPersonaId, T1.WizardPersonaRFC, T2.RazonSocialID
+  FROM WizardPersona T1 LEFT JOIN WizardNomina T2 ON T2.WizardId = T1.WizardPersonaNominaWizId AND T2.WizardNominaId = T1.WizardPersonaNominaId;
+CREATE VIEW IF NOT EXISTS SDTATSEmpleado AS
+  SELECT rowid AS AtsEmpleadoId, WizardPersonaNominaAntId, WizardId, WizardPersonaNominaAntId AS WizardPersonaNominaId
+  FROM WizardPersona WHERE WizardPersonaNominaAntId > 0;
+CREATE VIEW IF NOT EXISTS SDTWizardPersonaNomina AS
+  SELECT WizardId, WizardNominaId AS WizardPersonaNominaId, WizardNominaCod AS WizardPersonaNominaAntCod, WizardNominaCod FROM WizardNomina;
 
 -- Not in schema.md: profile read with UsuarioPerfil by the missing helpers of 023 acwizardcompletardatos (P00282) and 050 aadcliente (P00532).
 CREATE TABLE IF NOT EXISTS Perfil (

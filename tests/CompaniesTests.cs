@@ -13,7 +13,6 @@ namespace Programs.Tests
          h.AddUser(7, "ana", "s3creta", "ABC");
          h.Sql("Default", "UPDATE Usuario SET UsuarioEstatus = 1");
          h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
-         h.Sql("Default", "INSERT INTO SDTFinalWizard (WizardId, Mb_epr_cod) VALUES (42, 'ABC')");
          Directory.CreateDirectory(Path.Combine(h.Folder, "archivos"));
          string carpeta = Path.Combine(h.Folder, "archivos") + Path.DirectorySeparatorChar;
          h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30'), ('UploadFile', @p1), ('FWizardRazonSocialArchivo', @p1), ('FWizardRegPatronalArchivo', @p1)", carpeta);

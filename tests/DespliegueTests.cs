@@ -72,7 +72,7 @@ namespace Programs.Tests
             h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod, WizardNivelId) VALUES (42, 1, 'Ventas', 'VTA', 3), (42, 2, 'Compras', 'COM', NULL)");
             h.Sql("Default", "INSERT INTO WizardPuesto (WizardId, WizardPuestoId, WizardPuestoNombre, WizardPuestoCodigo, WizardNivelId) VALUES (42, 1, 'Cajero', 'CAJ', 3)");
             h.Sql("Default", "INSERT INTO WizardCentroCostos (WizardId, WizardCentroCostoId, WizardCentroCostoNombre, WizardCentroCostoCodigo) VALUES (42, 1, 'Matriz', 'MTZ')");
-            h.Sql("Default", "INSERT INTO Wizard_Lugar (WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo, WizardLugarRegPatronal) VALUES (42, 9, 'Planta Norte', 'PN', 'Y123')");
+            h.Sql("Default", "INSERT INTO WizardLugar (WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo, WizardLugarRegPatronal) VALUES (42, 9, 'Planta Norte', 'PN', 'Y123')");
             h.Sql("Default", "INSERT INTO WizardSindicato (WizardId, WizardSindicatoId, WizardSindicatoCod, WizardSindicatoDesc) VALUES (42, 1, 5, 'CTM')");
             h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaCod, WizardNominaDesc, WizardNominaSindicalizado) VALUES (42, 1, 'Q1', 'Quincenal', 1)");
             h.Sql("Default", "INSERT INTO WizardGrupoPago (WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc) VALUES (42, 4, 'Ley')");

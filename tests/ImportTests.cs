@@ -69,6 +69,8 @@ namespace Programs.Tests
             Assert.Contains("vacíos en la línea 4", (string)Filas(r)[2]["ResultadoMensajes"]);
             Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardLugar WHERE WizardId = 5"));
             Assert.Equal("L02", h.Scalar("Default", "SELECT L.WizardLugarCodigo FROM WizardLugar L JOIN WizardNivelOrg N ON N.WizardId = L.WizardId AND N.WizardNivelId = L.WizardNivelId WHERE N.WizardNivelCod = 2 AND N.WizardNivelTipo = 'LUG' AND N.WizardNivelDesc = 'REGIONAL'"));
+            Assert.Equal(new[] { "L01:1:CORPORATIVO", "L02:2:REGIONAL" }, ((JArray)h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "5", CatalogoId = "1", SubCatalogo = "LUG" })["Col_DatosCatalogo"])
+               .Select(d => (string)d["CatalogoCod"] + ":" + (long)d["NivelId"] + ":" + (string)d["NivelNombre"]).OrderBy(c => c));
             r = Generico(h, sesion, "LUG", Libro(h, "lugares2",
                new object[] { "GRUPO", "L01", "A1234567890", "Planta Norte", 1, "Corporativo" },
                new object[] { "GRUPO", "L03", "A1234567890", "Planta Sur", 2, "Zona" }));

@@ -15,8 +15,8 @@ namespace Programs.Tests
          h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (42, 1, 'Y1234567890')");
          h.Sql("Default", "INSERT INTO WizardRegPatronalArchivo (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId, WizardRegPatronalArchivoTipo) VALUES (42, 1, 1, 'SUA'), (42, 1, 2, 'EMA'), (42, 1, 3, 'EMA')");
          h.Sql("Default", "INSERT INTO WizardPuesto (WizardId, WizardPuestoId, WizardPuestoNombre) VALUES (42, 1, 'Cajero'), (42, 2, 'Gerente'), (42, 3, 'Chofer')");
-         h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre) VALUES (42, 1, 'Ventas')");
-         h.Sql("Default", "INSERT INTO wizardpersonadep (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaNombre, WizardDepCod, WizardPersonaDepId) VALUES (42, 1, 1, 'Ana', 'V', 1), (42, 2, 2, 'Luis', 'V', 1)");
+         h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod) VALUES (42, 1, 'Ventas', 'V')");
+         h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaNombre, WizardPersonaDepId) VALUES (42, 1, 42, 'Ana', 1), (42, 2, 42, 'Luis', 1)");
          h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc) VALUES (42, 1, 'Quincenal')");
          h.Sql("Default", "INSERT INTO RazonSocial (Mb_Epr_cod, RazonSocialRFC) VALUES ('ABC', 'AAA010101AAA')");
          h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaMessageIssuerRequest, BFDescargaEsDescargaInicial, BFDescargaRFC) VALUES (1, 'Solicitud Aceptada', 1, 'AAA010101AAA')");

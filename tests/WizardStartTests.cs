@@ -45,7 +45,6 @@ namespace Programs.Tests
             Assert.True((bool)r["isPuedeInicializar"]);
             h.Sql("Default", "UPDATE Usuario SET UsuarioEstatus = 1 WHERE UsuarioId = 7");
             h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
-            h.Sql("Default", "INSERT INTO SDTFinalWizard (WizardId, Mb_epr_cod) VALUES (42, 'ABC')");
             h.Sql("Default", "INSERT INTO GrupoEmpresarial (Mb_Epr_cod, RazonSocialID, RazonSocialStatus, RazonSocialRFC) VALUES ('ABC', 5, 'ACTIVO', 'AAA010101AAA')");
             h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialID, Mb_Epr_cod) VALUES (42, 1, 5, 'ABC')");
             h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaRFC, BFDescargaEstatusReceivedReque) VALUES (1, 'AAA010101AAA', 2)");
@@ -74,7 +73,7 @@ namespace Programs.Tests
             h.AddUser(7, "ana", "s3creta", "ABC");
             var sesion = h.Login("ana", "s3creta");
             h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
-            h.Sql("Default", "INSERT INTO WizardDatoGral (WizardId, WizardDatoGralId) VALUES (42, 1)");
+            h.Sql("Default", "INSERT INTO WizardDatosGenerales (WizardId, WizardDatoGralId) VALUES (42, 1)");
             h.Sql("Default", "INSERT INTO RazonSocial (RazonSocialID, RazonSocialRFC) VALUES (5, 'AAA010101AAA')");
             h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialID) VALUES (42, 1, 5)");
             h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaRFC, BFDescargaMessageIssuerRequest) VALUES (1, 'AAA010101AAA', 'Solicitud Aceptada')");
@@ -126,11 +125,10 @@ namespace Programs.Tests
             Seed();
             h.AddUser(7, "ana", "s3creta", "ABC");
             var sesion = h.Login("ana", "s3creta");
-            h.Sql("Default", "INSERT INTO SDTWizardInstancia (WizardId, Mb_Epr_cod) VALUES (42, 'ABC')");
-            h.Sql("Default", "INSERT INTO SDTWizardIDato (WizardId, WizardDepId, WizardDepNombre, WizardDepCod) VALUES (42, 10, 'Ventas', 'V01'), (42, 11, 'Compras', 'C01')");
-            h.Sql("Default", "INSERT INTO SDTWizardIDepto (WizardNivelId, WizardId, WizardNivelCod, WizardNivelDesc, WizardDepId) VALUES (3, 42, 1, 'Direccion', 10), (NULL, 42, 0, NULL, 11)");
-            h.Sql("Default", "INSERT INTO SDTWizardINivel (WizardId, WizardNivelId) VALUES (42, 3)");
-            h.Sql("Default", "INSERT INTO SDTAtsPersona (WizardId, WizardDepId, WizardPersonaAtsClaveEmple) VALUES (42, 10, 'E1'), (42, 10, 'E2'), (42, 10, 'E2'), (42, 11, 'E3')");
+            h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
+            h.Sql("Default", "INSERT INTO WizardNivelOrg (WizardId, WizardNivelId, WizardNivelDesc, WizardNivelCod) VALUES (42, 3, 'Direccion', 1)");
+            h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod, WizardNivelId) VALUES (42, 10, 'Ventas', 'V01', 3), (42, 11, 'Compras', 'C01', NULL)");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaDepId) VALUES (42, 1, 42, 10), (42, 2, 42, 10), (42, 3, 42, 11)");
             var r = h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "1", SubCatalogo = "DEPEMP" });
             Assert.Equal(0, (int)r["Estatus"]);
             var datos = (JArray)r["Col_DatosCatalogo"];
@@ -140,10 +138,8 @@ namespace Programs.Tests
             Assert.Equal(new[] { 1L, 2L }, datos.Select(d => (long)d["CantidadEmpleados"]));
             r = h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "1", SubCatalogo = "DEP" });
             Assert.Equal(new[] { 0L, 0L }, r["Col_DatosCatalogo"].Select(d => (long)d["CantidadEmpleados"]));
-            h.Sql("Default", "INSERT INTO SDTWizardINomina (WizardId, WizardNominaId, RazonSocialID, PeriodicidadPagoId) VALUES (42, 2, 5, 4)");
-            h.Sql("Default", "INSERT INTO SDTWizardNomina (WizardId, WizardNominaId, WizardNominaDesc, WizardNominaCod) VALUES (42, 2, 'Quincenal confianza', 'QC')");
-            h.Sql("Default", "INSERT INTO SDTWizardIRazonSocial (WizardId, RazonSocialID, RazonSocialNombre) VALUES (42, 5, 'Acme SA')");
-            h.Sql("Default", "INSERT INTO SDTWizardPeriodicidadPago (PeriodicidadPagoId, PeriodicidadPagoDesc) VALUES (4, 'Quincenal')");
+            h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc, WizardNominaCod, RazonSocialID, PeriodicidadPagoId) VALUES (42, 2, 'Quincenal confianza', 'QC', 5, 4)");
+            h.Sql("Default", "INSERT INTO RazonSocial (RazonSocialID, Mb_Epr_cod, RazonSocialNombre) VALUES (5, 'ABC', 'Acme SA')");
             var nomina = Assert.Single((JArray)h.Call("CWizardCatalogo", new { SDTSesion = sesion, WizardId = "42", CatalogoId = "5", SubCatalogo = "NOM" })["Col_DatosCatalogo"]);
             Assert.Equal("QC", (string)nomina["CatalogoCod"]);
             Assert.Equal("Acme SA", (string)nomina["RazonSocial"]);

@@ -182,10 +182,11 @@ INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, Vari
   WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'CARPETA_PLANTILLAS');
 
 -- CONFLICT: Mb_Epr_cod and WizardEstado lengths differ (3/14/25), TEXT takes all. WizardUsuarioId joins aspnet_Membership.UserId (a GUID), so TEXT.
+-- MB_Epr_Codigo (042 P00322) is the company code under another generation's name: the same value.
 CREATE TABLE IF NOT EXISTS Wizard (
   WizardId INTEGER PRIMARY KEY AUTOINCREMENT,
   Mb_Epr_cod TEXT COLLATE NOCASE,
-  MB_Epr_Codigo TEXT COLLATE NOCASE,
+  MB_Epr_Codigo TEXT COLLATE NOCASE GENERATED ALWAYS AS (Mb_Epr_cod) VIRTUAL,
   WizardEstado TEXT COLLATE NOCASE,
   WizardUsuarioId TEXT COLLATE NOCASE,
   WizardPersonaId INTEGER,

@@ -14,7 +14,7 @@ namespace Programs.Tests
          h.AddUser(7, "ana", "s3creta", "ABC");
          h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
          h.Sql("Default", "INSERT INTO GrupoEmpresarial (Mb_Epr_cod) VALUES ('ABC')");
-         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, MB_Epr_Codigo, WizardEstado) VALUES (42, 'ABC', 'ABC', 'PEN')");
+         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
          return h.Login("ana", "s3creta");
       }
 

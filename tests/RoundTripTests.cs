@@ -13,7 +13,7 @@ namespace Programs.Tests
          h.AddUser(7, "ana", "s3creta", "ABC");
          h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
          h.Sql("Default", "INSERT INTO GrupoEmpresarial (Mb_Epr_cod) VALUES ('ABC')");
-         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, MB_Epr_Codigo, WizardEstado) VALUES (42, 'ABC', 'ABC', 'PEN')");
+         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
          h.Sql("Default", "INSERT INTO WizardNivelOrg (WizardId, WizardNivelId, WizardNivelDesc, WizardNivelTipo, WizardNivelCod) VALUES (42, 1, 'REGION', 'LUG', 1), (42, 2, 'CORPORATIVO', 'CCO', 1), (42, 3, 'DIRECCION', 'DEP', 1), (42, 4, 'GERENCIA', 'PUE', 1)");
          h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (42, 1, 'Y1234567890')");
          h.Sql("Default", "INSERT INTO WizardLugar (WizardId, WizardLugarId, WizardLugarNombre, WizardLugarCodigo, WizardNivelId, WizardLugarRegPatronal) VALUES (42, 1, 'MATRIZ', 'L01', 1, 'Y1234567890'), (42, 2, 'SUCURSAL', 'L02', 1, 'Y1234567890')");

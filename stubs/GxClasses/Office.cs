@@ -116,18 +116,11 @@ namespace GeneXus.Office
 
       public double Number
       {
-         get
-         {
-            double d;
-            return range != null && range.Value != null && double.TryParse(Convert.ToString(range.Value, System.Globalization.CultureInfo.InvariantCulture),
-               System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) ? d : 0;
-         }
          set { if (range != null) range.Value = value; }
       }
 
       public int Bold
       {
-         get { return range != null && range.Style.Font.Bold ? 1 : 0; }
          set { if (range != null) range.Style.Font.Bold = value != 0; }
       }
    }

@@ -9,12 +9,6 @@ CREATE TABLE IF NOT EXISTS AFILIACIONCODIGOS (
   PRIMARY KEY (CodigoAltaId)
 );
 
-CREATE TABLE IF NOT EXISTS aspnet_Membership (
-  UserId TEXT COLLATE NOCASE NOT NULL,
-  Mb_Epr_cod TEXT COLLATE NOCASE,
-  PRIMARY KEY (UserId)
-);
-
 CREATE TABLE IF NOT EXISTS Auditoria (
   AuditoriaId INTEGER PRIMARY KEY AUTOINCREMENT,
   ModuloId INTEGER,
@@ -180,15 +174,46 @@ INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, Vari
 INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
   SELECT 'CARPETA_PLANTILLAS', 'PrivateTempStorage', 'Carpeta web de las plantillas', ''
   WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'CARPETA_PLANTILLAS');
+-- Login attempts before a user is blocked (028 aelogin).
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'IntentosLogin', '3', 'Intentos de login antes de bloquear al usuario', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'IntentosLogin');
+-- The folder uploaded files are moved into (036, 053 answer UploadFile; 027 and 052 move the files), inside PhysicalPath.
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'UploadFile', 'Archivos/', 'Carpeta de los archivos cargados', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'UploadFile');
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'FWizardRazonSocialArchivo', 'Archivos/', 'Carpeta de los archivos de razones sociales', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'FWizardRazonSocialArchivo');
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'FWizardRegPatronalArchivo', 'Archivos/', 'Carpeta de los archivos de registros patronales', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'FWizardRegPatronalArchivo');
+-- The arguments of the predictive set-up's stored procedures (034): database, server, indicator, origin company, start date.
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'DespliegueInfo_BDOrigenStoreProcedure', 'PredictiveSetup', 'Base de datos de los store procedures', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'DespliegueInfo_BDOrigenStoreProcedure');
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'DespliegueInfo_SerConn', 'localhost', 'Servidor de la conexion', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'DespliegueInfo_SerConn');
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'DespliegueInfo_IndWizard', '1', 'Indicador de wizard', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'DespliegueInfo_IndWizard');
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'DespliegueInfo_Mb_Epr_Cod_Origen', 'MBF', 'Empresa origen', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'DespliegueInfo_Mb_Epr_Cod_Origen');
+INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor, VariablesSistemaDesc, VariablesSistemaTipo)
+  SELECT 'DespliegueInfo_FechaIniGrupoEmp', '2026-01-01', 'Fecha inicial del grupo empresarial', ''
+  WHERE NOT EXISTS (SELECT 1 FROM VariablesSistema WHERE VariablesSistemaClave = 'DespliegueInfo_FechaIniGrupoEmp');
 
--- CONFLICT: Mb_Epr_cod and WizardEstado lengths differ (3/14/25), TEXT takes all. WizardUsuarioId joins aspnet_Membership.UserId (a GUID), so TEXT.
--- MB_Epr_Codigo (042 P00322) is the company code under another generation's name: the same value.
+-- CONFLICT: Mb_Epr_cod and WizardEstado lengths differ (3/14/25), TEXT takes all.
+-- MB_Epr_Codigo (042 P00322) is the company code under another generation's name: the same value. So is WizardUsuarioId
+-- (044 P000Y2 joins it to aspnet_Membership.UserId) for WizardUsuario, the user name 038 writes.
 CREATE TABLE IF NOT EXISTS Wizard (
   WizardId INTEGER PRIMARY KEY AUTOINCREMENT,
   Mb_Epr_cod TEXT COLLATE NOCASE,
   MB_Epr_Codigo TEXT COLLATE NOCASE GENERATED ALWAYS AS (Mb_Epr_cod) VIRTUAL,
   WizardEstado TEXT COLLATE NOCASE,
-  WizardUsuarioId TEXT COLLATE NOCASE,
+  WizardUsuarioId TEXT COLLATE NOCASE GENERATED ALWAYS AS (WizardUsuario) VIRTUAL,
   WizardPersonaId INTEGER,
   WizardFecha TEXT COLLATE NOCASE,
   WizardUsuario TEXT COLLATE NOCASE
@@ -455,6 +480,9 @@ CREATE VIEW IF NOT EXISTS SDTWizardInstancia AS
   SELECT WizardId, Mb_Epr_cod FROM Wizard;
 CREATE VIEW IF NOT EXISTS AFILIACIONWIZARD AS
   SELECT WizardId, Mb_Epr_cod FROM Wizard;
+-- Stands in for the sign-in's membership store (outside this code): each user by name, with its company (044 P000Y2).
+CREATE VIEW IF NOT EXISTS aspnet_Membership AS
+  SELECT UsuarioUsername AS UserId, Mb_epr_cod AS Mb_Epr_cod FROM Usuario;
 -- The company a wizard joins to in 042 (P00322): the company groups 038 welvania and 007 icliente look up by Mb_Epr_cod.
 CREATE VIEW IF NOT EXISTS MB_Empresas AS
   SELECT Mb_Epr_cod FROM GrupoEmpresarial;

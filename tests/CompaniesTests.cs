@@ -13,9 +13,9 @@ namespace Programs.Tests
          h.AddUser(7, "ana", "s3creta", "ABC");
          h.Sql("Default", "UPDATE Usuario SET UsuarioEstatus = 1");
          h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado) VALUES (42, 'ABC', 'PEN')");
-         Directory.CreateDirectory(Path.Combine(h.Folder, "archivos"));
-         string carpeta = Path.Combine(h.Folder, "archivos") + Path.DirectorySeparatorChar;
-         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30'), ('UploadFile', @p1), ('FWizardRazonSocialArchivo', @p1), ('FWizardRegPatronalArchivo', @p1)", carpeta);
+         h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
+         // The shipped folder of uploads (web/Archivos), under this host's physical path.
+         Directory.CreateDirectory(Path.Combine(h.Folder, "web", "Archivos"));
          return h;
       }
 
@@ -39,7 +39,7 @@ namespace Programs.Tests
             var sesion = h.Login("ana", "s3creta");
             var r = h.Call("IWizardRazonSocial", new { SDTSesion = sesion, WizardId = "42", UnaRazonSocial = Razon("AAA010101AAA", "Acme SA") });
             Assert.Equal(0, (int)r["EStatus"]);
-            Assert.EndsWith("archivos" + Path.DirectorySeparatorChar, (string)r["path"]);
+            Assert.Equal("Archivos/", (string)r["path"]);
             r = h.Call("IWizardRazonSocial", new { SDTSesion = sesion, WizardId = "42", UnaRazonSocial = Razon("BBB010101BBB", "Beta SA") });
             Assert.Equal(0, (int)r["EStatus"]);
             Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardRazonSocial WHERE WizardId = 42 AND Mb_Epr_cod = 'ABC'"));
@@ -51,7 +51,8 @@ namespace Programs.Tests
             Assert.Equal("Archivo cargado", (string)h.Call("FWizardRegPatronalArchivo", new { WizardId = "42", WizardRegPatronalId = "1", tipoFile = "SUA", file = Archivo(h, "sua.txt", "sua") })["Mensajes"]);
             Assert.Equal("Archivo cargado", (string)h.Call("FWizardRazonSocialArchivo", new { WizardId = "42", WizardRazonSocialId = "1", tipoFile = "CER", file = Archivo(h, "a.cer", "cer") })["Mensajes"]);
             Assert.Equal("CER", h.Scalar("Default", "SELECT WizardRazonSocialArchivoTipo FROM WizardRazonSocialArchivo WHERE WizardId = 42 AND WizardRazonSocialId = 1"));
-            Assert.True(File.Exists(Path.Combine(h.Folder, "archivos", "sua.txt")));
+            Assert.Equal("Archivos/a.cer", h.Scalar("Default", "SELECT WizardRazonSocialArchivoRuta FROM WizardRazonSocialArchivo"));
+            Assert.True(File.Exists(Path.Combine(h.Folder, "web", "Archivos", "sua.txt")) && File.Exists(Path.Combine(h.Folder, "web", "Archivos", "a.cer")));
 
             r = h.Call("CWizardRegPatronales", new { SDTSesion = sesion, WizardId = "42" });
             Assert.Equal(0, (int)r["EStatus"]);

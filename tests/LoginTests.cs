@@ -34,16 +34,16 @@ namespace Programs.Tests
       }
 
       [Fact]
-      public void A_wrong_password_is_refused_and_counted( )
+      public void A_wrong_password_is_refused_and_counted_and_the_right_one_still_logs_in( )
       {
          using (var h = new TestHost())
          {
             h.AddUser(7, "ana", "s3creta", "ABC");
-            h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('IntentosLogin', '3')");
             var r = h.Call("ELogin", new { UsuarioUsername = "ana", Password = "otra" });
-            Assert.Equal(1, (int)r["estatus"]);
+            Assert.Equal(new object[] { 1, "Error en usuario ó password." }, new object[] { (int)r["estatus"], (string)r["mensaje"] });
             Assert.Equal(1L, h.Scalar("Default", "SELECT UsuarioFallidos FROM Usuario WHERE UsuarioId = 7"));
             Assert.Null(h.Scalar("Default", "SELECT SesionToken FROM Sesion"));
+            h.Login("ana", "s3creta");
          }
       }
 

@@ -6,18 +6,18 @@ namespace Programs.Tests
 {
    public class ReportsTests
    {
-      /// <summary>Wizard 42 of company ABC with two company names, a social-security register with its files, positions, departments, employees and payrolls.</summary>
-      static void FillWizard( TestHost h )
+      /// <summary>Wizard 1, made by EInicializarWizard for company ABC (it adds department 1, SIN DEPARTAMENTO), with two company names, a social-security register with its files, positions, departments, employees and payrolls.</summary>
+      static void FillWizard( TestHost h, JObject sesion )
       {
-         h.Sql("Default", "INSERT INTO aspnet_Membership (UserId, Mb_Epr_cod) VALUES ('u-7', 'ABC')");
-         h.Sql("Default", "INSERT INTO Wizard (WizardId, Mb_Epr_cod, WizardEstado, WizardUsuarioId) VALUES (42, 'ABC', 'PEN', 'u-7')");
-         h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialRFC) VALUES (42, 1, 'AAA010101AAA'), (42, 2, 'BBB010101BBB')");
-         h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (42, 1, 'Y1234567890')");
-         h.Sql("Default", "INSERT INTO WizardRegPatronalArchivo (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId, WizardRegPatronalArchivoTipo) VALUES (42, 1, 1, 'SUA'), (42, 1, 2, 'EMA'), (42, 1, 3, 'EMA')");
-         h.Sql("Default", "INSERT INTO WizardPuesto (WizardId, WizardPuestoId, WizardPuestoNombre) VALUES (42, 1, 'Cajero'), (42, 2, 'Gerente'), (42, 3, 'Chofer')");
-         h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod) VALUES (42, 1, 'Ventas', 'V')");
-         h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaNombre, WizardPersonaDepId) VALUES (42, 1, 42, 'Ana', 1), (42, 2, 42, 'Luis', 1)");
-         h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc) VALUES (42, 1, 'Quincenal')");
+         h.Sql("Default", "INSERT INTO GrupoEmpresarial (Mb_Epr_cod, GrupoEmpresarialNombre) VALUES ('ABC', 'Grupo ABC')");
+         Assert.Equal(0, (int)h.Call("EInicializarWizard", new { SDTSesion = sesion, Mb_Epr_cod = "ABC", Username = "ana" })["estatus"]);
+         h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialRFC) VALUES (1, 1, 'AAA010101AAA'), (1, 2, 'BBB010101BBB')");
+         h.Sql("Default", "INSERT INTO WizardRegPatronal (WizardId, WizardRegPatronalId, WizardRegPatronalCod) VALUES (1, 1, 'Y1234567890')");
+         h.Sql("Default", "INSERT INTO WizardRegPatronalArchivo (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId, WizardRegPatronalArchivoTipo) VALUES (1, 1, 1, 'SUA'), (1, 1, 2, 'EMA'), (1, 1, 3, 'EMA')");
+         h.Sql("Default", "INSERT INTO WizardPuesto (WizardId, WizardPuestoId, WizardPuestoNombre) VALUES (1, 1, 'Cajero'), (1, 2, 'Gerente'), (1, 3, 'Chofer')");
+         h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod) VALUES (1, 2, 'Ventas', 'V')");
+         h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaNombre, WizardPersonaDepId) VALUES (1, 1, 1, 'Ana', 2), (1, 2, 1, 'Luis', 2)");
+         h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc) VALUES (1, 1, 'Quincenal')");
          h.Sql("Default", "INSERT INTO RazonSocial (Mb_Epr_cod, RazonSocialRFC) VALUES ('ABC', 'AAA010101AAA')");
          h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaMessageIssuerRequest, BFDescargaEsDescargaInicial, BFDescargaRFC) VALUES (1, 'Solicitud Aceptada', 1, 'AAA010101AAA')");
       }
@@ -29,17 +29,17 @@ namespace Programs.Tests
          {
             h.AddUser(7, "ana", "s3creta", "ABC");
             h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('Tsesion', '30')");
-            FillWizard(h);
             var sesion = h.Login("ana", "s3creta");
-            JObject r = h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "42" });
+            FillWizard(h, sesion);
+            JObject r = h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "1" });
             Assert.Equal(0, (int)r["Estatus"]);
             var c = (JObject)r["SDTWizardCifrasControl"];
             Assert.Equal("ABC", (string)c["Mb_Epr_cod"]);
-            Assert.Equal(new[] { 2, 1, 1, 2, 0, 3, 1, 2, 1, 1 }, new[] { (int)c["TotalRazonesSociales"], (int)c["TotalRegistrosPatronales"], (int)c["TotalSUA"], (int)c["TotalEMA"], (int)c["TotalEBA"],
+            Assert.Equal(new[] { 2, 1, 1, 2, 0, 3, 2, 2, 1, 1 }, new[] { (int)c["TotalRazonesSociales"], (int)c["TotalRegistrosPatronales"], (int)c["TotalSUA"], (int)c["TotalEMA"], (int)c["TotalEBA"],
                (int)c["TotalPuestos"], (int)c["TotalDepartamentos"], (int)c["TotalEmpleados"], (int)c["TotalNominas"], (int)c["TotalRazonesSocialesDescargadas"] });
             Assert.Equal(1, (int)h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "99" })["Estatus"]);
             h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DATOS_DEMO', 'SI')");
-            c = (JObject)h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "42" })["SDTWizardCifrasControl"];
+            c = (JObject)h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "1" })["SDTWizardCifrasControl"];
             Assert.Equal(1800, (int)c["TotalEmpleados"]);
             Assert.Equal("DEMO", (string)c["Mb_Epr_cod"]);
          }

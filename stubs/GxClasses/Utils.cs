@@ -199,9 +199,10 @@ namespace GeneXus.Utils
       // A copy onto the file itself leaves it as it is (File.Copy refuses it with a sharing violation).
       public void Copy( string dest ) { string to = Resolve(basePath, dest); if (to != FullName) File.Copy(FullName, to, true); }
 
+      /// <summary>Moves the file; a relative new name resolves as Source does, against the base path.</summary>
       public void Rename( string newName )
       {
-         string to = Resolve(Path.GetDirectoryName(FullName), newName);
+         string to = Resolve(basePath, newName);
          File.Move(FullName, to);
          Source = to;
       }

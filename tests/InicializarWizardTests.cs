@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using GeneXus.Programs.servicios;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -105,6 +107,45 @@ namespace Programs.Tests
             Assert.Equal("1|Juan Perez|1|1|2|3|1|1|BBB020202BB2; 2|Maria L.|1|1|1|2|2|2|AAA010101AA1; 3|Carlos Ruiz|2|2|2|3|1|1|BBB020202BB2", Rows(Personas));
             Assert.Equal("7", Rows("SELECT WizardPersonaNumEmpleado FROM WizardPersona WHERE WizardPersonaId = 1"));
             Assert.Equal("3|2|2|3|9|1", Rows("SELECT (SELECT COUNT(*) FROM WizardDepartamento), (SELECT COUNT(*) FROM WizardPuesto), (SELECT COUNT(*) FROM WizardLugar), (SELECT COUNT(*) FROM WizardNomina), (SELECT COUNT(*) FROM WizardGrupoPago), (SELECT COUNT(*) FROM Wizard)"));
+         }
+      }
+
+      /// <summary>Generates the template of code for wizard 5, writes the row (if any) after its last one, uploads it as it
+      /// was downloaded and answers the per-row results, each of which must be accepted.</summary>
+      static JArray RoundTrip( TestHost h, JObject sesion, string code, params string[] added )
+      {
+         JObject r = h.Call("CWizardPlantillaGenerico", new { SDTSesion = sesion, WizardId = "5", CatalogoId = "0", SubcatalogoId = code });
+         string file = Path.Combine(h.Folder, "web", (string)r["RutaArchivo"]);
+         if (added.Length > 0)
+            Wizard.Put(file, Wizard.Read(file).Length + 1, added);
+         var res = (JArray)h.Call("EWizardPersonalizaGenerico", new { SDTSesion = sesion, WizardId = "5", CatalogoId = "1", SubcatalogoId = code, RutaArchivo = (string)r["RutaArchivo"] })["col_ResultadoProcesamiento"];
+         Assert.NotEmpty(res);
+         Assert.All(res, x => Assert.True((bool)x["ResultadoIsOk"], (string)x["ResultadoMensajes"]));
+         return res;
+      }
+
+      [Fact]
+      public void The_unchanged_employee_union_template_finds_the_union_Sin_Descripcion_by_its_upper_cased_name( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Company(h);
+            Assert.Equal(0, (int)h.Call("EInicializarWizard", new { SDTSesion = sesion, Mb_Epr_cod = "ABC", Username = "ana" })["estatus"]);
+            RoundTrip(h, sesion, "SINEMP");
+            Assert.Equal("Maria Lopez|Sin Descripción", Rows("SELECT p.WizardPersonaNombre, s.WizardSindicatoDesc FROM WizardPersona p JOIN WizardSindicato s ON s.WizardId = 5 AND s.WizardSindicatoId = p.WizardPersonaSindicatoId WHERE s.WizardSindicatoId = 2"));
+         }
+      }
+
+      [Fact]
+      public void A_union_added_to_the_union_template_takes_the_id_after_the_highest_and_the_others_stay_once( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Company(h);
+            Assert.Equal(0, (int)h.Call("EInicializarWizard", new { SDTSesion = sesion, Mb_Epr_cod = "ABC", Username = "ana" })["estatus"]);
+            var res = RoundTrip(h, sesion, "SIN", "ABC", "7", "SI", "SINDICATO NACIONAL");
+            Assert.Equal(new[] { "1|", "2|", "3| Se agregó el sindicato: SINDICATO NACIONAL" }, res.Select(x => (long)x["ResultadoNuevoId"] + "|" + (string)x["ResultadoMensajes"]));
+            Assert.Equal("1|No Aplica; 2|Sin Descripción; 3|SINDICATO NACIONAL", Rows("SELECT WizardSindicatoId, WizardSindicatoDesc FROM WizardSindicato WHERE WizardId = 5 ORDER BY 1"));
          }
       }
 

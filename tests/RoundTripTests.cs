@@ -37,7 +37,6 @@ namespace Programs.Tests
 
       // Catalogue codes add a third entry (NOM: a new combination of company, frequency, shift and union flag, which is what identifies a payroll).
       // Employee codes list every employee, so their row rewrites employee 2's row. check is "column FROM table" of wizard 42, in row order.
-      // SIN takes the next id after the LOWEST stored one (039's P003O4 reads ascending and stops at the first row): the union ids leave a gap for it.
       [Theory]
       [InlineData("LUG", "ABC|L03|Y1234567890|PLANTA|1|REGION", "WizardLugarCodigo FROM WizardLugar", "L01,L02,L03")]
       [InlineData("LUGEMP", "ABC|BBBB800101AB2|BETO RUIZ|L02|Y1234567890", "WizardPersonaLugarId FROM WizardPersona", "1,2")]

@@ -371,12 +371,10 @@ namespace GeneXus.Programs.servicios {
          {
             A18WizardId = P003O4_A18WizardId[0];
             A209WizardSindicatoId = P003O4_A209WizardSindicatoId[0];
-            // P003O4 is ordered by WizardSindicatoId ascending and the loop breaks after one row,
-            // so AV58 holds the first id returned. With no rows for the wizard, AV58 keeps the
-            // value it already had.
+            // P003O4 is ordered by WizardSindicatoId ascending, so AV58 ends on the highest id.
+            // With no rows for the wizard, AV58 keeps the value it already had.
             AV58WizardSindicatoId = A209WizardSindicatoId;
-            /* Exit For each command. Update data (if necessary), close cursors & exit. */
-            if (true) break;
+            pr_default.readNext(2);
          }
          pr_default.close(2);
          // Only rows still marked Resultadoisok are written. Rows that failed validation keep

@@ -46,6 +46,27 @@ namespace GeneXus.Data
       object Db { get; }
    }
 
+   /// <summary>Text compares as in SQL Server's default collation: SQLite's UPPER, LOWER and NOCASE fold only the ASCII
+   /// letters, these fold every letter, and NOCASE still tells accents apart. Mono.Data.Sqlite binds each SqliteFunction
+   /// type that carries this attribute to every connection it opens.</summary>
+   [SqliteFunction(Name = "UPPER", Arguments = 1, FuncType = FunctionType.Scalar)]
+   public class SqlUpper : SqliteFunction
+   {
+      public override object Invoke( object[] args ) { return args[0] is string ? ((string)args[0]).ToUpperInvariant() : args[0]; }
+   }
+
+   [SqliteFunction(Name = "LOWER", Arguments = 1, FuncType = FunctionType.Scalar)]
+   public class SqlLower : SqliteFunction
+   {
+      public override object Invoke( object[] args ) { return args[0] is string ? ((string)args[0]).ToLowerInvariant() : args[0]; }
+   }
+
+   [SqliteFunction(Name = "NOCASE", FuncType = FunctionType.Collation)]
+   public class SqlNoCase : SqliteFunction
+   {
+      public override int Compare( string x, string y ) { return string.CompareOrdinal(x.ToLowerInvariant(), y.ToLowerInvariant()); }
+   }
+
    /// <summary>One data store of one context: a connection to its SQLite file, with a transaction opened on first use.</summary>
    public class GxDataStore : IDataStoreInfo
    {

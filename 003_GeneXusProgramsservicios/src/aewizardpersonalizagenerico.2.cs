@@ -112,6 +112,7 @@ namespace GeneXus.Programs.servicios {
          AV47Estatus = 0;
          AV22Mensajes = "";
          AV21IsSesionOK = false;
+         AV52NuevaRuta = AV24RutaArchivo;
          // The path is trimmed and lowercased before the search. The value it searches for is the
          // text the message resource gives for key "privatetempstorage".
          if ( StringUtil.StringSearch( StringUtil.Lower( StringUtil.Trim( AV24RutaArchivo)), ((String)(context.GetMessage( "privatetempstorage", ""))), 1) > 0 )

@@ -110,7 +110,8 @@ namespace GeneXus.Programs.servicios {
       {
          AV12EStatus = 0;
          AV13Mensajes = "";
-         AV14IsSesionOK = true;
+         /* Execute user subroutine: 'SEGURIDAD' */
+         S111 ();
          if ( ! AV14IsSesionOK )
          {
          }
@@ -135,14 +136,14 @@ namespace GeneXus.Programs.servicios {
                   A104RazonSocialRFC = P004M3_A104RazonSocialRFC[0];
                   AV11SDTWizardExtraccionDatos.gxTpr_Razonsocialtotalingresadas = (short)(AV11SDTWizardExtraccionDatos.gxTpr_Razonsocialtotalingresadas+1);
                   AV15Col_RazonSocialRFC.Add(A104RazonSocialRFC, 0);
+                  AV16isExisteKEY = false;
+                  AV17isExisteCER = false;
                   /* Using cursor P004M4 */
                   pr_default.execute(2, new Object[] {A18WizardId, A35WizardRazonSocialId});
                   while ( (pr_default.getStatus(2) != 101) )
                   {
                      A690WizardRazonSocialArchivoTipo = P004M4_A690WizardRazonSocialArchivoTipo[0];
                      A682WizardRazonSocialArchivoId = P004M4_A682WizardRazonSocialArchivoId[0];
-                     AV16isExisteKEY = false;
-                     AV17isExisteCER = false;
                      if ( StringUtil.StrCmp(A690WizardRazonSocialArchivoTipo, context.GetMessage( "KEY", "")) == 0 )
                      {
                         AV16isExisteKEY = true;
@@ -151,10 +152,13 @@ namespace GeneXus.Programs.servicios {
                      {
                         AV17isExisteCER = true;
                      }
-                     AV11SDTWizardExtraccionDatos.gxTpr_Razonsocialtotalfiel = (short)(AV11SDTWizardExtraccionDatos.gxTpr_Razonsocialtotalfiel+1);
                      pr_default.readNext(2);
                   }
                   pr_default.close(2);
+                  if ( AV16isExisteKEY && AV17isExisteCER )
+                  {
+                     AV11SDTWizardExtraccionDatos.gxTpr_Razonsocialtotalfiel = (short)(AV11SDTWizardExtraccionDatos.gxTpr_Razonsocialtotalfiel+1);
+                  }
                   pr_default.readNext(1);
                }
                pr_default.close(1);

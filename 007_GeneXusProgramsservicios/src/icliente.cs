@@ -155,8 +155,8 @@ namespace GeneXus.Programs.servicios
          }
          pr_default.close(0);
          S111 ();
-         // An invalid session ends the call after cleanup, leaving AV14Estatus at 0 with the
-         // "Sesion Inválida" message, not the status 1 used by the later error paths.
+         // An invalid session ends the call after cleanup, with AV14Estatus at 1 and the
+         // "Sesion Inválida" message, as in the later error paths.
          if ( returnInSub )
          {
             cleanup();
@@ -358,6 +358,7 @@ namespace GeneXus.Programs.servicios
          {
             AV24IsSesionOK = false;
             AV15Mensaje = context.GetMessage( "Sesion Inválida", "");
+            AV14Estatus = 1 ;
             returnInSub = true;
             if (true) return;
          }

@@ -269,9 +269,12 @@ namespace GeneXus.Programs.servicios {
                if (true) return;
             }
          }
-         // This line also runs after the "not found" branches, so their text is replaced here,
-         // while status keeps the value 1 set there.
-         AV22Mensajes = context.GetMessage( "Se generó la planilla de prestaciones en ", "") + AV37FileName;
+         // This line runs only while status is 0, so the text set by the "not found" branches
+         // is kept together with their status 1.
+         if ( AV26Status == 0 )
+         {
+            AV22Mensajes = context.GetMessage( "Se generó la planilla de prestaciones en ", "") + AV37FileName;
+         }
          cleanup();
       }
 

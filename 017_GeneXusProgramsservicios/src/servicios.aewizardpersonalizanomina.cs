@@ -131,8 +131,8 @@ namespace GeneXus.Programs.servicios {
       }
 
       /// <summary>
-      /// Runs the whole import in a fixed order: session check, open the sheet, read and validate
-      /// the rows, write the records, and only then check that the wizard exists. Every early exit
+      /// Runs the whole import in a fixed order: session check, open the sheet, check that the
+      /// wizard exists, read and validate the rows, and only then write the records. Every early exit
       /// goes through cleanup(), which commits and closes.
       /// </summary>
       private void executePrivate( )
@@ -165,12 +165,6 @@ namespace GeneXus.Programs.servicios {
                this.cleanup();
                if (true) return;
             }
-            S111( ) ;
-            if ( returnInSub )
-            {
-               this.cleanup();
-               if (true) return;
-            }
             // The loop records only that at least one Wizard row matches WizardId, then stops
             // after the first row. A zero flag means status 1 and a "not found" message.
             AV58GXLvl23 = 0;
@@ -184,12 +178,18 @@ namespace GeneXus.Programs.servicios {
                if (true) break;
             }
             pr_default.close(0);
-            // This check runs after S111, so by this point any rows that passed validation have
-            // already been written and committed under this WizardId.
+            // This check runs before S111, so no row is read or written under a WizardId that
+            // does not exist.
             if ( AV58GXLvl23 == 0 )
             {
                AV44Status = 1 ;
                AV38Mensajes = context.GetMessage( "No se encontró el Wizard para impactar las nóminas", "");
+               this.cleanup();
+               if (true) return;
+            }
+            S111( ) ;
+            if ( returnInSub )
+            {
                this.cleanup();
                if (true) return;
             }
@@ -498,13 +498,13 @@ namespace GeneXus.Programs.servicios {
                      if ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Upper( A138WizardNominaDesc)), AV25Dato_NominaDesc) != 0 )
                      {
                         AV46unResultado.gxTpr_Resultadomensajes = AV46unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se actualizó la descripción de Nómina : ", "") + StringUtil.Trim( A138WizardNominaDesc) + context.GetMessage( " por ", "") + StringUtil.Trim( AV25Dato_NominaDesc);
-                        A137WizardNominaCod = AV24Dato_NominaCod;
+                        A138WizardNominaDesc = AV25Dato_NominaDesc;
                      }
                      // The result reports the id of the record that matched. If several records
                      // match, the cursor visits each one and the last id seen is the one kept.
                      AV46unResultado.gxTpr_Resultadonuevoid = A22WizardNominaId;
                      /* Using cursor P002X5 */
-                     pr_default.execute(3, new Object[] {A137WizardNominaCod, A18WizardId, A22WizardNominaId});
+                     pr_default.execute(3, new Object[] {A137WizardNominaCod, A138WizardNominaDesc, A18WizardId, A22WizardNominaId});
                      pr_default.close(3);
                      dsDefault.SmartCacheProvider.SetUpdated("WizardNomina") ;
                      pr_default.readNext(2);
@@ -536,20 +536,23 @@ namespace GeneXus.Programs.servicios {
                      pr_default.execute(4, new Object[] {A18WizardId, A22WizardNominaId, A137WizardNominaCod, A138WizardNominaDesc, n11RazonSocialID, A11RazonSocialID, A139WizardNominaPeriodicidad, n10PeriodicidadPagoId, A10PeriodicidadPagoId, A151WizardNominaSindicalizado, n197TipoJornadaId, A197TipoJornadaId});
                      pr_default.close(4);
                      dsDefault.SmartCacheProvider.SetUpdated("WizardNomina") ;
-                     // Status 1 on the insert cursor sets the context error and message. The row's
-                     // result still reports it as added.
+                     // Status 1 on the insert cursor sets the context error and message. The row is
+                     // then marked failed and the import status becomes 1.
                      if ( (pr_default.getStatus(4) == 1) )
                      {
                         context.Gx_err = 1;
                         Gx_emsg = context.GetMessage( "GXM_noupdate", "");
+                        AV44Status = 1;
+                        AV46unResultado.gxTpr_Resultadoisok = false;
+                        AV46unResultado.gxTpr_Resultadomensajes = AV46unResultado.gxTpr_Resultadomensajes + " " + Gx_emsg;
                      }
                      else
                      {
                         context.Gx_err = 0;
                         Gx_emsg = "";
+                        AV46unResultado.gxTpr_Resultadonuevoid = AV48WizardNominaId;
+                        AV46unResultado.gxTpr_Resultadomensajes = AV46unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó la nómina: ", "") + StringUtil.Trim( AV25Dato_NominaDesc);
                      }
-                     AV46unResultado.gxTpr_Resultadonuevoid = AV48WizardNominaId;
-                     AV46unResultado.gxTpr_Resultadomensajes = AV46unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó la nómina: ", "") + StringUtil.Trim( AV25Dato_NominaDesc);
                   }
                }
             }
@@ -1064,6 +1067,7 @@ namespace GeneXus.Programs.servicios {
      Object[] prmP002X5;
      prmP002X5 = new Object[] {
      new ParDef("A137WizardNominaCod",GXType.NChar,20,0) ,
+     new ParDef("A138WizardNominaDesc",GXType.NVarChar,100,0) ,
      new ParDef("A18WizardId",GXType.Int64,10,0) ,
      new ParDef("A22WizardNominaId",GXType.Int64,10,0)
      };
@@ -1085,7 +1089,7 @@ namespace GeneXus.Programs.servicios {
          new CursorDef("P002X2", "SELECT [WizardId] FROM [Wizard] WITH (UPDLOCK) WHERE [WizardId] = @AV47WizardId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002X2,1, GxCacheFrequency.OFF ,true,false )
         ,new CursorDef("P002X3", "SELECT TOP 1 [WizardId], [WizardNominaId] FROM [WizardNomina] WITH (UPDLOCK) WHERE [WizardId] = @AV47WizardId ORDER BY [WizardNominaId] DESC ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002X3,1, GxCacheFrequency.OFF ,true,false )
         ,new CursorDef("P002X4", "SELECT [WizardNominaSindicalizado], [TipoJornadaId], [PeriodicidadPagoId], [RazonSocialID], [WizardId], [WizardNominaCod], [WizardNominaDesc], [WizardNominaId] FROM [WizardNomina] WITH (UPDLOCK) WHERE ([WizardId] = @AV47WizardId) AND ([RazonSocialID] = @AV41RazonSocialID) AND ([PeriodicidadPagoId] = @AV40PeriodicidadPagoId) AND ([TipoJornadaId] = @AV45TipoJornadaId) AND ([WizardNominaSindicalizado] = @AV49WizardNominaSindicalizado) ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002X4,100, GxCacheFrequency.OFF ,true,false )
-        ,new CursorDef("P002X5", "UPDATE [WizardNomina] SET [WizardNominaCod]=@A137WizardNominaCod  WHERE [WizardId] = @A18WizardId and [WizardNominaId] = @A22WizardNominaId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP002X5)
+        ,new CursorDef("P002X5", "UPDATE [WizardNomina] SET [WizardNominaCod]=@A137WizardNominaCod, [WizardNominaDesc]=@A138WizardNominaDesc  WHERE [WizardId] = @A18WizardId and [WizardNominaId] = @A22WizardNominaId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP002X5)
         ,new CursorDef("P002X6", "INSERT INTO [WizardNomina] ([WizardId], [WizardNominaId], [WizardNominaCod], [WizardNominaDesc], [RazonSocialID], [WizardNominaPeriodicidad], [PeriodicidadPagoId], [WizardNominaSindicalizado], [TipoJornadaId]) VALUES (@A18WizardId, @A22WizardNominaId, @A137WizardNominaCod, @A138WizardNominaDesc, @A11RazonSocialID, @A139WizardNominaPeriodicidad, @A10PeriodicidadPagoId, @A151WizardNominaSindicalizado, @A197TipoJornadaId)", GxErrorMask.GX_NOMASK|GxErrorMask.GX_MASKLOOPLOCK,prmP002X6)
      };
   }

@@ -110,7 +110,8 @@ namespace GeneXus.Programs.servicios {
          }
          AV11Status = 0 ;
          AV10Mensajes = "" ;
-         AV16IsSesionOK = true;
+         /* Execute user subroutine: 'ISAPIACTIVA' */
+         S111 ();
          if ( AV16IsSesionOK )
          {
             AV15WizardDatoGralId = 0;

@@ -118,8 +118,14 @@ namespace GeneXus.Programs.servicios {
          }
          AV32Estatus = 0 ;
          AV10Mensajes = "" ;
-         AV9IsSesionOK = true ;
          AV34error = 0;
+         /* Execute user subroutine: 'VALIDACIONSESION' */
+         S141 ();
+         if ( returnInSub )
+         {
+            this.cleanup();
+            return;
+         }
          if ( AV9IsSesionOK )
          {
             /* Execute user subroutine: 'VALIDACIONES' */

@@ -236,6 +236,7 @@ public class aelogin : GXProcedure
 				}
 				else
 				{
+					AV23UsuarioFallidos = (short)(AV23UsuarioFallidos+1);
 					AV13SDTLogin.gxTpr_Usuariofallidos = AV23UsuarioFallidos;
 					if ( AV23UsuarioFallidos == AV29intentos - 1 )
 					{
@@ -263,7 +264,7 @@ public class aelogin : GXProcedure
 						}
 					}
 					/* Using cursor P000M8 */
-					pr_default.execute(6, new Object[] {(short)(AV23UsuarioFallidos+1), AV16UsuarioId});
+					pr_default.execute(6, new Object[] {AV23UsuarioFallidos, AV16UsuarioId});
 					pr_default.close(6);
 					dsDefault.SmartCacheProvider.SetUpdated("Usuario") ;
 				}

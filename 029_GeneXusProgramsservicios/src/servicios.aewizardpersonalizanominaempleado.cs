@@ -834,7 +834,7 @@ namespace GeneXus.Programs.servicios {
       /// <summary>
       /// The cursor definitions are built once and kept in a static field shared by all instances.
       /// WizardNomina is joined on both WizardId and WizardNominaId, so an employee whose
-      /// WizardPersonaNominaWizId does not match any group in the wizard is never returned.
+      /// WizardPersonaNominaId does not match any group in the wizard is never returned.
       /// </summary>
       private void cursorDefinitions( )
       {
@@ -869,7 +869,7 @@ namespace GeneXus.Programs.servicios {
             def = new CursorDef[] {
                 new CursorDef("P002U2", "SELECT [WizardId] FROM [Wizard] WITH (NOLOCK) WHERE [WizardId] = @AV47WizardId ORDER BY [WizardId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002U2,100, GxCacheFrequency.OFF ,true,false )
                ,new CursorDef("P002U3", "SELECT T1.[WizardNominaCod], T1.[WizardId], T1.[WizardNominaId] FROM [WizardNomina] T1 WITH (NOLOCK) WHERE (T1.[WizardId] = @AV47WizardId) AND (T1.[WizardNominaCod] = @AV24Dato_NominaCod) ORDER BY T1.[WizardId], T1.[WizardNominaCod] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002U3,100, GxCacheFrequency.OFF ,true,false )
-               ,new CursorDef("P002U4", "SELECT T1.[WizardPersonaNominaWizId], T1.[WizardPersonaRFC], T1.[WizardId], T1.[WizardPersonaNominaId], T2.[WizardNominaDesc], T2.[WizardNominaCod], T1.[WizardPersonaNominaAntCod], T1.[WizardPersonaNominaAntDsc], T1.[WizardPersonaNominaAntFch], T1.[WizardPersonaNominaAntId], T1.[WizardPersonaId] FROM ([WizardPersona] T1 WITH (NOLOCK) INNER JOIN [WizardNomina] T2 WITH (NOLOCK) ON T2.[WizardId] = T1.[WizardId] AND T2.[WizardNominaId] = T1.[WizardPersonaNominaWizId]) WHERE (T1.[WizardId] = @AV47WizardId) AND (T1.[WizardPersonaRFC] = @AV58WizardPersonaRFC) ORDER BY T1.[WizardId], T1.[WizardPersonaRFC] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002U4,100, GxCacheFrequency.OFF ,true,false )
+               ,new CursorDef("P002U4", "SELECT T1.[WizardPersonaNominaWizId], T1.[WizardPersonaRFC], T1.[WizardId], T1.[WizardPersonaNominaId], T2.[WizardNominaDesc], T2.[WizardNominaCod], T1.[WizardPersonaNominaAntCod], T1.[WizardPersonaNominaAntDsc], T1.[WizardPersonaNominaAntFch], T1.[WizardPersonaNominaAntId], T1.[WizardPersonaId] FROM ([WizardPersona] T1 WITH (NOLOCK) INNER JOIN [WizardNomina] T2 WITH (NOLOCK) ON T2.[WizardId] = T1.[WizardId] AND T2.[WizardNominaId] = T1.[WizardPersonaNominaId]) WHERE (T1.[WizardId] = @AV47WizardId) AND (T1.[WizardPersonaRFC] = @AV58WizardPersonaRFC) ORDER BY T1.[WizardId], T1.[WizardPersonaRFC] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002U4,100, GxCacheFrequency.OFF ,true,false )
                ,new CursorDef("P002U5", "UPDATE [WizardPersona] SET [WizardPersonaNominaId]=@WizardPersonaNominaId, [WizardPersonaNominaAntCod]=@WizardPersonaNominaAntCod, [WizardPersonaNominaAntDsc]=@WizardPersonaNominaAntDsc, [WizardPersonaNominaAntFch]=@WizardPersonaNominaAntFch, [WizardPersonaNominaAntId]=@WizardPersonaNominaAntId  WHERE [WizardId] = @WizardId AND [WizardPersonaId] = @WizardPersonaId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002U5)
             };
          }

@@ -281,8 +281,8 @@ this.dsDefault = this.context.GetDataStore("Default");
                   // Marks the table as changed so the smart cache does not serve stale RazonSocial
                   // reads.
                   dsDefault.SmartCacheProvider.SetUpdated("RazonSocial") ;
-                  // Insert failure is only recorded in Gx_err/Gx_emsg here. The status is not
-                  // changed at this point.
+                  // Insert failure is recorded in Gx_err/Gx_emsg here. S131 below turns it into
+                  // status 1.
                   if ( (pr_default.getStatus(3) == 1) )
                   {
                      context.Gx_err = 1;
@@ -292,6 +292,13 @@ this.dsDefault = this.context.GetDataStore("Default");
                   {
                      context.Gx_err = 0;
                      Gx_emsg = "";
+                  }
+                  /* Execute user subroutine: 'MENSAJE.ERROR' */
+                  S131 ();
+                  if ( returnInSub )
+                  {
+                     cleanup();
+                     if (true) return;
                   }
                   // From here on the payload carries the RazonSocialID, whether it was reused or
                   // newly created.

@@ -317,9 +317,12 @@ namespace GeneXus.Programs.servicios
                if (true) return;
             }
          }
-         // This point is reached only after the session check passed. The message here overwrites
-         // any earlier one.
-         AV22Mensajes = context.GetMessage( "Se generó la planilla de datos de sueldos en ", "") + AV37FileName;
+         // This point is reached only after the session check passed. The message here is set
+         // only when no earlier error was reported.
+         if ( AV26Status == 0 )
+         {
+            AV22Mensajes = context.GetMessage( "Se generó la planilla de datos de sueldos en ", "") + AV37FileName;
+         }
          cleanup();
       }
 

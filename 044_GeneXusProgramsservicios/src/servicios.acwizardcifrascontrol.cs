@@ -216,10 +216,6 @@ namespace GeneXus.Programs.servicios {
                   {
                      AV14SDTWizardCifrasControl.gxTpr_Totalempleadossindepto = (short)(AV14SDTWizardCifrasControl.gxTpr_Totalempleadossindepto+1);
                   }
-                  if ( ( AV14SDTWizardCifrasControl.gxTpr_Totalempleados > 0 ) && ( AV14SDTWizardCifrasControl.gxTpr_Totalempleadossindepto > 0 ) )
-                  {
-                     AV14SDTWizardCifrasControl.gxTpr_Totalempleadossindepto = (short)(AV14SDTWizardCifrasControl.gxTpr_Totalempleadossindepto/ (decimal)(AV14SDTWizardCifrasControl.gxTpr_Totalempleados));
-                  }
                   pr_default.readNext(6);
                }
                pr_default.close(6);

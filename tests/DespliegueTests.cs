@@ -109,7 +109,7 @@ namespace Programs.Tests
             Assert.Equal(0, (int)r["Estatus"]);
             ExcelWorksheet s = Report(h, (string)r["linkReporte"]);
             Assert.Equal(new object[] { "id", "NumeroDeEmpleado", "numEmpValido" }, new[] { s.Cells[3, 1].Value, s.Cells[3, 4].Value, s.Cells[3, 75].Value });
-            Assert.Equal(new object[] { 2d, "ABC", "0001", "Ana Lopez", "LOAA800101AAA", "CDMX", "P02", 1d }, new[] { s.Cells[4, 1].Value, s.Cells[4, 3].Value, s.Cells[4, 4].Value, s.Cells[4, 5].Value, s.Cells[4, 13].Value, s.Cells[4, 18].Value, s.Cells[4, 39].Value, s.Cells[4, 74].Value });
+            Assert.Equal(new object[] { 2d, "ABC", "0001", "Ana Lopez", "LOAA800101AAA", "CDMX", "P02", 1d }, new[] { s.Cells[4, 1].Value, s.Cells[4, 3].Value, s.Cells[4, 4].Value, s.Cells[4, 5].Value, s.Cells[4, 13].Value, s.Cells[4, 18].Value, s.Cells[4, 38].Value, s.Cells[4, 74].Value });
             Assert.Equal("0002", s.Cells[5, 4].Value);
             Assert.Null(s.Cells[6, 4].Value);
             sesion["SesionToken"] = "inventado";

@@ -382,7 +382,7 @@ namespace GeneXus.Programs.servicios {
                AV15ExcelDocument.get_Cells(AV34Fila, 3, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_mb_epr_cod;
                AV15ExcelDocument.get_Cells(AV34Fila, 4, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_numerodeempleado;
                AV15ExcelDocument.get_Cells(AV34Fila, 5, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_nombreemp;
-               // Columns 6 to 8, 36, 37, 45, 47 to 49, 55 to 57 and 60 get headers but no data
+               // Columns 6 to 8, 37, 39, 45, 47 to 49, 54, 56, 57 and 60 get headers but no data
                // here, so they stay blank in every data row. The column numbers must keep matching
                // the header row above when either one is edited.
                AV15ExcelDocument.get_Cells(AV34Fila, 9, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_fechadenacimiento;
@@ -412,8 +412,8 @@ namespace GeneXus.Programs.servicios {
                AV15ExcelDocument.get_Cells(AV34Fila, 33, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_sucursalbanco;
                AV15ExcelDocument.get_Cells(AV34Fila, 34, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_telefono;
                AV15ExcelDocument.get_Cells(AV34Fila, 35, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_contrato;
-               AV15ExcelDocument.get_Cells(AV34Fila, 38, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapnivpuesto;
-               AV15ExcelDocument.get_Cells(AV34Fila, 39, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creappuesto;
+               AV15ExcelDocument.get_Cells(AV34Fila, 36, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapnivpuesto;
+               AV15ExcelDocument.get_Cells(AV34Fila, 38, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creappuesto;
                AV15ExcelDocument.get_Cells(AV34Fila, 40, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapcompany;
                AV15ExcelDocument.get_Cells(AV34Fila, 41, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapnivcc;
                AV15ExcelDocument.get_Cells(AV34Fila, 42, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapcc;
@@ -424,7 +424,7 @@ namespace GeneXus.Programs.servicios {
                AV15ExcelDocument.get_Cells(AV34Fila, 51, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapreppuesto;
                AV15ExcelDocument.get_Cells(AV34Fila, 52, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creaprepplaza;
                AV15ExcelDocument.get_Cells(AV34Fila, 53, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapregpat;
-               AV15ExcelDocument.get_Cells(AV34Fila, 54, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapsindicato;
+               AV15ExcelDocument.get_Cells(AV34Fila, 55, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapsindicato;
                AV15ExcelDocument.get_Cells(AV34Fila, 58, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creaptippla;
                AV15ExcelDocument.get_Cells(AV34Fila, 59, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creapgpopago;
                AV15ExcelDocument.get_Cells(AV34Fila, 61, 1, 1).Text = AV30SDT_LYOUT_EMPItem.gxTpr_Lyout_emp_creaptiponomina;
@@ -524,6 +524,8 @@ namespace GeneXus.Programs.servicios {
             // as meaning that no report exists.
             AV18Filename = "";
             AV13ErrorMessage = AV15ExcelDocument.ErrDescription;
+            AV14Estatus = 1 ;
+            AV23Mensajes = AV13ErrorMessage ;
             AV15ExcelDocument.Close();
             returnInSub = true;
             if (true) return;

@@ -671,6 +671,8 @@ namespace GeneXus.Programs.servicios {
          {
             AV28Filename = "";
             AV33ErrorMessage = AV26ExcelDocument.ErrDescription;
+            AV78Estatus = 1 ;
+            AV11Mensajes = AV33ErrorMessage ;
             AV26ExcelDocument.Close();
             returnInSub = true;
             if (true) return;

@@ -137,6 +137,11 @@ namespace GeneXus.Programs.servicios {
 					AV8archivo.Rename(AV14path);
 					S121 ();
 					if (returnInSub) return;
+					if ( context.Gx_err != 0 )
+					{
+						AV13Mensajes = context.GetMessage( "No se logro grabar el archivo", "");
+						return;
+					}
 					AV13Mensajes = context.GetMessage( "Archivo cargado", "");
 				}
 				else

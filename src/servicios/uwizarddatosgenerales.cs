@@ -63,8 +63,8 @@ namespace GeneXus.Programs.servicios {
       {
          AV11Status = 0 ;
          AV10Mensajes = "" ;
-         /* Same checks as aiwizarddatosgenerales: its session check is not run either. */
-         AV16IsSesionOK = true;
+         /* Execute user subroutine: 'ISAPIACTIVA' */
+         S111 ();
          if ( AV16IsSesionOK )
          {
             AV15WizardDatoGralId = 0;
@@ -120,6 +120,24 @@ namespace GeneXus.Programs.servicios {
          cleanup();
       }
 
+      protected void S111( )
+      {
+         /* 'ISAPIACTIVA' Routine */
+         returnInSub = false;
+         AV18ModuloId = 1;
+         new GeneXus.Programs.seguridad.esesionservicios(context ).execute( AV17SDTSesion, AV18ModuloId, AV22Pgmname, out  AV11Status, out  AV10Mensajes) ;
+         if ( AV11Status == 0 )
+         {
+            AV16IsSesionOK = true;
+         }
+         else
+         {
+            AV16IsSesionOK = false;
+            returnInSub = true;
+            if (true) return;
+         }
+      }
+
       public override void cleanup( )
       {
          context.CommitDataStores( "servicios.uwizarddatosgenerales", pr_default);
@@ -146,6 +164,7 @@ namespace GeneXus.Programs.servicios {
          A132WizardCodigoAlta = "";
          A152WizardCliente = "";
          Gx_emsg = "";
+         AV22Pgmname = "Servicios.AUWizardDatosGenerales";
          pr_default = new DataStoreProvider(context, new uwizarddatosgenerales__default(),
             new Object[][] {
                 new Object[] {
@@ -159,13 +178,16 @@ namespace GeneXus.Programs.servicios {
       }
 
       private short AV11Status ;
+      private short AV18ModuloId ;
       private short A102WizardCantidadEmpleados ;
       private long AV13WizardId ;
       private long AV15WizardDatoGralId ;
       private long A18WizardId ;
       private long A38WizardDatoGralId ;
       private String Gx_emsg ;
+      private String AV22Pgmname ;
       private bool AV16IsSesionOK ;
+      private bool returnInSub ;
       private String AV10Mensajes ;
       private String A131WizardLiderNombre ;
       private String A100WizardLiderEmail ;

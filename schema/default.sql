@@ -227,11 +227,6 @@ CREATE TABLE IF NOT EXISTS Wizard_Nivel (
   PRIMARY KEY (WizardNivelId)
 );
 
-CREATE TABLE IF NOT EXISTS WizardAcciones1 (
-  WizardId INTEGER NOT NULL,
-  PRIMARY KEY (WizardId)
-);
-
 CREATE TABLE IF NOT EXISTS WizardCentroCostos (
   WizardId INTEGER NOT NULL,
   WizardCentroCostoId INTEGER NOT NULL,
@@ -473,9 +468,12 @@ CREATE VIEW IF NOT EXISTS WizardVacacionAntiguedad AS
 
 -- The same entities under the names of other generations of helpers, as views over the tables the program writes.
 -- A wizard instance (018 pvalidawizardempresausuario reads SDTFinalWizard, 006 acwizardcatalogo SDTWizardInstancia;
--- 038 wizardinicializartablas writes Wizard). AFILIACIONWIZARD is the same, no helper in the build reads it any more.
+-- 010 aewizardpersonalizavacaciones checks WizardAcciones1; 038 wizardinicializartablas writes Wizard).
+-- AFILIACIONWIZARD is the same, no helper in the build reads it any more.
 CREATE VIEW IF NOT EXISTS SDTFinalWizard AS
   SELECT WizardId, Mb_Epr_cod FROM Wizard;
+CREATE VIEW IF NOT EXISTS WizardAcciones1 AS
+  SELECT WizardId FROM Wizard;
 CREATE VIEW IF NOT EXISTS SDTWizardInstancia AS
   SELECT WizardId, Mb_Epr_cod FROM Wizard;
 CREATE VIEW IF NOT EXISTS AFILIACIONWIZARD AS

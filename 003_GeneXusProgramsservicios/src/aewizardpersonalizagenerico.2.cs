@@ -198,8 +198,8 @@ namespace GeneXus.Programs.servicios {
          {
             new GeneXus.Programs.servicios.ewizardpersonalizadatosempleado(context ).execute(  AV25SDTSesion,  AV30WizardId,  AV52NuevaRuta, out  AV9col_ResultadoProcesamiento, out  AV47Estatus, out  AV22Mensajes) ;
          }
-         // The loader's status and message are copied first, but the result check below always
-         // overwrites both.
+         // The loader's status and message are copied first. The result check below overwrites
+         // both, except that a loader that refused the load keeps its status 1 and message.
          AV53pEstatus = AV47Estatus;
          AV54pMensajes = AV22Mensajes;
          AV55isHayErrorProcesamiento = false;
@@ -217,12 +217,15 @@ namespace GeneXus.Programs.servicios {
             }
             AV58GXV1 = (int)(AV58GXV1+1);
          }
-         // An empty collection counts as success, because no row can fail. Status is 0 for success
-         // and 1 when any row failed.
+         // An empty collection counts as success when the loader answered 0. Status is 0 for
+         // success and 1 when any row failed.
          if ( ! AV55isHayErrorProcesamiento )
          {
-            AV54pMensajes = context.GetMessage( "Se cargó la plantilla satisfactoriamente.", "");
-            AV53pEstatus = 0;
+            if ( AV47Estatus == 0 )
+            {
+               AV54pMensajes = context.GetMessage( "Se cargó la plantilla satisfactoriamente.", "");
+               AV53pEstatus = 0;
+            }
          }
          else
          {

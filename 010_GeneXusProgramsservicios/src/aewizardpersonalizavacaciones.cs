@@ -162,16 +162,8 @@ namespace GeneXus.Programs.servicios {
                cleanup();
                if (true) return;
             }
-            /* Execute user subroutine: 'PROCESA' */
-            S111 ();
-            if ( returnInSub )
-            {
-               cleanup();
-               if (true) return;
-            }
-            // This existence check on the wizard runs only after the file has been processed and
-            // saved. A missing wizard therefore overrides the status of an otherwise successful
-            // import, but whatever was already saved is still committed by cleanup.
+            // This existence check on the wizard runs before the file is processed, so a missing
+            // wizard answers status 1 and nothing is saved.
             AV82GXLvl22 = 0;
             /* Using cursor P004U2 */
             pr_default.execute(0, new Object[] {AV28WizardId});
@@ -189,6 +181,13 @@ namespace GeneXus.Programs.servicios {
             {
                AV63Estatus = 1;
                AV22Mensajes = context.GetMessage( "No se encontró el Wizard para impactar Vacaciones", "");
+               cleanup();
+               if (true) return;
+            }
+            /* Execute user subroutine: 'PROCESA' */
+            S111 ();
+            if ( returnInSub )
+            {
                cleanup();
                if (true) return;
             }

@@ -184,14 +184,8 @@ namespace GeneXus.Programs.servicios {
                this.cleanup();
                if (true) return;
             }
-            S111 ();
-            if ( returnInSub )
-            {
-               this.cleanup();
-               if (true) return;
-            }
-            // The wizard lookup runs after the import has already committed. A missing wizard only
-            // sets status 1 and the message afterwards.
+            // The wizard lookup runs before the import, so a missing wizard sets status 1 and the
+            // message and nothing is written.
             AV106GXLvl22 = 0;
             /* Using cursor P003N2 */
             pr_default.execute(0, new Object[] {AV95WizardId});
@@ -207,6 +201,12 @@ namespace GeneXus.Programs.servicios {
             {
                AV87Status = 1 ;
                AV83Mensajes = context.GetMessage( "No se encontró el Wizard para impactar los grupos de pago", "") ;
+               this.cleanup();
+               if (true) return;
+            }
+            S111 ();
+            if ( returnInSub )
+            {
                this.cleanup();
                if (true) return;
             }

@@ -166,16 +166,8 @@ namespace GeneXus.Programs.servicios {
                cleanup();
                if (true) return;
             }
-            /* Execute user subroutine: 'PROCESA LINEAS' */
-            S111 ();
-            if ( returnInSub )
-            {
-               cleanup();
-               if (true) return;
-            }
-            // The wizard existence check runs only after S111, and S131 has already committed its
-            // inserts and updates by then. A missing wizard therefore reports status 1 without
-            // undoing any rows written.
+            // The wizard existence check runs before S111, so a missing wizard reports status 1
+            // and no row is read or written.
             AV65GXLvl22 = 0;
             /* Using cursor P003O2 */
             pr_default.execute(0, new Object[] {AV28WizardId});
@@ -192,6 +184,15 @@ namespace GeneXus.Programs.servicios {
             {
                AV26Status = 1;
                AV22Mensajes = context.GetMessage( "No se encontró el Wizard para impactar los Sindicatos", "");
+               cleanup();
+               if (true) return;
+            }
+            /* Execute user subroutine: 'PROCESA LINEAS' */
+            S111 ();
+            if ( returnInSub )
+            {
+               cleanup();
+               if (true) return;
             }
          }
          cleanup();

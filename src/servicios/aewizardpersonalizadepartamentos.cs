@@ -126,13 +126,6 @@ namespace GeneXus.Programs.servicios {
                cleanup();
                if (true) return;
             }
-            /* Execute user subroutine: S111 */
-            S111 ();
-            if ( returnInSub )
-            {
-               cleanup();
-               if (true) return;
-            }
             AV54GXLvl22 = 0;
             /* Using cursor P006H2 */
             pr_default.execute(0, new Object[] {AV28WizardId});
@@ -148,6 +141,13 @@ namespace GeneXus.Programs.servicios {
             {
                AV26Status = 1;
                AV22Mensajes = context.GetMessage( "No se encontró el Wizard para impactar los departamentos", "");
+               cleanup();
+               if (true) return;
+            }
+            /* Execute user subroutine: S111 */
+            S111 ();
+            if ( returnInSub )
+            {
                cleanup();
                if (true) return;
             }

@@ -573,20 +573,23 @@ namespace GeneXus.Programs.servicios {
                      pr_default.execute(6, new Object[] {A18WizardId, A206WizardGrupoPagoId, A238WizardGrupoPagoDesc, A239WizardGrupoPagoDiasAguinaldo, A237WizardGrupoPagoPorcentajePV, n207WizardVacacionId, A207WizardVacacionId});
                      pr_default.close(6);
                      dsDefault.SmartCacheProvider.SetUpdated("WizardGrupoPago");
-                     // Status 1 on the insert cursor is recorded in Gx_err and Gx_emsg only. The
-                     // row result still reports the group as added.
+                     // Status 1 on the insert cursor is recorded in Gx_err and Gx_emsg, marks the
+                     // row failed and makes the import status 1; only a stored group is reported as added.
                      if ( (pr_default.getStatus(6) == 1) )
                      {
                         context.Gx_err = 1;
                         Gx_emsg = context.GetMessage( "GXM_noupdate", "");
+                        AV87Status = 1;
+                        AV88unResultado.gxTpr_Resultadoisok = false;
+                        AV88unResultado.gxTpr_Resultadomensajes = AV88unResultado.gxTpr_Resultadomensajes + " " + Gx_emsg;
                      }
                      else
                      {
                         context.Gx_err = 0;
                         Gx_emsg = "";
+                        AV88unResultado.gxTpr_Resultadonuevoid = AV93WizardGrupoPagoId;
+                        AV88unResultado.gxTpr_Resultadomensajes = AV88unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó el Grupo de Pago: ", "") + StringUtil.Trim( AV91WizardGrupoPagoDesc);
                      }
-                     AV88unResultado.gxTpr_Resultadonuevoid = AV93WizardGrupoPagoId;
-                     AV88unResultado.gxTpr_Resultadomensajes = AV88unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó el Grupo de Pago: ", "") + StringUtil.Trim( AV91WizardGrupoPagoDesc);
                   }
                }
             }

@@ -448,20 +448,23 @@ namespace GeneXus.Programs.servicios {
                      pr_default.execute(5, new Object[] {A18WizardId, A209WizardSindicatoId, A236WizardSindicatoCod, A242WizardSindicatoDesc});
                      pr_default.close(5);
                      dsDefault.SmartCacheProvider.SetUpdated("WizardSindicato") ;
-                     // The insert's status only sets context.Gx_err and Gx_emsg. The result line
-                     // still reports the union as added.
+                     // A failed insert sets context.Gx_err and Gx_emsg, marks the row failed and
+                     // makes the import status 1; only a stored union is reported as added.
                      if ( (pr_default.getStatus(5) == 1) )
                      {
                         context.Gx_err = 1;
                         Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                        AV26Status = 1;
+                        AV27unResultado.gxTpr_Resultadoisok = false;
+                        AV27unResultado.gxTpr_Resultadomensajes = AV27unResultado.gxTpr_Resultadomensajes + " " + Gx_emsg;
                      }
                      else
                      {
                         context.Gx_err = 0;
                         Gx_emsg = "";
+                        AV27unResultado.gxTpr_Resultadonuevoid = A209WizardSindicatoId;
+                        AV27unResultado.gxTpr_Resultadomensajes = AV27unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó el sindicato: ", "") + StringUtil.Trim( AV57WizardSindicatoDesc);
                      }
-                     AV27unResultado.gxTpr_Resultadonuevoid = A209WizardSindicatoId;
-                     AV27unResultado.gxTpr_Resultadomensajes = AV27unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó el sindicato: ", "") + StringUtil.Trim( AV57WizardSindicatoDesc);
                   }
                }
             }

@@ -378,15 +378,18 @@ namespace GeneXus.Programs.servicios {
                      {
                         context.Gx_err = 1;
                         Gx_emsg = context.GetMessage( "GXM_noupdate", "");
+                        AV26Status = 1;
+                        AV27unResultado.gxTpr_Resultadoisok = false;
+                        AV27unResultado.gxTpr_Resultadomensajes = AV27unResultado.gxTpr_Resultadomensajes + " " + Gx_emsg;
                      }
                      else
                      {
                         context.Gx_err = 0;
                         Gx_emsg = "";
+                        AV27unResultado.gxTpr_Resultadonuevoid = (long)(AV29Id);
+                        AV27unResultado.gxTpr_Resultadomensajes = AV27unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó el puesto: ", "") + StringUtil.Trim( AV30Nombre);
                      }
                      /* End Insert */
-                     AV27unResultado.gxTpr_Resultadonuevoid = (long)(AV29Id);
-                     AV27unResultado.gxTpr_Resultadomensajes = AV27unResultado.gxTpr_Resultadomensajes + context.GetMessage( " Se agregó el puesto: ", "") + StringUtil.Trim( AV30Nombre);
                   }
                }
             }

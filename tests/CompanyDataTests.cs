@@ -29,10 +29,14 @@ namespace Programs.Tests
          using (var h = Company())
          {
             var sesion = h.Login("ana", "s3creta");
+            var falsa = (JObject)sesion.DeepClone();
+            falsa["SesionToken"] = "inventado";
+            Assert.Equal(1, (int)h.Call("IWizardDatosGenerales", new { SDTSesion = falsa, WizardId = "42", UnDatoGeneral = Dato("Eva", 1) })["Status"]);
             var r = h.Call("IWizardDatosGenerales", new { SDTSesion = sesion, WizardId = "42", UnDatoGeneral = Dato("Luis", 50) });
             Assert.Equal(0, (int)r["Status"]);
             r = h.Call("UWizardDatosGenerales", new { SDTSesion = sesion, WizardId = "42", UnDatoGeneral = Dato("Marta", 60) });
             Assert.Equal(0, (int)r["Estatus"]);
+            Assert.Equal(1, (int)h.Call("UWizardDatosGenerales", new { SDTSesion = falsa, WizardId = "42", UnDatoGeneral = Dato("Eva", 1) })["Estatus"]);
             Assert.Equal(1L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardDatosGenerales WHERE WizardId = 42"));
             Assert.Equal("Marta", h.Scalar("Default", "SELECT WizardLiderNombre FROM WizardDatosGenerales WHERE WizardId = 42 AND WizardDatoGralId = 1"));
             Assert.Equal(60L, h.Scalar("Default", "SELECT WizardCantidadEmpleados FROM WizardDatosGenerales WHERE WizardId = 42"));
@@ -80,6 +84,8 @@ namespace Programs.Tests
             r = h.Call("ICliente", new { SDTSesion = sesion, RequestGrupoEmpresarial = pedido });
             Assert.Equal(0, (int)r["Estatus"]);
             Assert.Equal(1L, h.Scalar("DatosExternos", "SELECT COUNT(*) FROM EMPRESA"));
+            sesion["SesionToken"] = "inventado";
+            Assert.Equal(1, (int)h.Call("ICliente", new { SDTSesion = sesion, RequestGrupoEmpresarial = pedido })["Estatus"]);
          }
       }
 

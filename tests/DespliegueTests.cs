@@ -112,6 +112,9 @@ namespace Programs.Tests
             Assert.Equal(new object[] { 2d, "ABC", "0001", "Ana Lopez", "LOAA800101AAA", "CDMX", "P02", 1d }, new[] { s.Cells[4, 1].Value, s.Cells[4, 3].Value, s.Cells[4, 4].Value, s.Cells[4, 5].Value, s.Cells[4, 13].Value, s.Cells[4, 18].Value, s.Cells[4, 38].Value, s.Cells[4, 74].Value });
             Assert.Equal("0002", s.Cells[5, 4].Value);
             Assert.Null(s.Cells[6, 4].Value);
+            File.WriteAllText(Path.Combine(h.Folder, "web", "Plantillas", "Reportes", "ReporteLayOut.xlsx"), "no es un libro");
+            r = h.Call("EWizardDespliegueInformacionLayOutReporte", new { SDTSesion = sesion, WizardId = "42" });
+            Assert.Equal(new object[] { 1, "" }, new object[] { (int)r["Estatus"], (string)r["linkReporte"] });
             sesion["SesionToken"] = "inventado";
             r = h.Call("EWizardDespliegueInformacionLayOutReporte", new { SDTSesion = sesion, WizardId = "42" });
             Assert.Equal(new object[] { 1, "" }, new object[] { (int)r["Estatus"], (string)r["linkReporte"] });

@@ -80,7 +80,7 @@ namespace Programs.Tests
          }
       }
       [Fact]
-      public void Nom_writes_nothing_while_a_row_names_an_unknown_company_and_imports_the_corrected_file( )
+      public void Nom_writes_nothing_for_an_unknown_company_wizard_or_session_and_imports_and_updates_the_corrected_file( )
       {
          using (var h = new TestHost())
          {
@@ -97,6 +97,17 @@ namespace Programs.Tests
             r = Generico(h, sesion, "NOM", Libro(h, "nominas2", buena, new object[] { "GRUPO", "N02", "Quincenal sind", "AAA010101AAA", "Quincenal", "Diurna", "SI" }));
             Assert.Equal(0, (int)r["pEstatus"]);
             Assert.Equal(2L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardNomina WHERE WizardId = 5 AND PeriodicidadPagoId = 4 AND TipoJornadaId = 1 AND RazonSocialID = 1"));
+            r = h.Call("EWizardPersonalizaGenerico", new { SDTSesion = sesion, WizardId = "9", CatalogoId = "1", SubcatalogoId = "NOM", RutaArchivo = Libro(h, "nominas3", buena) });
+            Assert.Equal(new object[] { 1, "No se encontró el Wizard para impactar las nóminas" }, new object[] { (int)r["pEstatus"], (string)r["pMensajes"] });
+            Assert.Equal(0L, h.Scalar("Default", "SELECT COUNT(*) FROM WizardNomina WHERE WizardId = 9"));
+            // A sheet outside the private temporary storage is read where it lies.
+            string fuera = Path.Combine(h.Folder, "nominas4.xlsx");
+            File.Move(Libro(h, "nominas4", new object[] { "GRUPO", "N01", "Quincenal general", "AAA010101AAA", "quincenal", "Diurna", "no" }), fuera);
+            var falsa = (JObject)sesion.DeepClone();
+            falsa["SesionToken"] = "inventado";
+            Assert.Equal(1, (int)Generico(h, falsa, "NOM", fuera)["pEstatus"]);
+            Assert.Equal(0, (int)Generico(h, sesion, "NOM", fuera)["pEstatus"]);
+            Assert.Equal("QUINCENAL GENERAL", h.Scalar("Default", "SELECT WizardNominaDesc FROM WizardNomina WHERE WizardId = 5 AND WizardNominaCod = 'N01'"));
          }
       }
       [Fact]
@@ -149,9 +160,8 @@ namespace Programs.Tests
          using (var h = new TestHost())
          {
             var sesion = Preparar(h);
-            h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaCod, WizardNominaDesc) VALUES (5, 1, 'N01', 'QUINCENAL'), (5, 5, 'N05', 'SEMANAL')");
-            // The import finds an employee through the payroll whose id is the employee's WizardPersonaNominaWizId (its given SQL).
-            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaNominaWizId, WizardPersonaNominaId) VALUES (5, 1, 'PELJ800101AAA', 'JUAN', 5, 5), (5, 2, 'RUMM800101AAA', 'MARIA', 5, 5)");
+            h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaCod, WizardNominaDesc) VALUES (5, 1, 'N01', 'QUINCENAL'), (5, 2, 'N02', 'SEMANAL')");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaNominaWizId, WizardPersonaNominaId) VALUES (5, 1, 'PELJ800101AAA', 'JUAN', 5, 2), (5, 2, 'RUMM800101AAA', 'MARIA', 5, 2)");
             var r = Generico(h, sesion, "NOMEMP", Libro(h, "nominasemp",
                new object[] { "GRUPO", "AAA010101AAA", "PELJ800101AAA", "Juan", "n01", "Quincenal" },
                new object[] { "GRUPO", "AAA010101AAA", "RUMM800101AAA", "Maria", "N99", "Semanal" },
@@ -159,7 +169,7 @@ namespace Programs.Tests
             Assert.Equal(new[] { true, false, false }, Filas(r).Select(f => (bool)f["ResultadoIsOk"]).ToArray());
             Assert.Contains("No se encontró la Nómina con Código:N99", (string)Filas(r)[1]["ResultadoMensajes"]);
             Assert.Contains("No se encontró el empleado con RFC XXXX800101AAA", (string)Filas(r)[2]["ResultadoMensajes"]);
-            Assert.Equal("1:1:N05,2:5:", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || WizardPersonaNominaId || ':' || ifnull(WizardPersonaNominaAntCod, '')) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
+            Assert.Equal("1:1:N02,2:2:", h.Scalar("Default", "SELECT group_concat(WizardPersonaId || ':' || WizardPersonaNominaId || ':' || ifnull(WizardPersonaNominaAntCod, '')) FROM (SELECT * FROM WizardPersona ORDER BY WizardPersonaId)"));
          }
       }
       [Fact]

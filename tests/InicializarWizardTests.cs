@@ -26,7 +26,7 @@ namespace Programs.Tests
             + "('ABC', 'AAA010101AA1', 'LOMA850202CD2', 2, 'LOMA850202MDFPRR02', '22345678901', 'Maria Lopez', '04', '01', 'Si', 'Acme Foods SA', 'Compras', 'Gerente', '2019-01-10', 'Y1234567101'), "
             + "('ABC', 'BBB020202BB2', 'RUCA900303EF3', 1, 'RUCA900303HDFZRR03', '32345678901', 'Carlos Ruiz', '02', '01', 'No', 'Beta Servicios SC', 'Ventas', 'Vendedor', '2021-06-01', 'Z7654321109'), "
             + "('XYZ', 'XXX030303XX3', 'OTRO700707GH7', 9, '', '', 'Otro Grupo', '04', '01', 'No', 'Otra SA', 'Sistemas', 'Analista', '2018-01-01', 'W0000000000')");
-         h.Sql("DatosExternos", "INSERT INTO BFSueldos (BFSueldosRFCReceptor, BFSueldosImporteExento, BFSueldosImporteGravado, BFSueldosNumDiasPagados, BFSueldosFechaFinalPago, BFSueldosRFCEmisor, BFSueldosNumEmpleado) VALUES ('PEGJ800101AB1', 500, 4000, 15, '2023-03-15', 'AAA010101AA1', 1)");
+         h.Sql("DatosExternos", "INSERT INTO BFSueldos (BFSueldosRFCReceptor, BFSueldosImporteExento, BFSueldosImporteGravado, BFSueldosNumDiasPagados, BFSueldosFechaFinalPago, BFSueldosRFCEmisor, BFSueldosNumEmpleado) VALUES ('PEGJ800101AB1', 500, 4000, 15, '2023-03-15', 'AAA010101AA1', 1), ('PEGJ800101AB1', 0, 3000, 15, '2022-03-15', 'AAA010101AA1', 1)");
          return h.Login("ana", "s3creta");
       }
 
@@ -60,7 +60,7 @@ namespace Programs.Tests
             Assert.Equal("2|9|65", Rows("SELECT (SELECT COUNT(*) FROM WizardSindicato), (SELECT COUNT(*) FROM WizardGrupoPago), (SELECT COUNT(*) FROM WizardVacacionesAntiguedad)"));
             Assert.Equal("1|01QUINCENAL|1|4|0; 2|02QUINCENAL|1|4|1; 3|03SEMANAL|2|2|0", Rows("SELECT WizardNominaId, WizardNominaCod, RazonSocialID, PeriodicidadPagoId, WizardNominaSindicalizado FROM WizardNomina WHERE WizardId = 5 ORDER BY 1"));
             Assert.Equal("1|Juan Perez|2|2|1|1|1|2|AAA010101AA1; 2|Maria Lopez|1|1|1|2|2|2|AAA010101AA1; 3|Carlos Ruiz|2|2|2|3|1|1|BBB020202BB2", Rows(Personas));
-            Assert.Equal("300|9000", Rows("SELECT WizardPersonaSueldoImporteDiar, WizardPersonaDatoSueldoMensual FROM WizardPersona WHERE WizardPersonaRFC = 'PEGJ800101AB1'"));
+            Assert.Equal("300|9000|1.0521", Rows("SELECT WizardPersonaSueldoImporteDiar, WizardPersonaDatoSueldoMensual, WizardPersonaDatoFactorInt FROM WizardPersona WHERE WizardPersonaRFC = 'PEGJ800101AB1'"));
          }
       }
 

@@ -43,6 +43,8 @@ namespace Programs.Tests
             Assert.Equal(new object[] { 1, "Error en usuario ó password." }, new object[] { (int)r["estatus"], (string)r["mensaje"] });
             Assert.Equal(1L, h.Scalar("Default", "SELECT UsuarioFallidos FROM Usuario WHERE UsuarioId = 7"));
             Assert.Null(h.Scalar("Default", "SELECT SesionToken FROM Sesion"));
+            r = h.Call("ELogin", new { UsuarioUsername = "ana", Password = "otra" });
+            Assert.Equal("Datos incorrectos. Un intento más fallido y será bloqueado.", (string)r["mensaje"]);
             h.Login("ana", "s3creta");
          }
       }

@@ -16,7 +16,7 @@ namespace Programs.Tests
          h.Sql("Default", "INSERT INTO WizardRegPatronalArchivo (WizardId, WizardRegPatronalId, WizardRegPatronalArchivoId, WizardRegPatronalArchivoTipo) VALUES (1, 1, 1, 'SUA'), (1, 1, 2, 'EMA'), (1, 1, 3, 'EMA')");
          h.Sql("Default", "INSERT INTO WizardPuesto (WizardId, WizardPuestoId, WizardPuestoNombre) VALUES (1, 1, 'Cajero'), (1, 2, 'Gerente'), (1, 3, 'Chofer')");
          h.Sql("Default", "INSERT INTO WizardDepartamento (WizardId, WizardDepId, WizardDepNombre, WizardDepCod) VALUES (1, 2, 'Ventas', 'V')");
-         h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaNombre, WizardPersonaDepId) VALUES (1, 1, 1, 'Ana', 2), (1, 2, 1, 'Luis', 2)");
+         h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaDepWizId, WizardPersonaNombre, WizardPersonaDepId) VALUES (1, 1, 1, 'Ana', 2), (1, 2, 1, 'Luis', 2), (1, 3, 1, 'Rosa', 1)");
          h.Sql("Default", "INSERT INTO WizardNomina (WizardId, WizardNominaId, WizardNominaDesc) VALUES (1, 1, 'Quincenal')");
          h.Sql("Default", "INSERT INTO RazonSocial (Mb_Epr_cod, RazonSocialRFC) VALUES ('ABC', 'AAA010101AAA')");
          h.Sql("Default", "INSERT INTO BFDescarga (BFDescargaId, BFDescargaMessageIssuerRequest, BFDescargaEsDescargaInicial, BFDescargaRFC) VALUES (1, 'Solicitud Aceptada', 1, 'AAA010101AAA')");
@@ -35,8 +35,8 @@ namespace Programs.Tests
             Assert.Equal(0, (int)r["Estatus"]);
             var c = (JObject)r["SDTWizardCifrasControl"];
             Assert.Equal("ABC", (string)c["Mb_Epr_cod"]);
-            Assert.Equal(new[] { 2, 1, 1, 2, 0, 3, 2, 2, 1, 1 }, new[] { (int)c["TotalRazonesSociales"], (int)c["TotalRegistrosPatronales"], (int)c["TotalSUA"], (int)c["TotalEMA"], (int)c["TotalEBA"],
-               (int)c["TotalPuestos"], (int)c["TotalDepartamentos"], (int)c["TotalEmpleados"], (int)c["TotalNominas"], (int)c["TotalRazonesSocialesDescargadas"] });
+            Assert.Equal(new[] { 2, 1, 1, 2, 0, 3, 2, 3, 1, 1, 1 }, new[] { (int)c["TotalRazonesSociales"], (int)c["TotalRegistrosPatronales"], (int)c["TotalSUA"], (int)c["TotalEMA"], (int)c["TotalEBA"],
+               (int)c["TotalPuestos"], (int)c["TotalDepartamentos"], (int)c["TotalEmpleados"], (int)c["TotalEmpleadosSinDepto"], (int)c["TotalNominas"], (int)c["TotalRazonesSocialesDescargadas"] });
             Assert.Equal(1, (int)h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "99" })["Estatus"]);
             h.Sql("Default", "INSERT INTO VariablesSistema (VariablesSistemaClave, VariablesSistemaValor) VALUES ('DATOS_DEMO', 'SI')");
             c = (JObject)h.Call("CWizardCifrasControl", new { SDTSesion = sesion, WizardId = "1" })["SDTWizardCifrasControl"];

@@ -481,7 +481,7 @@ CREATE VIEW IF NOT EXISTS AFILIACIONWIZARD AS
 -- Stands in for the sign-in's membership store (outside this code): each user by name, with its company (044 P000Y2).
 CREATE VIEW IF NOT EXISTS aspnet_Membership AS
   SELECT UsuarioUsername AS UserId, Mb_epr_cod AS Mb_Epr_cod FROM Usuario;
--- The company a wizard joins to in 042 (P00322): the company groups 038 welvania and 007 icliente look up by Mb_Epr_cod.
+-- The company a wizard joins to in 042 (P00322): the company groups 038 aeinicializarwizard and 007 icliente look up by Mb_Epr_cod.
 CREATE VIEW IF NOT EXISTS MB_Empresas AS
   SELECT Mb_Epr_cod FROM GrupoEmpresarial;
 -- General data of a wizard (004 acwizardprogreso reads WizardDatoGral; 022 aiwizarddatosgenerales writes WizardDatosGenerales).

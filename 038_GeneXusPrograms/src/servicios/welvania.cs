@@ -34,7 +34,7 @@ namespace GeneXus.Programs.servicios {
             {
                return  ;
             }
-            welvania worker = new welvania(context) ;
+            aeinicializarwizard worker = new aeinicializarwizard(context) ;
             worker.IsMain = RunAsMain ;
             GeneXus.Programs.seguridad.SdtSDTSesion sdtSDTSesion = SDTSesion.sdt;
             // The worker shares this service's context, so its cleanup does not close the
@@ -54,9 +54,9 @@ namespace GeneXus.Programs.servicios {
 
    }
 
-   public class welvania : GXProcedure
+   public class aeinicializarwizard : GXProcedure
    {
-      public welvania( )
+      public aeinicializarwizard( )
       {
          context = new GxContext( );
          DataStoreUtil.LoadDataStores(context);
@@ -72,7 +72,7 @@ namespace GeneXus.Programs.servicios {
          IsMain = true;
       }
 
-      public welvania( IGxContext context )
+      public aeinicializarwizard( IGxContext context )
       {
          this.context = context;
          IsMain = false;
@@ -125,20 +125,20 @@ namespace GeneXus.Programs.servicios {
                                  out short aP3_estatus ,
                                  out string aP4_mensaje )
       {
-         welvania objwelvania;
-         objwelvania = new welvania();
-         objwelvania.AV16SDTSesion = aP0_SDTSesion;
-         objwelvania.AV9Mb_Epr_cod = aP1_Mb_Epr_cod;
-         objwelvania.AV13Username = aP2_Username;
-         objwelvania.AV11estatus = 0 ;
-         objwelvania.AV12mensaje = "" ;
+         aeinicializarwizard objaeinicializarwizard;
+         objaeinicializarwizard = new aeinicializarwizard();
+         objaeinicializarwizard.AV16SDTSesion = aP0_SDTSesion;
+         objaeinicializarwizard.AV9Mb_Epr_cod = aP1_Mb_Epr_cod;
+         objaeinicializarwizard.AV13Username = aP2_Username;
+         objaeinicializarwizard.AV11estatus = 0 ;
+         objaeinicializarwizard.AV12mensaje = "" ;
          // The new instance made its own GxContext in the parameterless constructor. This carries
          // the caller's settings over before initialize runs.
-         objwelvania.context.SetSubmitInitialConfig(context);
-         objwelvania.initialize();
+         objaeinicializarwizard.context.SetSubmitInitialConfig(context);
+         objaeinicializarwizard.initialize();
          // The copy runs on a pool thread. The outputs below come from this instance, not the
          // copy, so a submit caller always receives 0 and an empty message, never the real result.
-         System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objwelvania);
+         System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objaeinicializarwizard);
          aP3_estatus=this.AV11estatus;
          aP4_mensaje=this.AV12mensaje;
       }
@@ -147,7 +147,7 @@ namespace GeneXus.Programs.servicios {
       {
          try
          {
-            ((welvania)stateInfo).executePrivate();
+            ((aeinicializarwizard)stateInfo).executePrivate();
          }
          catch ( Exception e )
          {
@@ -254,7 +254,7 @@ namespace GeneXus.Programs.servicios {
       {
          /* 'ISSESIONOK' Routine */
          returnInSub = false;
-         // Module 1 and the program name "Servicios.WelvaNia" are what the session
+         // Module 1 and the program name "Servicios.AEInicializarWizard" are what the session
          // service checks this call against.
          AV15ModuloId = 1;
          new GeneXus.Programs.seguridad.esesionservicios(context ).execute(  AV16SDTSesion,  AV15ModuloId,  AV23Pgmname, out  AV11estatus, out  AV12mensaje) ;
@@ -298,7 +298,7 @@ namespace GeneXus.Programs.servicios {
          A3Mb_Epr_cod = "";
          AV14SDTInicializarTablas = new SdtSDTInicializarTablas(context);
          AV23Pgmname = "";
-         pr_default = new DataStoreProvider(context, new welvania__default(),
+         pr_default = new DataStoreProvider(context, new aeinicializarwizard__default(),
             new Object[][] {
                 new Object[] {
                P000E2_A85UsuarioUsername, P000E2_A15UsuarioId
@@ -310,9 +310,9 @@ namespace GeneXus.Programs.servicios {
          );
          // The name is set in initialize and not at declaration, because S111 passes it on every
          // run.
-         AV23Pgmname = "Servicios.WelvaNia";
+         AV23Pgmname = "Servicios.AEInicializarWizard";
          /* GeneXus formulas. */
-         AV23Pgmname = "Servicios.WelvaNia";
+         AV23Pgmname = "Servicios.AEInicializarWizard";
          context.Gx_err = 0;
       }
 
@@ -349,7 +349,7 @@ namespace GeneXus.Programs.servicios {
       private GeneXus.Programs.seguridad.SdtSDTSesion AV16SDTSesion ;
    }
 
-   public class welvania__default : DataStoreHelperBase, IDataStoreHelper
+   public class aeinicializarwizard__default : DataStoreHelperBase, IDataStoreHelper
    {
       public ICursor[] getCursors( )
       {

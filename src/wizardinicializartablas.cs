@@ -194,7 +194,7 @@ namespace GeneXus.Programs {
 				if ( (pr_default.getStatus(1) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{

@@ -588,12 +588,12 @@ namespace GeneXus.Programs.servicios {
                AV26ExcelDocument.get_Cells(AV69Fila7, 15, 1, 1).Text = AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardnominadesc;
                AV26ExcelDocument.get_Cells(AV69Fila7, 16, 1, 1).Number = (double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonagrupagowizid);
                AV26ExcelDocument.get_Cells(AV69Fila7, 17, 1, 1).Text = AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardgrupopagodesc;
-               AV26ExcelDocument.get_Cells(AV69Fila7, 19, 1, 1).Number = (double)((double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosueldodiario));
-               AV26ExcelDocument.get_Cells(AV69Fila7, 20, 1, 1).Number = (double)((double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosueldomensual));
-               AV26ExcelDocument.get_Cells(AV69Fila7, 21, 1, 1).Number = (double)((double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatofactorint));
-               AV26ExcelDocument.get_Cells(AV69Fila7, 22, 1, 1).Number = (double)((double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosbcfijo));
-               AV26ExcelDocument.get_Cells(AV69Fila7, 23, 1, 1).Number = (double)((double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosbcvariable));
-               AV26ExcelDocument.get_Cells(AV69Fila7, 24, 1, 1).Number = (double)((double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosbcneto));
+               AV26ExcelDocument.get_Cells(AV69Fila7, 19, 1, 1).Number = (double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosueldodiario);
+               AV26ExcelDocument.get_Cells(AV69Fila7, 20, 1, 1).Number = (double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosueldomensual);
+               AV26ExcelDocument.get_Cells(AV69Fila7, 21, 1, 1).Number = (double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatofactorint);
+               AV26ExcelDocument.get_Cells(AV69Fila7, 22, 1, 1).Number = (double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosbcfijo);
+               AV26ExcelDocument.get_Cells(AV69Fila7, 23, 1, 1).Number = (double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosbcvariable);
+               AV26ExcelDocument.get_Cells(AV69Fila7, 24, 1, 1).Number = (double)(AV70SDT_WDespliInfoPersonaItem.gxTpr_Sdt_wdespliinfopersonaitem_wizardpersonadatosbcneto);
                AV69Fila7 = (short)(AV69Fila7+1);
                AV91GXV8 = (int)(AV91GXV8+1);
             }

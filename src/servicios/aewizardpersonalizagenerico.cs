@@ -115,7 +115,7 @@ namespace GeneXus.Programs.servicios {
          AV52NuevaRuta = AV24RutaArchivo;
          // The path is trimmed and lowercased before the search. The value it searches for is the
          // text the message resource gives for key "privatetempstorage".
-         if ( StringUtil.StringSearch( StringUtil.Lower( StringUtil.Trim( AV24RutaArchivo)), ((String)(context.GetMessage( "privatetempstorage", ""))), 1) > 0 )
+         if ( StringUtil.StringSearch( StringUtil.Lower( StringUtil.Trim( AV24RutaArchivo)), context.GetMessage( "privatetempstorage", ""), 1) > 0 )
          {
             GXt_char1 = AV49DirectorioPlantillas;
             new GeneXus.Programs.pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;

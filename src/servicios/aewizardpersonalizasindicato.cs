@@ -453,7 +453,7 @@ namespace GeneXus.Programs.servicios {
                      if ( (pr_default.getStatus(5) == 1) )
                      {
                         context.Gx_err = 1;
-                        Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                        Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                         AV26Status = 1;
                         AV27unResultado.gxTpr_Resultadoisok = false;
                         AV27unResultado.gxTpr_Resultadomensajes = AV27unResultado.gxTpr_Resultadomensajes + " " + Gx_emsg;

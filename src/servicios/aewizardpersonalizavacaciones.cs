@@ -428,7 +428,7 @@ namespace GeneXus.Programs.servicios {
                            if ( (pr_default.getStatus(5) == 1) )
                            {
                               context.Gx_err = 1;
-                              Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                              Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                            }
                            else
                            {
@@ -466,7 +466,7 @@ namespace GeneXus.Programs.servicios {
                         if ( (pr_default.getStatus(7) == 1) )
                         {
                            context.Gx_err = 1;
-                           Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                           Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                         }
                         else
                         {
@@ -484,7 +484,7 @@ namespace GeneXus.Programs.servicios {
                         if ( (pr_default.getStatus(8) == 1) )
                         {
                            context.Gx_err = 1;
-                           Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                           Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                         }
                         else
                         {

@@ -182,7 +182,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(1) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{

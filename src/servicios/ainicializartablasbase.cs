@@ -122,7 +122,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(0) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -139,7 +139,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(1) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -159,7 +159,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(2) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -218,7 +218,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(5) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -259,7 +259,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(7) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -281,7 +281,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(8) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -298,7 +298,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(9) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -315,7 +315,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(10) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -332,7 +332,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(11) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -349,7 +349,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(12) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -366,7 +366,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(13) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -383,7 +383,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(14) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -400,7 +400,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(15) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -417,7 +417,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(16) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -434,7 +434,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(17) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -453,7 +453,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(18) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -471,7 +471,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(19) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -487,7 +487,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(20) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -503,7 +503,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(21) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -519,7 +519,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(22) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -535,7 +535,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(23) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -551,7 +551,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(24) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -567,7 +567,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(25) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -583,7 +583,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(26) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -599,7 +599,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(27) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -623,7 +623,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(28) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -643,7 +643,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(29) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -663,7 +663,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(30) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -683,7 +683,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(31) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -703,7 +703,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(32) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -723,7 +723,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(33) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -743,7 +743,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(34) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{
@@ -765,7 +765,7 @@ namespace GeneXus.Programs.servicios {
 			if ( (pr_default.getStatus(35) == 1) )
 			{
 				context.Gx_err = 1;
-				Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+				Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 			}
 			else
 			{

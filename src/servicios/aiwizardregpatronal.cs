@@ -217,7 +217,7 @@ namespace GeneXus.Programs.servicios {
                if ( (pr_default.getStatus(1) == 1) )
                {
                   context.Gx_err = 1;
-                  Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+                  Gx_emsg = context.GetMessage( "GXM_noupdate", "");
                }
                else
                {
@@ -326,7 +326,7 @@ namespace GeneXus.Programs.servicios {
          if ( (pr_default.getStatus(3) == 1) )
          {
             context.Gx_err = 1;
-            Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+            Gx_emsg = context.GetMessage( "GXM_noupdate", "");
          }
          else
          {

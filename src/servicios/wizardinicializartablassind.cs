@@ -180,7 +180,7 @@ GeneXus.Utils.GXUtil.SaveToEventLog("Design", e);
 				if ( (pr_default.getStatus(1) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -200,7 +200,7 @@ GeneXus.Utils.GXUtil.SaveToEventLog("Design", e);
 				if ( (pr_default.getStatus(2) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{

@@ -178,7 +178,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(1) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -202,7 +202,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(2) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -221,7 +221,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(3) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -240,7 +240,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(4) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -259,7 +259,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(5) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -278,7 +278,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(6) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -297,7 +297,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(7) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -318,7 +318,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(8) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -337,7 +337,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(9) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -356,7 +356,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(10) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -375,7 +375,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(11) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -395,7 +395,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(12) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -414,7 +414,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(13) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -433,7 +433,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(14) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -452,7 +452,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(15) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -471,7 +471,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(16) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -490,7 +490,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(17) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -509,7 +509,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(18) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -528,7 +528,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(19) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -547,7 +547,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(20) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -566,7 +566,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(21) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -585,7 +585,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(22) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -604,7 +604,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(23) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -623,7 +623,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(24) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -642,7 +642,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(25) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -661,7 +661,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(26) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -680,7 +680,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(27) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -699,7 +699,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(28) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -718,7 +718,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(29) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -737,7 +737,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(30) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -756,7 +756,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(31) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -775,7 +775,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(32) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -794,7 +794,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(33) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -813,7 +813,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(34) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -832,7 +832,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(35) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -851,7 +851,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(36) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -870,7 +870,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(37) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -889,7 +889,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(38) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -908,7 +908,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(39) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -927,7 +927,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(40) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -946,7 +946,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(41) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -965,7 +965,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(42) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -984,7 +984,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(43) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1003,7 +1003,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(44) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1022,7 +1022,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(45) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1041,7 +1041,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(46) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1060,7 +1060,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(47) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1079,7 +1079,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(48) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1098,7 +1098,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(49) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1117,7 +1117,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(50) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1136,7 +1136,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(51) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1155,7 +1155,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(52) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1174,7 +1174,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(53) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1193,7 +1193,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(54) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1212,7 +1212,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(55) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1231,7 +1231,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(56) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1250,7 +1250,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(57) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1269,7 +1269,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(58) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1288,7 +1288,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(59) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1307,7 +1307,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(60) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1326,7 +1326,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(61) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1345,7 +1345,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(62) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1364,7 +1364,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(63) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1383,7 +1383,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(64) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1402,7 +1402,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(65) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -1423,7 +1423,7 @@ namespace GeneXus.Programs.servicios {
 				if ( (pr_default.getStatus(66) == 1) )
 				{
 					context.Gx_err = (short)(1);
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{

@@ -123,9 +123,7 @@ namespace GeneXus.Programs.servicios {
          AV18IsSesionOK = false;
          if ( StringUtil.StrCmp(new GeneXus.Programs.pgetvariablesistema(context).executeUdp( context.GetMessage( "DATOS_DEMO", "")), context.GetMessage( "SI", "")) == 0 )
          {
-            GXt_SdtSDTWizardCifrasControl1 = AV14SDTWizardCifrasControl;
-            new cwizardcifrascontroldemo(context ).execute( out  GXt_SdtSDTWizardCifrasControl1) ;
-            AV14SDTWizardCifrasControl = GXt_SdtSDTWizardCifrasControl1;
+            new cwizardcifrascontroldemo(context ).execute( out  AV14SDTWizardCifrasControl) ;
             AV21Estatus = 0 ;
             AV9Mensajes = context.GetMessage( "Sesión Válida", "");
             cleanup();
@@ -325,7 +323,6 @@ namespace GeneXus.Programs.servicios {
          AV14SDTWizardCifrasControl = new SdtSDTWizardCifrasControl(context);
          AV9Mensajes = "";
          AV8HttpResponse = new GxHttpResponse( context);
-         GXt_SdtSDTWizardCifrasControl1 = new SdtSDTWizardCifrasControl(context);
          scmdbuf = "";
          P000Y2_A18WizardId = new long[1] ;
          P000Y2_A3Mb_Epr_cod = new string[] {""} ;
@@ -505,7 +502,6 @@ namespace GeneXus.Programs.servicios {
       private string aP4_Mensajes ;
       private GxHttpResponse AV8HttpResponse ;
       private SdtSDTWizardCifrasControl AV14SDTWizardCifrasControl ;
-      private SdtSDTWizardCifrasControl GXt_SdtSDTWizardCifrasControl1 ;
       private SdtSDTSesion AV17SDTSesion ;
    }
 

@@ -119,9 +119,7 @@ namespace GeneXus.Programs.servicios {
          AV21IsSesionOK = false ;
          AV40i = 0 ;
          AV39NombreArchivo = context.GetMessage( "CentroCosto_Emp_", "");
-         GXt_char1 = AV24RutaArchivo;
-         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV24RutaArchivo = GXt_char1;
+         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
          // The same 1-based columns as the import: group, RFC, name, code and name of the entity.
          AV41Columna_IdEmpresa = 1;
          AV46Columna_RFCEmpleado = 2;
@@ -269,7 +267,6 @@ namespace GeneXus.Programs.servicios {
          AV20HttpResponse = new GxHttpResponse( context);
          AV39NombreArchivo = "" ;
          AV24RutaArchivo = "" ;
-         GXt_char1 = "" ;
          scmdbuf = "" ;
          P006B2_A18WizardId = new long[1] ;
          P006B2_A3Mb_Epr_cod = new string[] {""} ;
@@ -327,7 +324,6 @@ namespace GeneXus.Programs.servicios {
       private long AV49Entidad_ID ;
       private long A19WizardCentroCostoId ;
       private string A196WizardCentroCostoCodigo ;
-      private string GXt_char1 ;
       private string scmdbuf ;
       private string A3Mb_Epr_cod ;
       private string AV35Mb_Epr_cod ;

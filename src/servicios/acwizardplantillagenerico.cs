@@ -225,14 +225,8 @@ namespace GeneXus.Programs.servicios {
          {
             AV52RutaVirtual = ((string)AV55PartesRutaVirtual.Item(1));
          }
-         // The GXt_char1 temporary carries each system variable through the out parameter and is
-         // reused for both lookups.
-         GXt_char1 = AV50DirectorioPlantillas;
-         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV50DirectorioPlantillas = GXt_char1;
-         GXt_char1 = AV53CarpetaPlantillas;
-         new pgetvariablesistema(context ).execute( context.GetMessage( "CARPETA_PLANTILLAS", ""), out  GXt_char1) ;
-         AV53CarpetaPlantillas = GXt_char1;
+         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV50DirectorioPlantillas) ;
+         new pgetvariablesistema(context ).execute( context.GetMessage( "CARPETA_PLANTILLAS", ""), out  AV53CarpetaPlantillas) ;
          // Removes the physical templates directory from the generated path to leave a relative
          // name. For directory "C:\t\" and path "C:\t\a.xlsx" the result is "a.xlsx". If the path
          // does not start with that directory, the full path ends up in the link.
@@ -269,7 +263,6 @@ namespace GeneXus.Programs.servicios {
          AV55PartesRutaVirtual = new GxSimpleCollection<string>();
          AV50DirectorioPlantillas = "" ;
          AV53CarpetaPlantillas = "" ;
-         GXt_char1 = "" ;
          AV54ArchivoGenerado = "" ;
          /* GeneXus formulas. */
          context.Gx_err = 0;
@@ -278,7 +271,6 @@ namespace GeneXus.Programs.servicios {
       private short AV47Estatus ;
       private long AV30WizardId ;
       private long AV46CatalogoId ;
-      private string GXt_char1 ;
       private bool AV21IsSesionOK ;
       private string AV48SubcatalogoId ;
       private string AV22Mensajes ;

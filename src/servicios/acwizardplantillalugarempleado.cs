@@ -67,9 +67,7 @@ namespace GeneXus.Programs.servicios {
          AV21IsSesionOK = false ;
          AV40i = 0 ;
          AV39NombreArchivo = context.GetMessage( "Lugar_Emp_", "");
-         GXt_char1 = AV24RutaArchivo;
-         new GeneXus.Programs.pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV24RutaArchivo = GXt_char1;
+         new GeneXus.Programs.pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
          // The columns are the ones the matching import (aewizardpersonalizalugarempleado) reads back from row 2 on.
          AV41Columna_IdEmpresa = 1;
          AV42Columna_RFCEmpleado = 2;
@@ -194,7 +192,6 @@ namespace GeneXus.Programs.servicios {
          AV20HttpResponse = new GxHttpResponse( context);
          AV39NombreArchivo = "";
          AV24RutaArchivo = "";
-         GXt_char1 = "";
          P005B2_A18WizardId = new long[1] ;
          P005B2_A3Mb_Epr_cod = new string[] {""} ;
          A3Mb_Epr_cod = "";
@@ -248,7 +245,6 @@ namespace GeneXus.Programs.servicios {
       private bool n29WizardPersonaLugarId ;
       private string A193WizardLugarCodigo ;
       private string A194WizardLugarRegPatronal ;
-      private string GXt_char1 ;
       private string A3Mb_Epr_cod ;
       private string AV35Mb_Epr_cod ;
       private string AV60Pgmname ;

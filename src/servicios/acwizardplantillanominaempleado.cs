@@ -67,9 +67,7 @@ namespace GeneXus.Programs.servicios {
          AV21IsSesionOK = false ;
          AV40i = 0 ;
          AV39NombreArchivo = context.GetMessage( "Nomina_Emp_", "");
-         GXt_char1 = AV24RutaArchivo;
-         new GeneXus.Programs.pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV24RutaArchivo = GXt_char1;
+         new GeneXus.Programs.pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
          // The columns are the ones the matching import (aewizardpersonalizanominaempleado) reads back from row 2 on.
          AV41Columna_IdEmpresa = 1;
          AV42Columna_RFCEmisor = 2;
@@ -198,7 +196,6 @@ namespace GeneXus.Programs.servicios {
          AV20HttpResponse = new GxHttpResponse( context);
          AV39NombreArchivo = "";
          AV24RutaArchivo = "";
-         GXt_char1 = "";
          P005D2_A18WizardId = new long[1] ;
          P005D2_A3Mb_Epr_cod = new string[] {""} ;
          A3Mb_Epr_cod = "";
@@ -256,7 +253,6 @@ namespace GeneXus.Programs.servicios {
       private string A137WizardNominaCod ;
       private string A138WizardNominaDesc ;
       private string A104RazonSocialRFC ;
-      private string GXt_char1 ;
       private string A3Mb_Epr_cod ;
       private string AV35Mb_Epr_cod ;
       private string AV60Pgmname ;

@@ -134,9 +134,7 @@ namespace GeneXus.Programs.servicios {
          AV21IsSesionOK = false;
          AV40i = 0;
          AV39NombreArchivo = context.GetMessage( "Prestaciones_", "");
-         GXt_char1 = AV24RutaArchivo;
-         new GeneXus.Programs.pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV24RutaArchivo = GXt_char1;
+         new GeneXus.Programs.pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
          // Column positions are 1-based and fixed. Row 1 and each data row use the same numbers,
          // so headers and values line up.
          AV41Columna_IdEmpresa = 1;
@@ -323,7 +321,6 @@ namespace GeneXus.Programs.servicios {
          AV20HttpResponse = new GeneXus.Http.Server.GxHttpResponse( context);
          AV39NombreArchivo = "";
          AV24RutaArchivo = "";
-         GXt_char1 = "";
          scmdbuf = "";
          P003A2_A18WizardId = new long[1] ;
          P003A2_A3Mb_Epr_cod = new string[] {""} ;
@@ -388,7 +385,6 @@ namespace GeneXus.Programs.servicios {
       private long A18WizardId ;
       private long A206WizardGrupoPagoId ;
       private long A207WizardVacacionId ;
-      private string GXt_char1 ;
       private string scmdbuf ;
       private string A3Mb_Epr_cod ;
       private string AV35Mb_Epr_cod ;

@@ -119,9 +119,7 @@ namespace GeneXus.Programs.servicios {
          AV21IsSesionOK = false ;
          AV40i = 0 ;
          AV39NombreArchivo = context.GetMessage( "Puesto_", "");
-         GXt_char1 = AV24RutaArchivo;
-         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV24RutaArchivo = GXt_char1;
+         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
          // The same 1-based columns as the import: group, code, name, level code, level description.
          AV41Columna_IdEmpresa = 1;
          AV42Columna_CodEntidad = 2;
@@ -247,7 +245,6 @@ namespace GeneXus.Programs.servicios {
          AV20HttpResponse = new GxHttpResponse( context);
          AV39NombreArchivo = "" ;
          AV24RutaArchivo = "" ;
-         GXt_char1 = "" ;
          scmdbuf = "" ;
          P006E2_A18WizardId = new long[1] ;
          P006E2_A3Mb_Epr_cod = new string[] {""} ;
@@ -298,7 +295,6 @@ namespace GeneXus.Programs.servicios {
       private long A34WizardPuestoId ;
       private long A183WizardNivelId ;
       private long A192WizardNivelCod ;
-      private string GXt_char1 ;
       private string scmdbuf ;
       private string A3Mb_Epr_cod ;
       private string AV35Mb_Epr_cod ;

@@ -133,9 +133,7 @@ namespace GeneXus.Programs.servicios {
          AV21IsSesionOK = false ;
          AV40i = 0 ;
          AV39NombreArchivo = context.GetMessage( "Sindicato_Emp_", "");
-         GXt_char1 = AV24RutaArchivo;
-         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV24RutaArchivo = GXt_char1;
+         new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
          // Fixed 1-based column layout shared by the header row, the employee rows and S111;
          // change them together.
          AV41Columna_IdEmpresa = 1;
@@ -325,7 +323,6 @@ namespace GeneXus.Programs.servicios {
          AV20HttpResponse = new GxHttpResponse( context);
          AV39NombreArchivo = "" ;
          AV24RutaArchivo = "" ;
-         GXt_char1 = "" ;
          scmdbuf = "" ;
          P00362_A18WizardId = new long[1] ;
          P00362_A3Mb_Epr_cod = new string[] {""} ;
@@ -384,7 +381,6 @@ namespace GeneXus.Programs.servicios {
       private long A23WizardPersonaId ;
       private long AV49Entidad_ID ;
       private long A209WizardSindicatoId ;
-      private string GXt_char1 ;
       private string scmdbuf ;
       private string A3Mb_Epr_cod ;
       private string AV35Mb_Epr_cod ;

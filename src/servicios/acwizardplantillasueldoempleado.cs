@@ -158,9 +158,7 @@ namespace GeneXus.Programs.servicios
          // The sheet file name is built from this prefix, the template directory system variable
          // and a random suffix.
          AV39NombreArchivo = context.GetMessage( "SueldosYDatosEmpleados_", "");
-         GXt_char1 = AV24RutaArchivo;
-         new pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-         AV24RutaArchivo = GXt_char1;
+         new pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
          // Fixed 1-based column positions. The header row and the data rows both use them, so the
          // headings stay above their values.
          AV41Columna_IdEmpresa = 1;
@@ -415,7 +413,6 @@ namespace GeneXus.Programs.servicios
          AV20HttpResponse = new GxHttpResponse( context);
          AV39NombreArchivo = "";
          AV24RutaArchivo = "";
-         GXt_char1 = "";
          scmdbuf = "";
          P00322_A18WizardId = new long[1] ;
          P00322_A3Mb_Epr_cod = new string[] {""} ;
@@ -503,7 +500,6 @@ namespace GeneXus.Programs.servicios
       private decimal A210WizardPersonaDatoSBCFijo ;
       private decimal A217WizardPersonaDatoSBCVariable ;
       private decimal A212WizardPersonaDatoSBCNeto ;
-      private string GXt_char1 ;
       private string scmdbuf ;
       private string A3Mb_Epr_cod ;
       private string AV35Mb_Epr_cod ;

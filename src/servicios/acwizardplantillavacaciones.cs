@@ -130,9 +130,7 @@ namespace GeneXus.Programs.servicios
 			AV21IsSesionOK = false ;
 			AV40i = 0 ;
 			AV39NombreArchivo = context.GetMessage( "TablasVacaciones_", "");
-			GXt_char1 = AV24RutaArchivo;
-			new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-			AV24RutaArchivo = GXt_char1;
+			new pgetvariablesistema(context ).execute( context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV24RutaArchivo) ;
 			// Column numbers are fixed from 1 to 5, and the header row and the data rows both use
 			// them, so changing one keeps a header and its values in the same column.
 			AV41Columna_IdEmpresa = 1;
@@ -285,7 +283,6 @@ namespace GeneXus.Programs.servicios
 			AV20HttpResponse = new GxHttpResponse( context);
 			AV39NombreArchivo = "";
 			AV24RutaArchivo = "";
-			GXt_char1 = "";
 			scmdbuf = "";
 			P004W2_A18WizardId = new long[1] ;
 			P004W2_A3Mb_Epr_cod = new string[] {""} ;
@@ -331,7 +328,6 @@ namespace GeneXus.Programs.servicios
 		private long A207WizardVacacionId ;
 		private long A208WizardVacacionAntiguedadID ;
 		private decimal AV49Columna_Antiguedad ;
-		private string GXt_char1 ;
 		private string scmdbuf ;
 		private string A3Mb_Epr_cod ;
 		private string AV35Mb_Epr_cod ;

@@ -154,26 +154,18 @@ namespace GeneXus.Programs.servicios
 				this.cleanup();
 				if (true) return;
 			}
-			GXt_char1 = AV9BDOrigenStoreProcedure;
-			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_BDOrigenStoreProcedure", ""), out  GXt_char1) ;
-			AV9BDOrigenStoreProcedure = GXt_char1;
-			GXt_char1 = AV28SerConn;
-			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_SerConn", ""), out  GXt_char1) ;
-			AV28SerConn = GXt_char1;
+			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_BDOrigenStoreProcedure", ""), out  AV9BDOrigenStoreProcedure) ;
+			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_SerConn", ""), out  AV28SerConn) ;
 			GXt_char1 = "";
 			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_IndWizard", ""), out  GXt_char1) ;
 			// IndWizard is stored as text and parsed here, then narrowed to short before it is
 			// passed to the procedure.
 			AV21IndWizard = (short)(NumberUtil.Val( GXt_char1, "."));
-			GXt_char1 = AV23mb_epr_cod_origen;
-			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_Mb_Epr_Cod_Origen", ""), out  GXt_char1) ;
-			AV23mb_epr_cod_origen = GXt_char1;
+			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_Mb_Epr_Cod_Origen", ""), out  AV23mb_epr_cod_origen) ;
 			// This builds the group name passed to the procedure. If the messages resolve to their
 			// keys, code "ABC" gives "TEST ABC PREDICTIVE".
 			AV25NomGrupoEmp = context.GetMessage( "TEST ", "") + AV27SDTSesion.gxTpr_Mb_epr_cod + " " + context.GetMessage( "PREDICTIVE", "");
-			GXt_char1 = AV15FechaIniGrupoEmp;
-			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_FechaIniGrupoEmp", ""), out  GXt_char1) ;
-			AV15FechaIniGrupoEmp = GXt_char1;
+			new pgetvariablesistema(context ).execute(  context.GetMessage( "DespliegueInfo_FechaIniGrupoEmp", ""), out  AV15FechaIniGrupoEmp) ;
 			/* Using cursor P004N2 */
 			pr_default.execute(0, new Object[] {AV27SDTSesion.gxTpr_Usuarioid});
 			// The first matching user ends the loop. If no user matches, AV31UsuarioProceso stays

@@ -513,7 +513,6 @@ namespace GeneXus.Programs.servicios {
       /// run.
       /// </summary>
       private SdtSDTWizardPerDeducc AV8SDTWizardListadoPercepcionesDeducciones ;
-      private SdtSDTWizardPerDeducc GXt_SdtSDTWizardPerDeducc1 ;
       /// <summary>
       /// Working items used to build the result list. The AUX copies are used when comparing
       /// against items already in the list.

@@ -55,11 +55,7 @@ namespace GeneXus.Programs.servicios {
 			// own totals.
 			if ( StringUtil.StrCmp(new GeneXus.Programs.pgetvariablesistema(context).executeUdp( context.GetMessage( "DATOS_DEMO", "")), context.GetMessage( "SI", "")) == 0 )
 			{
-				// The out parameter goes through a temporary that is then copied back, the pattern
-				// used for every out call here.
-				GXt_SdtSDTWizardPerDeducc1 = AV8SDTWizardListadoPercepcionesDeducciones;
-				new GeneXus.Programs.servicios.ewizardlistadopercepcionesdeduccionesdemo(context ).execute( out  GXt_SdtSDTWizardPerDeducc1) ;
-				AV8SDTWizardListadoPercepcionesDeducciones = GXt_SdtSDTWizardPerDeducc1;
+				new GeneXus.Programs.servicios.ewizardlistadopercepcionesdeduccionesdemo(context ).execute( out  AV8SDTWizardListadoPercepcionesDeducciones) ;
 				AV30Estatus = 0;
 				AV16Mensajes = context.GetMessage( "Sesión Válida", "");
 				cleanup();

@@ -26,9 +26,6 @@ namespace GeneXus.Programs.servicios {
          // text form below starts empty for the same reason.
          AV22PrimerDia = (DateTime)(DateTime.MinValue);
          AV23cPrimerDia = "";
-         // A temporary holder for a result structure produced by another call. It is kept apart
-         // from the main result so a partial result does not overwrite it.
-         GXt_SdtSDTWizardPerDeducc1 = new SdtSDTWizardPerDeducc(context);
          scmdbuf = "";
          // Row buffers for the spmodelo cursor. Each is a one-element array so the data layer can
          // overwrite index 0 on every fetch. A value read from it stays there until the next row

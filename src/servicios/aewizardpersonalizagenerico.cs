@@ -117,9 +117,7 @@ namespace GeneXus.Programs.servicios {
          // text the message resource gives for key "privatetempstorage".
          if ( StringUtil.StringSearch( StringUtil.Lower( StringUtil.Trim( AV24RutaArchivo)), context.GetMessage( "privatetempstorage", ""), 1) > 0 )
          {
-            GXt_char1 = AV49DirectorioPlantillas;
-            new GeneXus.Programs.pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  GXt_char1) ;
-            AV49DirectorioPlantillas = GXt_char1;
+            new GeneXus.Programs.pgetvariablesistema(context ).execute(  context.GetMessage( "DIRECTORIO_PLANTILLAS", ""), out  AV49DirectorioPlantillas) ;
             AV50File.Source = AV24RutaArchivo;
             AV51File_Name = AV50File.GetName();
             // Plain concatenation with no separator added, so the configured directory must
@@ -257,7 +255,6 @@ namespace GeneXus.Programs.servicios {
          AV54pMensajes = "";
          AV22Mensajes = "";
          AV49DirectorioPlantillas = "";
-         GXt_char1 = "";
          // The file object is rooted at the application's physical path.
          AV50File = new GxFile(context.GetPhysicalPath());
          AV51File_Name = "";
@@ -271,7 +268,6 @@ namespace GeneXus.Programs.servicios {
       private int AV58GXV1 ;
       private long AV30WizardId ;
       private long AV46CatalogoId ;
-      private string GXt_char1 ;
       private bool AV21IsSesionOK ;
       private bool AV55isHayErrorProcesamiento ;
       private string AV48SubcatalogoId ;

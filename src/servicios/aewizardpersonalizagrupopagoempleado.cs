@@ -27,7 +27,6 @@ namespace GeneXus.Programs.servicios
       private long A18WizardId ;
       private long AV76Fila ;
       private long AV100WizardGrupoPagoId ;
-      private long GXt_int1 ;
       private long A201WizardPersonaGruPagoWizId ;
       private long A202WizardPersonaGruPagoId ;
       private long A23WizardPersonaId ;
@@ -354,11 +353,9 @@ namespace GeneXus.Programs.servicios
                   AV106Dato_NombreEmpleado = (string)(AV20colDatos.Item(AV104Columna_NombreEmpleado));
                   AV50Dato_GrupoPagoDsc = (string)(AV20colDatos.Item(AV22Columna_GrupoPagoDsc));
                   AV90WizardGrupoPagoDesc = StringUtil.Trim( StringUtil.Upper( AV50Dato_GrupoPagoDsc));
-                  GXt_int1 = AV100WizardGrupoPagoId;
                   // Resolves the description to a catalogue id of type "PAG" within this wizard. A
                   // result of 0 or less is treated as "pay group not found".
-                  new GeneXus.Programs.pgetcatalogoid(context ).execute(  AV91WizardId,  AV90WizardGrupoPagoDesc,  "PAG", out  GXt_int1) ;
-                  AV100WizardGrupoPagoId = GXt_int1;
+                  new GeneXus.Programs.pgetcatalogoid(context ).execute(  AV91WizardId,  AV90WizardGrupoPagoDesc,  "PAG", out  AV100WizardGrupoPagoId) ;
                   AV95WizardPersonaRFC = StringUtil.Trim( AV105Dato_RFCReceptor);
                   if ( AV100WizardGrupoPagoId > 0 )
                   {

@@ -21,7 +21,6 @@ namespace GeneXus.Programs.servicios {
 		long A18WizardId ;
 		long AV19Fila ;
 		long AV29WizardLugarId ;
-		long GXt_int1 ;
 		long A28WizardPersonaLugWizId ;
 		long A29WizardPersonaLugarId ;
 		long A23WizardPersonaId ;
@@ -335,12 +334,10 @@ namespace GeneXus.Programs.servicios {
 						AV16DatoNombre = ((string)AV10colDatos.Item(AV11ColumnaNombre));
 						AV37DatoCodLugar = ((string)AV10colDatos.Item(AV34ColumnaCodLugar));
 						AV36DatoRegPatronal = ((string)AV10colDatos.Item(AV35ColumnaRegPatronal));
-						GXt_int1 = AV29WizardLugarId;
 						// Resolves the workplace by wizard, workplace code and employer
 						// registration number. A result of 0 means no match and is treated as "not
 						// found" below.
-						new pgetlugarxregpatronalycodigo(context ).execute(  AV28WizardId,  AV37DatoCodLugar,  AV36DatoRegPatronal, out  GXt_int1) ;
-						AV29WizardLugarId = GXt_int1;
+						new pgetlugarxregpatronalycodigo(context ).execute(  AV28WizardId,  AV37DatoCodLugar,  AV36DatoRegPatronal, out  AV29WizardLugarId) ;
 						AV31WizardPersonaRFC = AV18DatoRFC;
 						if ( 0 == AV29WizardLugarId )
 						{

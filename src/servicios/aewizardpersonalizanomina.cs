@@ -363,11 +363,7 @@ namespace GeneXus.Programs.servicios {
                   }
                   AV41RazonSocialID = 0;
                   // Each lookup returns 0 when nothing matches, and 0 is treated as "not found".
-                  // GXt_int1 is a shared scratch variable for the out value, reset before each
-                  // call.
-                  GXt_int1 = AV41RazonSocialID;
-                  new GeneXus.Programs.pgetrazonsocialxrfc(context ).execute(  AV29Dato_RFCEmisor, out  GXt_int1) ;
-                  AV41RazonSocialID = GXt_int1;
+                  new GeneXus.Programs.pgetrazonsocialxrfc(context ).execute(  AV29Dato_RFCEmisor, out  AV41RazonSocialID) ;
                   if ( 0 == AV41RazonSocialID )
                   {
                      AV44Status = 1;
@@ -382,9 +378,7 @@ namespace GeneXus.Programs.servicios {
                      AV46unResultado.gxTpr_Resultadodatoslinea = AV46unResultado.gxTpr_Resultadodatoslinea + StringUtil.Trim( StringUtil.Str( (decimal)(AV41RazonSocialID), 15, 0)) + ";";
                   }
                   AV40PeriodicidadPagoId = 0;
-                  GXt_int1 = AV40PeriodicidadPagoId;
-                  new GeneXus.Programs.pgetperiodicidadid(context ).execute(  AV26Dato_Periodicidad, out  GXt_int1) ;
-                  AV40PeriodicidadPagoId = GXt_int1;
+                  new GeneXus.Programs.pgetperiodicidadid(context ).execute(  AV26Dato_Periodicidad, out  AV40PeriodicidadPagoId) ;
                   if ( 0 == AV40PeriodicidadPagoId )
                   {
                      AV44Status = 1;
@@ -396,9 +390,7 @@ namespace GeneXus.Programs.servicios {
                      AV46unResultado.gxTpr_Resultadodatoslinea = AV46unResultado.gxTpr_Resultadodatoslinea + StringUtil.Trim( StringUtil.Str( (decimal)(AV40PeriodicidadPagoId), 15, 0)) + ";";
                   }
                   AV45TipoJornadaId = 0;
-                  GXt_int1 = AV45TipoJornadaId;
-                  new GeneXus.Programs.pgettipojornadaid(context ).execute(  AV23Dato_Jornada, out  GXt_int1) ;
-                  AV45TipoJornadaId = GXt_int1;
+                  new GeneXus.Programs.pgettipojornadaid(context ).execute(  AV23Dato_Jornada, out  AV45TipoJornadaId) ;
                   if ( 0 == AV45TipoJornadaId )
                   {
                      AV44Status = 1;
@@ -752,7 +744,6 @@ namespace GeneXus.Programs.servicios {
       private long AV41RazonSocialID ;
       private long AV40PeriodicidadPagoId ;
       private long AV45TipoJornadaId ;
-      private long GXt_int1 ;
       private long A22WizardNominaId ;
       private long AV48WizardNominaId ;
       private long A197TipoJornadaId ;

@@ -223,21 +223,13 @@ namespace GeneXus.Programs.servicios {
             // For example, a literal L and a company "acme sa" that is unionized give L +
             // "ACM001".
             AV32WizardNominaCod = GXt_char1+StringUtil.Substring( StringUtil.Upper( StringUtil.Trim( A72DescCompania)), 1, 3)+(AV33WizardNominaSindicalizado ? "001" : "000");
-            GXt_int2 = AV35WizardNominaId;
-            new GeneXus.Programs.pgetnominaidxjorperrfc(context ).execute(  AV13RazonSocialRFC,  AV30PeriodicidadPagoId,  AV39TipoJornadaID,  AV33WizardNominaSindicalizado, out  GXt_int2) ;
-            AV35WizardNominaId = GXt_int2;
-            GXt_int2 = AV21WizardPersonaDepId;
-            new GeneXus.Programs.pgetdepartamentoid(context ).execute(  AV9WizardId,  StringUtil.Trim( A55Departamento), out  GXt_int2) ;
-            AV21WizardPersonaDepId = GXt_int2;
-            GXt_int2 = AV22WizardPersonaPuestoId;
-            new GeneXus.Programs.pgetpuestoid(context ).execute(  AV9WizardId,  StringUtil.Trim( A60Puesto), out  GXt_int2) ;
-            AV22WizardPersonaPuestoId = GXt_int2;
+            new GeneXus.Programs.pgetnominaidxjorperrfc(context ).execute(  AV13RazonSocialRFC,  AV30PeriodicidadPagoId,  AV39TipoJornadaID,  AV33WizardNominaSindicalizado, out  AV35WizardNominaId) ;
+            new GeneXus.Programs.pgetdepartamentoid(context ).execute(  AV9WizardId,  StringUtil.Trim( A55Departamento), out  AV21WizardPersonaDepId) ;
+            new GeneXus.Programs.pgetpuestoid(context ).execute(  AV9WizardId,  StringUtil.Trim( A60Puesto), out  AV22WizardPersonaPuestoId) ;
             // Only "si" (after trimming and lower-casing) counts as unionized for the stored flag
             // and the union id. Any other text, including an empty value, gives false.
             AV23isSindicalizado = (bool)(((StringUtil.StrCmp(StringUtil.Lower( StringUtil.Trim( A73Sindicalizado)), context.GetMessage( "si", ""))==0) ? true : false));
-            GXt_int2 = AV45WizardGrupoPagoId;
-            new GeneXus.Programs.pgetgrupopagodefault(context ).execute(  AV30PeriodicidadPagoId, out  GXt_int2) ;
-            AV45WizardGrupoPagoId = GXt_int2;
+            new GeneXus.Programs.pgetgrupopagodefault(context ).execute(  AV30PeriodicidadPagoId, out  AV45WizardGrupoPagoId) ;
             AV47Dato_InicioRelLaboral = A58FechaInicioRelLaboral;
             // Expects the start date as year-month-day separated by hyphens; "2020-03-15" splits
             // into 2020, 3 and 15, which become the stored date. The collection is read from index
@@ -255,9 +247,7 @@ namespace GeneXus.Programs.servicios {
             // The workplace is found by the upper-cased, trimmed registration text taken from the
             // external record.
             AV52WizardLugarRegPatronal = StringUtil.Trim( StringUtil.Upper( A46RegistroPatronal));
-            GXt_int2 = AV24WizardPersonaLugarId;
-            new pgetlugartrabajoxregpatronal(context ).execute(  AV52WizardLugarRegPatronal, out  GXt_int2) ;
-            AV24WizardPersonaLugarId = GXt_int2;
+            new pgetlugartrabajoxregpatronal(context ).execute(  AV52WizardLugarRegPatronal, out  AV24WizardPersonaLugarId) ;
             AV19isExiste = false;
             /* Using cursor P00433 */
             pr_default.execute(0, new Object[] {AV9WizardId, AV14WizardPersonaRFC});
@@ -774,7 +764,6 @@ namespace GeneXus.Programs.servicios {
       private long AV22WizardPersonaPuestoId ;
       private long AV45WizardGrupoPagoId ;
       private long AV24WizardPersonaLugarId ;
-      private long GXt_int2 ;
       private long A18WizardId ;
       private long A118WizardPersonaNSS ;
       private long A26WizardPersonaDepWizId ;

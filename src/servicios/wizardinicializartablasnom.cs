@@ -155,9 +155,7 @@ namespace GeneXus.Programs.servicios {
 				// The input RFC is overwritten with each row's emitter RFC. After the loop,
 				// AV13RazonSocialRFC holds the last row's value, not the caller's.
 				AV13RazonSocialRFC = StringUtil.Trim( A43rfcEmisor);
-				GXt_int1 = AV31RazonSocialId;
-				new GeneXus.Programs.pgetrazonsocialxrfc(context ).execute(  AV13RazonSocialRFC, out  GXt_int1) ;
-				AV31RazonSocialId = GXt_int1;
+				new GeneXus.Programs.pgetrazonsocialxrfc(context ).execute(  AV13RazonSocialRFC, out  AV31RazonSocialId) ;
 				// Any value other than "no" (after trim and lowercasing) counts as unionized, so
 				// an empty or null field, or a value such as "No " written differently, marks the
 				// group as unionized.
@@ -174,12 +172,8 @@ namespace GeneXus.Programs.servicios {
 				// This is parsed the same way as the pay frequency. The resulting number is stored
 				// as TipoJornadaId and also used to look up the description.
 				AV39TipoJornadaID = (long)(NumberUtil.Val( StringUtil.Trim( A62TipoJornada), "."));
-				GXt_char2 = AV42TipoJornadaDesc;
-				new GeneXus.Programs.pgettipojornadadesc(context ).execute(  AV39TipoJornadaID, out  GXt_char2) ;
-				AV42TipoJornadaDesc = GXt_char2;
-				GXt_char2 = AV43PeriodicidadPagoDesc;
-				new GeneXus.Programs.pgetperiodicidaddesc(context ).execute(  AV30PeriodicidadPagoId, out  GXt_char2) ;
-				AV43PeriodicidadPagoDesc = GXt_char2;
+				new GeneXus.Programs.pgettipojornadadesc(context ).execute(  AV39TipoJornadaID, out  AV42TipoJornadaDesc) ;
+				new GeneXus.Programs.pgetperiodicidaddesc(context ).execute(  AV30PeriodicidadPagoId, out  AV43PeriodicidadPagoDesc) ;
 				AV34WizardNominaDesc = AV40NombreEmpresa + " ";
 				AV34WizardNominaDesc = AV34WizardNominaDesc + AV43PeriodicidadPagoDesc + " ";
 				// Only the first letter of the upper-cased shift description follows the "J"
@@ -211,11 +205,9 @@ namespace GeneXus.Programs.servicios {
 				n10PeriodicidadPagoId = false ;
 				A197TipoJornadaId = AV39TipoJornadaID;
 				n197TipoJornadaId = false ;
-				GXt_int1 = A11RazonSocialID;
 				// This repeats the lookup made a few lines earlier for AV31RazonSocialId with the
 				// same RFC. The inserted row uses this second result, not AV31RazonSocialId.
-				new GeneXus.Programs.pgetrazonsocialxrfc(context ).execute(  AV13RazonSocialRFC, out  GXt_int1) ;
-				A11RazonSocialID = GXt_int1;
+				new GeneXus.Programs.pgetrazonsocialxrfc(context ).execute(  AV13RazonSocialRFC, out  A11RazonSocialID) ;
 				n11RazonSocialID = false ;
 				A151WizardNominaSindicalizado = AV33WizardNominaSindicalizado;
 				/* Using cursor P003Z4 */
@@ -290,7 +282,6 @@ namespace GeneXus.Programs.servicios {
 			AV41PartesChar = new GxSimpleCollection<string>();
 			AV42TipoJornadaDesc = "";
 			AV43PeriodicidadPagoDesc = "";
-			GXt_char2 = "";
 			AV34WizardNominaDesc = "";
 			AV32WizardNominaCod = "";
 			A137WizardNominaCod = "";
@@ -353,10 +344,8 @@ namespace GeneXus.Programs.servicios {
 		private long A10PeriodicidadPagoId ;
 		private long A197TipoJornadaId ;
 		private long A11RazonSocialID ;
-		private long GXt_int1 ;
 		private string AV12Mb_Epr_cod ;
 		private string scmdbuf ;
-		private string GXt_char2 ;
 		private string Gx_emsg ;
 		private bool n43rfcEmisor ;
 		private bool n76idGrupoEmpresarial ;

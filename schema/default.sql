@@ -61,7 +61,7 @@ CREATE TABLE IF NOT EXISTS EstatusUsuario (
 );
 
 -- CONFLICT: 018 CRazonesSociales keys it (MB_EPR_COD, RazonSocialID), the other helpers and the BC Load(Mb_epr_cod) by Mb_Epr_cod alone, kept here.
--- GrupoEmpresarialFecha and GrupoEmpresarialEstatus are set through the business component GrupoEmpresarial (007 icliente, 050 aadcliente).
+-- GrupoEmpresarialFecha and GrupoEmpresarialEstatus are set through the business component GrupoEmpresarial (007 aicliente, 050 adcliente).
 CREATE TABLE IF NOT EXISTS GrupoEmpresarial (
   Mb_Epr_cod TEXT COLLATE NOCASE NOT NULL,
   GrupoEmpresarialNombre TEXT COLLATE NOCASE,
@@ -481,7 +481,7 @@ CREATE VIEW IF NOT EXISTS AFILIACIONWIZARD AS
 -- Stands in for the sign-in's membership store (outside this code): each user by name, with its company (044 P000Y2).
 CREATE VIEW IF NOT EXISTS aspnet_Membership AS
   SELECT UsuarioUsername AS UserId, Mb_epr_cod AS Mb_Epr_cod FROM Usuario;
--- The company a wizard joins to in 042 (P00322): the company groups 038 aeinicializarwizard and 007 icliente look up by Mb_Epr_cod.
+-- The company a wizard joins to in 042 (P00322): the company groups 038 aeinicializarwizard and 007 aicliente look up by Mb_Epr_cod.
 CREATE VIEW IF NOT EXISTS MB_Empresas AS
   SELECT Mb_Epr_cod FROM GrupoEmpresarial;
 -- General data of a wizard (004 acwizardprogreso reads WizardDatoGral; 022 aiwizarddatosgenerales writes WizardDatosGenerales).
@@ -555,7 +555,7 @@ CREATE VIEW IF NOT EXISTS SDTATSEmpleado AS
 CREATE VIEW IF NOT EXISTS SDTWizardPersonaNomina AS
   SELECT WizardId, WizardNominaId AS WizardPersonaNominaId, WizardNominaCod AS WizardPersonaNominaAntCod, WizardNominaCod FROM WizardNomina;
 
--- Not in schema.md: profile read with UsuarioPerfil by the missing helpers of 023 acwizardcompletardatos (P00282) and 050 aadcliente (P00532).
+-- Not in schema.md: profile read with UsuarioPerfil by the missing helpers of 023 acwizardcompletardatos (P00282) and 050 adcliente (P00532).
 CREATE TABLE IF NOT EXISTS Perfil (
   PerfilId INTEGER NOT NULL,
   PerfilNombre TEXT COLLATE NOCASE,

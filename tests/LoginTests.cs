@@ -9,6 +9,8 @@ namespace Programs.Tests
       {
          using (var h = new TestHost())
          {
+            // Another company stands first: the session is the user's own company's.
+            h.Sql("Default", "INSERT INTO Empresa (Mb_Epr_cod) VALUES ('AAA')");
             h.AddUser(7, "ana", "s3creta", "ABC");
             var r = h.Call("ELogin", new { UsuarioUsername = "ana", Password = "s3creta" });
             Assert.Equal(0, (int)r["estatus"]);

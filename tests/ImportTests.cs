@@ -117,12 +117,15 @@ namespace Programs.Tests
          {
             var sesion = Preparar(h);
             h.Sql("Default", "INSERT INTO WizardVacaciones (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (5, 1, 'LEY')");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaGruPagoWizId, WizardPersonaGruPagoId) VALUES (5, 1, 'PEGJ800101AB1', 5, 1)");
             var r = Generico(h, sesion, "PRES", Libro(h, "grupos",
                new object[] { "GRUPO", 1, "Confianza", 30, 25, 1, "Ley", "", "", "", "", "", "", "", "", "", "" },
                new object[] { "GRUPO", 2, "Sindicalizados", 15, 25, 1, "", "", "", "", "", "", "", "", "", "", "" }));
             Assert.Equal(1, (int)r["pEstatus"]);
             Assert.Contains("vacíos en la línea 3", (string)Filas(r)[1]["ResultadoMensajes"]);
             Assert.Equal("1:CONFIANZA", h.Scalar("Default", "SELECT group_concat(WizardGrupoPagoId || ':' || WizardGrupoPagoDesc) FROM WizardGrupoPago WHERE WizardId = 5 AND WizardGrupoPagoDiasAguinaldo = 30 AND WizardVacacionId = 1"));
+            // The wizard's employees are refreshed with the group's values: 1 + 30 / 365 bonus days.
+            Assert.Equal(1.0822m, Convert.ToDecimal(h.Scalar("Default", "SELECT WizardPersonaDatoFactorInt FROM WizardPersona WHERE WizardId = 5 AND WizardPersonaId = 1")));
          }
       }
       [Fact]

@@ -110,6 +110,22 @@ namespace Programs.Tests
          }
       }
 
+      [Fact]
+      public void A_moved_employee_without_department_or_start_date_goes_to_SIN_DEPARTAMENTO_without_the_previous_rows_date( )
+      {
+         using (var h = new TestHost())
+         {
+            var sesion = Company(h, "(5, 1, 1)");
+            Assert.Equal(0, (int)h.Call("EInicializarWizard", new { SDTSesion = sesion, Mb_Epr_cod = "ABC", Username = "ana" })["estatus"]);
+            h.Sql("Default", "INSERT INTO WizardRazonSocial (WizardId, WizardRazonSocialId, RazonSocialID) VALUES (5, 2, 2)");
+            h.Sql("DatosExternos", "INSERT INTO BF_CFDI (idGrupoEmpresarial, rfcEmisor, rfcReceptor, NumEmpleado, NombreEmp, PeriodicidadPago, TipoJornada, Sindicalizado, DescCompania, Departamento, Puesto, FechaInicioRelLaboral, RegistroPatronal) VALUES "
+               + "('ABC', 'BBB020202BB2', 'PEGJ800101AB1', 7, 'Juan Perez', '02', '01', 'No', 'Beta Servicios SC', '', 'Gerente', '', 'Z7654321109')");
+            Assert.Equal(0, (int)h.Call("EInicializarWizard", new { SDTSesion = sesion, Mb_Epr_cod = "ABC", Username = "ana" })["estatus"]);
+            // Carlos Ruiz (2021-06-01) is read just before Juan.
+            Assert.Equal("3|0001-01-01 00:00:00", Rows("SELECT WizardPersonaDepId, WizardPersonaSueldoInicioRelLa FROM WizardPersona WHERE WizardId = 5 AND WizardPersonaRFC = 'PEGJ800101AB1'"));
+         }
+      }
+
       /// <summary>Generates the template of code for wizard 5, writes the row (if any) after its last one, uploads it as it
       /// was downloaded and answers the per-row results, each of which must be accepted.</summary>
       static JArray RoundTrip( TestHost h, JObject sesion, string code, params string[] added )

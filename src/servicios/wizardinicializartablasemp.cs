@@ -157,6 +157,8 @@ namespace GeneXus.Programs.servicios {
             AV10WizardPersonaId = P00436_A40000GXC1[0];
          }
          pr_default.close(3);
+         // The department that an existing employee whose department is not found moves to.
+         new GeneXus.Programs.pgetdepartamentoid(context ).execute(  AV9WizardId,  context.GetMessage( "SIN DEPARTAMENTO", ""), out  AV36id_SinDepartamento) ;
          /* Using cursor P00432 */
          pr_datosexternos.execute(0, new Object[] {AV12Mb_Epr_cod, AV53pRazonSocialRFC});
          // Status 101 means the cursor has no more rows. The external query returns only employees
@@ -231,12 +233,13 @@ namespace GeneXus.Programs.servicios {
             AV23isSindicalizado = (bool)(((StringUtil.StrCmp(StringUtil.Lower( StringUtil.Trim( A73Sindicalizado)), context.GetMessage( "si", ""))==0) ? true : false));
             new GeneXus.Programs.pgetgrupopagodefault(context ).execute(  AV30PeriodicidadPagoId, out  AV45WizardGrupoPagoId) ;
             AV47Dato_InicioRelLaboral = A58FechaInicioRelLaboral;
+            AV46WizardPersonaSueldoInicioRelLaboral = DateTime.MinValue;
             // Expects the start date as year-month-day separated by hyphens; "2020-03-15" splits
             // into 2020, 3 and 15, which become the stored date. The collection is read from index
             // 1 upward, so Item(1) is the year.
             AV48partes_Split = GxRegex.Split(AV47Dato_InicioRelLaboral,"-");
-            // With fewer than three parts the date is not rebuilt on this pass, so anything other
-            // than a hyphenated year-month-day is not parsed here.
+            // With fewer than three parts the date stays empty, so anything other than a
+            // hyphenated year-month-day is not parsed here.
             if ( AV48partes_Split.Count>=3 )
             {
                AV49fecha_AAAA = (short)(NumberUtil.Val( ((string)AV48partes_Split.Item(1)), "."));
@@ -547,11 +550,13 @@ namespace GeneXus.Programs.servicios {
                pr_default.close(2);
                dsDefault.SmartCacheProvider.SetUpdated("WizardPersona");
                // Status 1 on the insert cursor is treated as a failed insert. It sets the context
-               // error and the message but does not stop the loop or change the returned status.
+               // error, the message and the returned status, but does not stop the loop.
                if ( (pr_default.getStatus(2) == 1) )
                {
                   context.Gx_err = 1;
                   Gx_emsg = context.GetMessage( "GXM_noupdate", "");
+                  AV27status = 1;
+                  AV28mensaje = Gx_emsg;
                }
                else
                {

@@ -65,17 +65,17 @@ namespace Programs.Tests
             h.Sql("Default", "INSERT INTO WizardVacaciones (WizardId, WizardVacacionId, WizardVacacionDesc) VALUES (42, 3, 'Ley')");
             h.Sql("Default", "INSERT INTO WizardGrupoPago (WizardId, WizardGrupoPagoId, WizardGrupoPagoDesc, WizardGrupoPagoDiasAguinaldo, WizardGrupoPagoPorcentajePV, WizardVacacionId) VALUES (42, 5, 'Confianza', 15, 25, 3)");
             h.Sql("Default", "INSERT INTO WizardSindicato (WizardId, WizardSindicatoId, WizardSindicatoDesc, WizardSindicatoCod) VALUES (42, 9, 'Ctm', 12)");
-            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaNumEmpleado, WizardPersonaSindicatoId, WizardPersonaSueldoImporteDiar) VALUES (42, 1, 'LORA800101AB1', 'Ana Lopez', 100, 9, 350.5)");
+            h.Sql("Default", "INSERT INTO WizardPersona (WizardId, WizardPersonaId, WizardPersonaRFC, WizardPersonaNombre, WizardPersonaNumEmpleado, WizardPersonaSindicatoId, WizardPersonaSueldoImporteDiar) VALUES (42, 1, 'LORA800101AB1', 'Lopez Ruiz Ana', 100, 9, 350.5)");
             string file = Generico(h, sesion, "PRES");
             Assert.Equal(new[] { "Grupo Empresarial", "Código Grupo Pago", "Descripción Grupo Pago" }, Row(file, 1, 3));
             Assert.Equal(new[] { "ABC", "5", "CONFIANZA", "  15", "25", "3", "LEY" }, Row(file, 2, 7));
             file = Generico(h, sesion, "SUEEMP");
             Assert.Equal(new[] { "Grupo Empresarial", "RFC Empleado", "Nro Empleado" }, Row(file, 1, 3));
             Assert.Equal(new[] { "ABC", "LORA800101AB1", "100" }, Row(file, 2, 3));
-            Assert.Equal("350.5", Row(file, 2, 10)[9]);
+            Assert.Equal(new[] { "Ana", "Lopez", "Ruiz", "350.5" }, Row(file, 2, 10).Skip(6).Select(c => c.Trim()));
             file = Generico(h, sesion, "SINEMP");
             Assert.Equal(new[] { "Grupo Empresarial", "RFC Empleado", "Nombre Empleado", "Código Sindicato", "Descripción Sindicato", "Sindicalizado" }, Row(file, 1, 6));
-            Assert.Equal(new[] { "ABC", "LORA800101AB1", "ANA LOPEZ", "12", "CTM", "SI" }, Row(file, 2, 6));
+            Assert.Equal(new[] { "ABC", "LORA800101AB1", "LOPEZ RUIZ ANA", "12", "CTM", "SI" }, Row(file, 2, 6));
          }
       }
 

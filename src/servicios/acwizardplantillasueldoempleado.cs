@@ -325,11 +325,10 @@ namespace GeneXus.Programs.servicios
       }
 
       /// <summary>
-      /// Splits the full name on single spaces. Parts 1 and 2 are skipped. Part 3 becomes the
-      /// paternal surname, and the last part from 4 on becomes the maternal surname. Every part
-      /// from 3 on is also appended to the first names with a trailing space. For example, "A B C D
-      /// E" gives first names "C D E ", paternal "C" and maternal "E". Consecutive spaces produce
-      /// empty parts, which still count as positions.
+      /// Splits the full name on single spaces. Part 1 becomes the paternal surname and part 2
+      /// the maternal surname. Every part from 3 on is appended to the first names with a
+      /// trailing space. For example, "A B C D E" gives first names "C D E ", paternal "A" and
+      /// maternal "B". Consecutive spaces produce empty parts, which still count as positions.
       /// </summary>
       protected void S111( )
       {
@@ -351,11 +350,11 @@ namespace GeneXus.Programs.servicios
             {
                AV61Dato_Nombres = AV61Dato_Nombres + AV64unaParteNombre + " ";
             }
-            if ( AV65j == 3 )
+            if ( AV65j == 1 )
             {
                AV62Dato_ApPaterno = AV64unaParteNombre;
             }
-            if ( AV65j >= 4 )
+            if ( AV65j == 2 )
             {
                AV63Dato_ApMaterno = AV64unaParteNombre;
             }

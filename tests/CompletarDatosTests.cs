@@ -73,6 +73,13 @@ namespace Programs.Tests
             file = Upload(h, "otro.xlsx", Header, new object[] { "ABC", 1001, 12 });
             r = h.Call("CWizardCompletarDatos", new { SDTSesion = sesion, WizardId = "42", RutaArchivo = file });
             Assert.Equal(new object[] { 1, "Error el archivo o nombre de la plantilla no es correcto." }, new object[] { (int)r["Estatus"], (string)r["Mensajes"] });
+
+            // A file outside the application's folder is neither read nor deleted.
+            file = Path.Combine(h.Folder, "otro.xlsx");
+            File.WriteAllText(file, "");
+            r = h.Call("CWizardCompletarDatos", new { SDTSesion = sesion, WizardId = "42", RutaArchivo = file });
+            Assert.Equal(new object[] { 1, "No se encontró el archivo en la ruta proporcionada." }, new object[] { (int)r["Estatus"], (string)r["Mensajes"] });
+            Assert.True(File.Exists(file));
          }
       }
 

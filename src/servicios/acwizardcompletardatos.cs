@@ -184,7 +184,8 @@ namespace GeneXus.Programs.servicios {
          else
          {
             AV29File.Source = AV19RutaArchivo;
-            if ( AV29File.Exists() )
+            // Only a file inside the application's folder is read or deleted.
+            if ( AV29File.Exists() && StringUtil.StartsWith( AV29File.GetAbsoluteName(), context.GetPhysicalPath()) )
             {
                if ( StringUtil.StrCmp(StringUtil.Lower( AV29File.GetName()), context.GetMessage( "vacaciones_carga.xlsx", "")) != 0 )
                {

@@ -22,6 +22,7 @@ namespace GeneXus.Utils
       public static string Lower( string s ) { return (s ?? "").ToLowerInvariant(); }
       public static int Len( string s ) { return (s ?? "").Length; }
       public static int StrCmp( string a, string b ) { return string.CompareOrdinal(RTrim(a), RTrim(b)); }
+      public static bool StartsWith( string s, string prefix ) { return (s ?? "").StartsWith(prefix ?? "", StringComparison.Ordinal); }
       public static string BoolToStr( bool b ) { return b ? "true" : "false"; }
 
       /// <summary>The number rounded to dec decimals, right-aligned in len characters (asterisks when it does not fit).</summary>
@@ -207,6 +208,7 @@ namespace GeneXus.Utils
          Source = to;
       }
 
+      public string GetAbsoluteName( ) { return FullName; }
       public string GetName( ) { return Path.GetFileName(FullName); }
       public string GetURI( ) { return new Uri(FullName).AbsoluteUri; }
    }
